@@ -1808,7 +1808,7 @@ namespace GdPictureJobs
                     return 8;
                 case "PDFA_4F":
                     return 9;
-                case "PDFA_4`":
+                case "PDFA_4E":
                     return 10;
                 default:
                     return -1;

@@ -2450,14 +2450,14 @@ namespace Welsavex.GdPicture
 
             switch (settings.ZipOption)
             {
-                case Utilities.Enums.ZipOption.ByTopLevelFolder:
+                case Utilities.Enums.ZipOption.TopLevelZip:
                     ZipReportManager.ZipTopLevel(sourceFolder, targetFolder, settings, logger);
                     break;
 
 
-                // ByAnyLevelFolder and ByContent share the same subfolder zipping call.
-                case Utilities.Enums.ZipOption.ByAnyLevelFolder:
-                case Utilities.Enums.ZipOption.ByContent:
+                // ZipRecursive and ZipRecursiveWithLimit share the same subfolder zipping call.
+                case Utilities.Enums.ZipOption.ZipRecursive:
+                case Utilities.Enums.ZipOption.ZipRecursiveWithLimit:
                     ZipReportManager.ZipSubfolders(sourceFolder, targetFolder, settings, 1, logger);
                     break;
 

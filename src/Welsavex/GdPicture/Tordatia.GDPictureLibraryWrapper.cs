@@ -118,8 +118,8 @@ namespace Welsavex.GdPicture
 		/// Bitonal and color images have separate compression settings; changing one leaves the
 		/// other as it is.
 		/// </summary>
-		PdfCompression pdfBitonalImageCompression = PdfCompression.JBIG2;
-		PdfCompression pdfColorImageCompression = PdfCompression.JPEG2000;
+		PdfCompression pdfBitonalImageCompression = PdfCompression.PdfCompressionJBIG2;
+		PdfCompression pdfColorImageCompression = PdfCompression.PdfCompressionJPEG2000;
 		bool pdfUseDeflateOnJPEG = false;
 		/// <summary>
 		/// Zero is the default; any other value is stored as given, with no check of its range.

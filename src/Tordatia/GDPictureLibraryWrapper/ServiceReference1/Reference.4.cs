@@ -193,6 +193,10 @@ namespace Tordatia.GDPictureLibraryWrapper.ServiceReference1 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
     public class DocumentConverterServiceClient : System.ServiceModel.ClientBase<Tordatia.GDPictureLibraryWrapper.ServiceReference1.DocumentConverterService>, Tordatia.GDPictureLibraryWrapper.ServiceReference1.DocumentConverterService {
         
+        public DocumentConverterServiceClient(System.ServiceModel.Channels.Binding binding, System.ServiceModel.EndpointAddress remoteAddress) : 
+                base(binding, remoteAddress) {
+        }
+        
         public byte[] Convert(byte[] sourceFile, Tordatia.GDPictureLibraryWrapper.ServiceReference1.OpenOptions openOptions, Tordatia.GDPictureLibraryWrapper.ServiceReference1.ConversionSettings conversionSettings) {
             return base.Channel.Convert(sourceFile, openOptions, conversionSettings);
         }

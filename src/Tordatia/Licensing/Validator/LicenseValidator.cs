@@ -609,7 +609,7 @@ namespace Tordatia.Licensing.Validator
 
                 string commonCertificateName = ES.A.e(167);
 
-                System.ServiceModel.EndpointIdentity identity = System.ServiceModel.EndpointIdentity.CreateUpnIdentity(commonCertificateName);
+                System.ServiceModel.EndpointIdentity identity = new System.ServiceModel.UpnEndpointIdentity(commonCertificateName);
                 System.ServiceModel.EndpointAddress endpointAddress = new System.ServiceModel.EndpointAddress(new Uri(address), identity);
                 result = new DocumentConverterServiceClient(binding, endpointAddress);
                 result.Open();

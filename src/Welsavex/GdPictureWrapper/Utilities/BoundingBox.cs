@@ -10,6 +10,10 @@ namespace Welsavex.GdPictureWrapper.Utilities
         private int top;
         private int width;
         private int height;
+        public BoundingBox()
+        {
+        }
+
         public BoundingBox(int left, int top, int width, int height)
         {
             this.Left = left;

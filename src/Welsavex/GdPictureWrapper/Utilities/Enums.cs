@@ -1,7 +1,5 @@
-namespace Welsavex.GdPictureWrapper.Utilities
+namespace Welsavex.GdPictureWrapper.Utilities.Enums
 {
-    public class Enums
-    {
         public enum Barcode2DReaderTypes
         {
             None = 0,
@@ -91,5 +89,4 @@ namespace Welsavex.GdPictureWrapper.Utilities
             /// </summary>
             ZipRecursiveWithLimit
         }
-    }
 }

@@ -330,7 +330,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 var barcodeSearchSetting = settings[searchSettingsCount];
 
                 // Only settings whose 2D flags include QRCode are scanned by this method.
-                if ((barcodeSearchSetting.BarcodeType2DBitwise & (int)BarcodeType2D.QRCode) != (int)BarcodeType2D.QRCode)
+                if ((barcodeSearchSetting.BarcodeType2DBitwise & (int)Enums.Barcode2DReaderTypes.QR) != (int)Enums.Barcode2DReaderTypes.QR)
                     continue;
 
                 // A fresh imaging instance for each setting means no ROI carries over from one
@@ -409,7 +409,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 // Only settings flagged for MicroQRCode are scanned. The same first-match return
                 // and release rules apply as for QR.
-                if ((barcodeSearchSetting.BarcodeType2DBitwise & (int)BarcodeType2D.MicroQRCode) != (int)BarcodeType2D.MicroQRCode)
+                if ((barcodeSearchSetting.BarcodeType2DBitwise & (int)Enums.Barcode2DReaderTypes.MicroQR) != (int)Enums.Barcode2DReaderTypes.MicroQR)
                     continue;
 
                 using (var ImageProcessing = new GdPictureImaging())
@@ -483,7 +483,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 // Only settings flagged for DataMatrix are scanned. The first match returns, and
                 // the image is released after each setting.
-                if ((barcodeSearchSetting.BarcodeType2DBitwise & (int)BarcodeType2D.DataMatrix) != (int)BarcodeType2D.DataMatrix)
+                if ((barcodeSearchSetting.BarcodeType2DBitwise & (int)Enums.Barcode2DReaderTypes.DataMatrix) != (int)Enums.Barcode2DReaderTypes.DataMatrix)
                     continue;
 
                 using (var ImageProcessing = new GdPictureImaging())
@@ -556,7 +556,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 // Only settings flagged for MaxiCode are scanned. The first match returns, and the
                 // image is released after each setting.
-                if ((barcodeSearchSetting.BarcodeType2DBitwise & (int)BarcodeType2D.MaxiCode) != (int)BarcodeType2D.MaxiCode)
+                if ((barcodeSearchSetting.BarcodeType2DBitwise & (int)Enums.Barcode2DReaderTypes.MaxiCode) != (int)Enums.Barcode2DReaderTypes.MaxiCode)
                     continue;
 
                 using (var ImageProcessing = new GdPictureImaging())
@@ -630,7 +630,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 // Only settings flagged for Aztec are scanned. The first match returns, and the
                 // image is released after each setting.
-                if ((barcodeSearchSetting.BarcodeType2DBitwise & (int)BarcodeType2D.Aztec) != (int)BarcodeType2D.Aztec)
+                if ((barcodeSearchSetting.BarcodeType2DBitwise & (int)Enums.Barcode2DReaderTypes.Aztec) != (int)Enums.Barcode2DReaderTypes.Aztec)
                     continue;
 
                 using (var ImageProcessing = new GdPictureImaging())
@@ -704,7 +704,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 // Only settings flagged for PDF417 are scanned. The first match returns, and the
                 // image is released after each setting.
-                if ((barcodeSearchSetting.BarcodeType2DBitwise & (int)BarcodeType2D.PDF417) != (int)BarcodeType2D.PDF417)
+                if ((barcodeSearchSetting.BarcodeType2DBitwise & (int)Enums.Barcode2DReaderTypes.PDF417) != (int)Enums.Barcode2DReaderTypes.PDF417)
                     continue;
 
                 using (var ImageProcessing = new GdPictureImaging())
@@ -776,7 +776,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             // Keys are read in insertion order, which is the page-ascending order they were added
             // in. Keys added below are not revisited by the loops because they walk this snapshot,
             // not the live dictionary. An empty dictionary makes keys[0] throw.
-            if (option == BarcodeNoMatchOptions.Include && keys[0] != "0")
+            if (option == BarcodeNoMatchOptions.CopyToOutput && keys[0] != "0")
             {
                 var unusedPage = "0";
                 // If the first barcode page is 2 or later, the unmatched leading pages form a
@@ -835,7 +835,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             var barcodeList = barcodes.Values.ToList();
             // Trailing pages with no barcode get the no-match template. A last key of 8 with 10
             // pages gives "9-10". A last key of 9 gives just "10".
-            if (option == BarcodeNoMatchOptions.Include && keys[keys.Count - 1] != pageCount.ToString())
+            if (option == BarcodeNoMatchOptions.CopyToOutput && keys[keys.Count - 1] != pageCount.ToString())
             {
                 var lastBarcode = int.Parse(keys[keys.Count - 1]);
                 var unusedPage = $"{pageCount}";
@@ -885,7 +885,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
         {
             var keys = barcodes.Keys.ToList();
             var barcodeList = barcodes.Values.ToList();
-            if (option == BarcodeNoMatchOptions.Include && keys[0] != "0")
+            if (option == BarcodeNoMatchOptions.CopyToOutput && keys[0] != "0")
             {
                 var unusedPage = "0";
                 if (keys[0] != "1")

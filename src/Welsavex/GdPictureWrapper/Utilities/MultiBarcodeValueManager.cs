@@ -247,7 +247,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             {
                 // The mask check means one entry can turn on several 2D readers; with flags for QR
                 // and Aztec, for example, the same region and pattern are scanned by both passes.
-                bool qRReaderEnable = (search.BarcodeType2DBitwise & (int)Barcode2DTypes.BarcodeQR) == (int)Barcode2DTypes.BarcodeQR;
+                bool qRReaderEnable = (search.BarcodeType2DBitwise & (int)Enums.Barcode2DReaderTypes.QR) == (int)Enums.Barcode2DReaderTypes.QR;
                 if (!qRReaderEnable)
                 {
                     continue;
@@ -306,7 +306,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
          
             foreach (BarcodeSearchSettings search in settings)
             {
-                bool mQRReaderEnable = (search.BarcodeType2DBitwise & (int)Barcode2DTypes.MicroQR) == (int)Barcode2DTypes.MicroQR;
+                bool mQRReaderEnable = (search.BarcodeType2DBitwise & (int)Enums.Barcode2DReaderTypes.MicroQR) == (int)Enums.Barcode2DReaderTypes.MicroQR;
                 if (!mQRReaderEnable)
                 {
                     continue;
@@ -366,7 +366,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             
              foreach (BarcodeSearchSettings search in settings)
             {
-                bool dataMatrixReaderEnable = (search.BarcodeType2DBitwise & (int)Barcode2DTypes.DataMatrix) == (int)Barcode2DTypes.DataMatrix;
+                bool dataMatrixReaderEnable = (search.BarcodeType2DBitwise & (int)Enums.Barcode2DReaderTypes.DataMatrix) == (int)Enums.Barcode2DReaderTypes.DataMatrix;
                 if (!dataMatrixReaderEnable)
                 {
                     continue;
@@ -430,7 +430,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             
              foreach (BarcodeSearchSettings search in settings)
             {
-                bool maxiCodeReaderEnable = (search.BarcodeType2DBitwise & (int)Barcode2DTypes.MaxiCode) == (int) Barcode2DTypes.MaxiCode;
+                bool maxiCodeReaderEnable = (search.BarcodeType2DBitwise & (int)Enums.Barcode2DReaderTypes.MaxiCode) == (int) Enums.Barcode2DReaderTypes.MaxiCode;
                 if (!maxiCodeReaderEnable)
                 {
                     continue;
@@ -492,7 +492,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             
              foreach (BarcodeSearchSettings search in settings)
             {
-                bool aztecReaderEnable = (search.BarcodeType2DBitwise & (int)Barcode2DTypes.Aztec) == (int)Barcode2DTypes.Aztec;
+                bool aztecReaderEnable = (search.BarcodeType2DBitwise & (int)Enums.Barcode2DReaderTypes.Aztec) == (int)Enums.Barcode2DReaderTypes.Aztec;
                 if (!aztecReaderEnable)
                 {
                     continue;
@@ -554,7 +554,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
            
             foreach (BarcodeSearchSettings search in settings)
             {
-                bool pdf417ReaderEnable = (search.BarcodeType2DBitwise & (int)Barcode2DTypes.PDF417) == (int)Barcode2DTypes.PDF417;
+                bool pdf417ReaderEnable = (search.BarcodeType2DBitwise & (int)Enums.Barcode2DReaderTypes.PDF417) == (int)Enums.Barcode2DReaderTypes.PDF417;
                 if (!pdf417ReaderEnable)
                 {
                     continue;

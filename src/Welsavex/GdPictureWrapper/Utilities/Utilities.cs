@@ -8,7 +8,7 @@ using System.Text.RegularExpressions;
 using System.Xml;
 using System.Xml.Serialization;
 using Welsavex.GdPicture;
-using Welsavex.GdPictureWrapper.Enums;
+using Welsavex.GdPictureWrapper.Utilities.Enums;
 using Welsavex.Logging.Abstractions;
 using GdPicture14;
 using Newtonsoft.Json;
@@ -1180,7 +1180,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
             // When RotateByAngle is set, RotationAngle wins and RotationType is ignored.
             if (settings.RotateByAngle) imaging.RotateAngle(imageId, settings.RotationAngle);
-            else if (settings.RotationType != RotationAngle.RotateNoneFlipNone)
+            else if (settings.RotationType != System.Drawing.RotateFlipType.RotateNoneFlipNone)
                 imaging.Rotate(imageId, settings.RotationType);
 
             // The image is resized only when both dimensions are positive.
