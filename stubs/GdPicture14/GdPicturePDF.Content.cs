@@ -1,6 +1,16 @@
-// Part of the stand-in for the GdPicture.NET 14 SDK: GdPicturePDF's page content: text, search,
-// redaction, rendering, OCR and PDF/A.
+// Part of the stand-in for the GdPicture.NET 14 SDK: GdPicturePDF's page content: text (PdfPig),
+// rendering (PDFtoImage), search, highlight and redaction, and OCR (tesseract).
 using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Text.RegularExpressions;
+using ImageMagick;
+using PdfSharp.Drawing;
+using PdfSharp.Pdf;
+using UglyToad.PdfPig.Content;
+using Pig = UglyToad.PdfPig;
 
 namespace GdPicture14
 {
@@ -33,22 +43,428 @@ namespace GdPicture14
             public OCRStrategy OCRStrategy { get; set; }
         }
 
-        public bool PageHasText() { Status(GdPictureStatus.NotImplemented); return false; }
-        public bool PageHasText(bool includeHiddenText) { Status(GdPictureStatus.NotImplemented); return false; }
-        public string GetPageText() { Status(GdPictureStatus.NotImplemented); return string.Empty; }
-        public GdPictureStatus RemoveHiddenText() { return Status(GdPictureStatus.NotImplemented); }
-        public int GetPageImageCount() { Status(GdPictureStatus.NotImplemented); return 0; }
-        public int RenderPageToGdPictureImageEx(float dpi) { Status(GdPictureStatus.NotImplemented); return 0; }
-        public int RenderPageToGdPictureImageEx(float dpi, bool renderFormFields) { Status(GdPictureStatus.NotImplemented); return 0; }
-        public int RenderPageToGdPictureImageEx(float dpi, bool renderFormFields, double timeoutMilliseconds) { Status(GdPictureStatus.NotImplemented); return 0; }
-        public GdPictureStatus OcrPages(string pageRange, int threadCount, string dictionary, string dictionaryPath, string charWhitelist, float dpi, OCRMode ocrMode, double timeoutMilliseconds, bool immediate) { return Status(GdPictureStatus.NotImplemented); }
-        public int GuessPageTextRotation() { Status(GdPictureStatus.NotImplemented); return 0; }
-        public GdPictureStatus SmartRedaction(SmartRedactionOptions options) { return Status(GdPictureStatus.NotImplemented); }
-        public GdPictureStatus SearchAndAddRedactionRegions(string text, bool caseSensitive, byte red, byte green, byte blue, byte alpha, ref int occurrences) { return Status(GdPictureStatus.NotImplemented); }
-        public GdPictureStatus ApplyRedaction() { return Status(GdPictureStatus.NotImplemented); }
-        public GdPictureStatus SearchAndHighlight(string text, bool caseSensitive, byte red, byte green, byte blue, byte alpha, ref int occurrences) { return Status(GdPictureStatus.NotImplemented); }
-        public GdPictureStatus ConvertToPDFA(string filePath, PdfConversionConformance conformance, bool allowVectorization, bool allowRasterization) { return Status(GdPictureStatus.NotImplemented); }
-        public PdfConformance GetPDFAConformance() { Status(GdPictureStatus.NotImplemented); return PdfConformance.PDF; }
-        public bool CheckPDFAConformance(PdfValidationConformance conformance, ref string xmlReport) { Status(GdPictureStatus.NotImplemented); return false; }
+        /// <summary>A box in PDF points, from the page's bottom-left corner.</summary>
+        internal readonly record struct Box(double Left, double Bottom, double Right, double Top);
+
+        private sealed class Region
+        {
+            public int Page;
+            public Box Box;
+            public byte Red, Green, Blue, Alpha;
+        }
+
+        private readonly List<Region> redactions = new List<Region>();
+
+        private Pig.PdfDocument Reader()
+        {
+            return Pig.PdfDocument.Open(Bytes());
+        }
+
+        private static bool Visible(Letter letter)
+        {
+            return letter.RenderingMode != UglyToad.PdfPig.Core.TextRenderingMode.Neither;
+        }
+
+        private T OnPigPage<T>(Func<Page, T> action, T failed)
+        {
+            return Get(() =>
+            {
+                using (Pig.PdfDocument reader = Reader())
+                {
+                    return action(reader.GetPage(selectedPage));
+                }
+            }, failed);
+        }
+
+        /// <summary>Whether the selected page holds any text, visible or not.</summary>
+        public bool PageHasText()
+        {
+            return PageHasText(false);
+        }
+
+        /// <summary>Whether the selected page holds text; with visibleOnly, text drawn invisible does not count.</summary>
+        public bool PageHasText(bool visibleOnly)
+        {
+            return OnPigPage(page => page.Letters.Any(l => !string.IsNullOrWhiteSpace(l.Value) && (!visibleOnly || Visible(l))), false);
+        }
+
+        public string GetPageText()
+        {
+            return OnPigPage(page => PageText(page, false), string.Empty);
+        }
+
+        /// <summary>The page's words in reading order, one line of text per line of the page.</summary>
+        internal static string PageText(Page page, bool visibleOnly)
+        {
+            List<Word> words = page.GetWords().Where(w => !visibleOnly || w.Letters.Any(Visible)).ToList();
+            return string.Join("\n", Lines(words).Select(line => string.Join(" ", line.Select(w => w.Text))));
+        }
+
+        /// <summary>Groups words into lines, top to bottom, each line left to right.</summary>
+        internal static List<List<Word>> Lines(IEnumerable<Word> words)
+        {
+            List<List<Word>> lines = new List<List<Word>>();
+            foreach (Word word in words.OrderByDescending(w => w.BoundingBox.Bottom))
+            {
+                double middle = (word.BoundingBox.Bottom + word.BoundingBox.Top) / 2;
+                List<Word> line = lines.FirstOrDefault(l => Math.Abs((l[0].BoundingBox.Bottom + l[0].BoundingBox.Top) / 2 - middle) < Math.Max(2, word.BoundingBox.Height / 2));
+                if (line == null)
+                {
+                    lines.Add(new List<Word> { word });
+                }
+                else
+                {
+                    line.Add(word);
+                }
+            }
+            return lines.Select(l => l.OrderBy(w => w.BoundingBox.Left).ToList()).ToList();
+        }
+
+        /// <summary>Removes the text drawn invisible (rendering mode 3) from the selected page.</summary>
+        public GdPictureStatus RemoveHiddenText()
+        {
+            return Run(() =>
+            {
+                using (Pig.PdfDocument reader = Reader())
+                {
+                    Page page = reader.GetPage(selectedPage);
+                    List<Word> visible = page.GetWords().Where(w => w.Letters.Any(Visible)).ToList();
+                    if (visible.Count == page.GetWords().Count())
+                    {
+                        return GdPictureStatus.OK;
+                    }
+                    RebuildPage(selectedPage, RenderPage(selectedPage, 150), 150, visible.Select(w => (w.Text, ToBox(w.BoundingBox))).ToList());
+                }
+                return GdPictureStatus.OK;
+            });
+        }
+
+        public int GetPageImageCount()
+        {
+            return OnPigPage(page => page.GetImages().Count(), 0);
+        }
+
+        public int RenderPageToGdPictureImageEx(float dpi)
+        {
+            return RenderPageToGdPictureImageEx(dpi, true, 0);
+        }
+
+        public int RenderPageToGdPictureImageEx(float dpi, bool renderFormFields)
+        {
+            return RenderPageToGdPictureImageEx(dpi, renderFormFields, 0);
+        }
+
+        public int RenderPageToGdPictureImageEx(float dpi, bool renderFormFields, double timeoutMilliseconds)
+        {
+            return Get(() => ImageStore.Add(RenderPage(selectedPage, dpi, renderFormFields)), 0);
+        }
+
+        internal MagickImage RenderPage(int pageNo, float dpi, bool formFields = true)
+        {
+            using (SkiaSharp.SKBitmap bitmap = PDFtoImage.Conversion.ToImage(Bytes(), pageNo - 1, null,
+                new PDFtoImage.RenderOptions(Dpi: (int)Math.Round(dpi), WithAnnotations: true, WithFormFill: formFields)))
+            using (SkiaSharp.SKData png = bitmap.Encode(SkiaSharp.SKEncodedImageFormat.Png, 100))
+            {
+                MagickImage image = new MagickImage(png.ToArray());
+                image.Density = new Density(dpi, dpi, DensityUnit.PixelsPerInch);
+                return image;
+            }
+        }
+
+        private static Box ToBox(UglyToad.PdfPig.Core.PdfRectangle rectangle)
+        {
+            return new Box(rectangle.Left, rectangle.Bottom, rectangle.Right, rectangle.Top);
+        }
+
+        /// <summary>
+        /// Replaces a page by an image of it, with the given words laid over it as transparent
+        /// text, so that they stay searchable and nothing else of the old page remains.
+        /// </summary>
+        internal void RebuildPage(int pageNo, MagickImage image, float dpi, IList<(string Text, Box Box)> words)
+        {
+            DejaVuFontResolver.Install();
+            PdfDocument document = Edit();
+            PdfPage old = document.Pages[pageNo - 1];
+            double width = old.Width.Point, height = old.Height.Point;
+            int rotate = old.Rotate;
+            PdfPage page = document.Pages.Insert(pageNo - 1, new PdfPage(document));
+            page.Width = XUnit.FromPoint(width);
+            page.Height = XUnit.FromPoint(height);
+            page.Rotate = rotate;
+            document.Pages.Remove(old);
+            using (XGraphics graphics = XGraphics.FromPdfPage(page))
+            using (MemoryStream stream = new MemoryStream(image.ToByteArray(MagickFormat.Png)))
+            using (XImage picture = XImage.FromStream(stream))
+            {
+                graphics.DrawImage(picture, 0, 0, width, height);
+                XBrush transparent = new XSolidBrush(XColor.FromArgb(0, 0, 0, 0));
+                foreach ((string text, Box box) in words)
+                {
+                    double size = Math.Max(1, (box.Top - box.Bottom) * 0.95);
+                    XFont font = new XFont("DejaVu Sans", size);
+                    double natural = graphics.MeasureString(text, font).Width;
+                    XGraphicsState state = graphics.Save();
+                    graphics.TranslateTransform(box.Left, height - box.Bottom);
+                    if (natural > 0)
+                    {
+                        graphics.ScaleTransform(Math.Max(0.05, (box.Right - box.Left) / natural), 1);
+                    }
+                    graphics.DrawString(text, font, transparent, 0, 0, XStringFormats.BaseLineLeft);
+                    graphics.Restore(state);
+                }
+            }
+        }
+
+        /// <summary>The boxes of each regex match on a page: the union of the words the match covers.</summary>
+        internal static List<(string Text, Box Box)> Matches(Page page, Regex regex)
+        {
+            List<(string, Box)> matches = new List<(string, Box)>();
+            foreach (List<Word> line in Lines(page.GetWords()))
+            {
+                StringBuilder text = new StringBuilder();
+                List<(int Start, int End, Word Word)> spans = new List<(int, int, Word)>();
+                foreach (Word word in line)
+                {
+                    if (text.Length > 0) text.Append(' ');
+                    spans.Add((text.Length, text.Length + word.Text.Length, word));
+                    text.Append(word.Text);
+                }
+                foreach (Match match in regex.Matches(text.ToString()))
+                {
+                    if (match.Length == 0) continue;
+                    List<(int Start, int End, Word Word)> covered = spans.Where(s => s.Start < match.Index + match.Length && s.End > match.Index).ToList();
+                    Box box = covered.Select(s => Part(s.Word, Math.Max(0, match.Index - s.Start), Math.Min(s.Word.Text.Length, match.Index + match.Length - s.Start)))
+                        .Aggregate((a, b) => new Box(Math.Min(a.Left, b.Left), Math.Min(a.Bottom, b.Bottom), Math.Max(a.Right, b.Right), Math.Max(a.Top, b.Top)));
+                    matches.Add((match.Value, box));
+                }
+            }
+            return matches;
+        }
+
+        /// <summary>The box of the letters from..to of a word.</summary>
+        private static Box Part(Word word, int from, int to)
+        {
+            List<Letter> letters = word.Letters.ToList();
+            if (letters.Count != word.Text.Length || from >= to)
+            {
+                return ToBox(word.BoundingBox);
+            }
+            List<Letter> part = letters.Skip(from).Take(to - from).ToList();
+            return new Box(part.Min(l => l.BoundingBox.Left), word.BoundingBox.Bottom, part.Max(l => l.BoundingBox.Right), word.BoundingBox.Top);
+        }
+
+        private GdPictureStatus Search(string pattern, bool caseSensitive, Action<int, Box> found, ref int occurrences)
+        {
+            int count = 0;
+            GdPictureStatus status = Run(() =>
+            {
+                Regex regex = new Regex(pattern, caseSensitive ? RegexOptions.None : RegexOptions.IgnoreCase);
+                using (Pig.PdfDocument reader = Reader())
+                {
+                    for (int pageNo = 1; pageNo <= reader.NumberOfPages; pageNo++)
+                    {
+                        foreach ((string _, Box box) in Matches(reader.GetPage(pageNo), regex))
+                        {
+                            found(pageNo, box);
+                            count++;
+                        }
+                    }
+                }
+                return GdPictureStatus.OK;
+            });
+            occurrences = count;
+            return status;
+        }
+
+        /// <summary>Draws the colour over each match of the pattern (a regular expression) and counts the matches.</summary>
+        public GdPictureStatus SearchAndHighlight(string text, bool caseSensitive, byte red, byte green, byte blue, byte alpha, ref int occurrences)
+        {
+            List<(int Page, Box Box)> found = new List<(int, Box)>();
+            GdPictureStatus status = Search(text, caseSensitive, (page, box) => found.Add((page, box)), ref occurrences);
+            if (status != GdPictureStatus.OK || found.Count == 0 || alpha == 0)
+            {
+                return status;
+            }
+            return Run(() =>
+            {
+                PdfDocument document = Edit();
+                foreach (IGrouping<int, (int Page, Box Box)> page in found.GroupBy(f => f.Page))
+                {
+                    PdfPage pdfPage = document.Pages[page.Key - 1];
+                    using (XGraphics graphics = XGraphics.FromPdfPage(pdfPage, XGraphicsPdfPageOptions.Append))
+                    {
+                        XBrush brush = new XSolidBrush(XColor.FromArgb(alpha, red, green, blue));
+                        foreach ((int _, Box box) in page)
+                        {
+                            graphics.DrawRectangle(brush, box.Left, pdfPage.Height.Point - box.Top, box.Right - box.Left, box.Top - box.Bottom);
+                        }
+                    }
+                }
+                return GdPictureStatus.OK;
+            });
+        }
+
+        /// <summary>Marks each match of the pattern (a regular expression) for redaction by ApplyRedaction.</summary>
+        public GdPictureStatus SearchAndAddRedactionRegions(string text, bool caseSensitive, byte red, byte green, byte blue, byte alpha, ref int occurrences)
+        {
+            return Search(text, caseSensitive, (page, box) => redactions.Add(new Region { Page = page, Box = box, Red = red, Green = green, Blue = blue, Alpha = alpha }), ref occurrences);
+        }
+
+        /// <summary>
+        /// Removes what lies under each marked region: every page with a region becomes its image
+        /// with the regions painted in, and the words outside the regions stay as text.
+        /// </summary>
+        public GdPictureStatus ApplyRedaction()
+        {
+            List<Region> regions = redactions.ToList();
+            redactions.Clear();
+            return Run(() =>
+            {
+                const float dpi = 150;
+                foreach (IGrouping<int, Region> page in regions.GroupBy(r => r.Page))
+                {
+                    List<(string, Box)> kept;
+                    double pageHeight;
+                    using (Pig.PdfDocument reader = Reader())
+                    {
+                        Page pigPage = reader.GetPage(page.Key);
+                        pageHeight = pigPage.Height;
+                        kept = pigPage.GetWords()
+                            .Where(w => !page.Any(r => Overlaps(r.Box, ToBox(w.BoundingBox))))
+                            .Select(w => (w.Text, ToBox(w.BoundingBox))).ToList();
+                    }
+                    MagickImage image = RenderPage(page.Key, dpi);
+                    double scale = image.Width / Doc().Pages[page.Key - 1].Width.Point;
+                    ImageMagick.Drawing.Drawables drawables = new ImageMagick.Drawing.Drawables();
+                    foreach (Region region in page)
+                    {
+                        drawables.FillColor(new MagickColor(region.Red, region.Green, region.Blue, 255))
+                            .Rectangle(region.Box.Left * scale - 1, (pageHeight - region.Box.Top) * scale - 1, region.Box.Right * scale + 1, (pageHeight - region.Box.Bottom) * scale + 1);
+                    }
+                    drawables.Draw(image);
+                    RebuildPage(page.Key, image, dpi, kept);
+                }
+                return GdPictureStatus.OK;
+            });
+        }
+
+        private static bool Overlaps(Box a, Box b)
+        {
+            double width = Math.Min(a.Right, b.Right) - Math.Max(a.Left, b.Left);
+            double height = Math.Min(a.Top, b.Top) - Math.Max(a.Bottom, b.Bottom);
+            return width > 0.5 && height > 0.5;
+        }
+
+        private static readonly (Func<SmartRedactionOptions, bool> Enabled, string Pattern)[] SmartPatterns =
+        {
+            (o => o.RedactEmailAddresses, @"[A-Za-z0-9._%+-]+@[A-Za-z0-9.-]+\.[A-Za-z]{2,}"),
+            (o => o.RedactIBANs, @"\b[A-Z]{2}\d{2}(?: ?[A-Z0-9]{4}){2,7}(?: ?[A-Z0-9]{1,3})?\b"),
+            (o => o.RedactCreditCardNumbers, @"\b(?:\d{4}[ -]?){3}\d{4}\b"),
+            (o => o.RedactSocialSecurityNumbers, @"\b\d{3}-\d{2}-\d{4}\b"),
+            (o => o.RedactPhoneNumbers, @"(?<![\w-])\+?\(?\d{1,4}\)?(?:[ .-]?\(?\d{2,4}\)?){2,5}(?![\w-])"),
+            (o => o.RedactVatIDs, @"\b(?:ATU\d{8}|BE0\d{9}|DE\d{9}|DK\d{8}|ES[A-Z0-9]\d{7}[A-Z0-9]|FR[A-Z0-9]{2}\d{9}|GB\d{9}(?:\d{3})?|IT\d{11}|NL\d{9}B\d{2}|SE\d{12}|PL\d{10}|IE\d{7}[A-Z]{1,2})\b"),
+            (o => o.RedactURIs, @"\b(?:https?|ftp)://[^\s]+|\bwww\.[^\s]+"),
+            (o => o.RedactVehicleIdentificationNumbers, @"\b[A-HJ-NPR-Z0-9]{17}\b"),
+            (o => o.RedactIPAddresses, @"\b(?:(?:25[0-5]|2[0-4]\d|1?\d?\d)\.){3}(?:25[0-5]|2[0-4]\d|1?\d?\d)\b"),
+            (o => o.RedactPostalAddresses, @"\b\d{1,5}\s+(?:[A-Z][a-z]+\s+){1,3}(?:Street|St|Avenue|Ave|Road|Rd|Lane|Ln|Drive|Dr|Boulevard|Blvd|Way|Court|Ct|Place|Pl)\b\.?"),
+        };
+
+        /// <summary>Finds each enabled category with a pattern and redacts it, painted in the mark colour.</summary>
+        public GdPictureStatus SmartRedaction(SmartRedactionOptions options)
+        {
+            if (options == null)
+            {
+                return Status(GdPictureStatus.InvalidParameter);
+            }
+            byte r = options.MarkColor.R, g = options.MarkColor.G, b = options.MarkColor.B;
+            foreach ((Func<SmartRedactionOptions, bool> enabled, string pattern) in SmartPatterns)
+            {
+                if (!enabled(options))
+                {
+                    continue;
+                }
+                int found = 0;
+                GdPictureStatus status = SearchAndAddRedactionRegions(pattern, true, r, g, b, 255, ref found);
+                if (status != GdPictureStatus.OK)
+                {
+                    return status;
+                }
+            }
+            return ApplyRedaction();
+        }
+
+        /// <summary>
+        /// OCRs each page of the range with tesseract and lays the words found over the page's
+        /// image as searchable text.
+        /// </summary>
+        public GdPictureStatus OcrPages(string pageRange, int threadCount, string dictionary, string dictionaryPath, string charWhitelist, float dpi, OCRMode ocrMode, double timeoutMilliseconds, bool immediate)
+        {
+            List<int> pages = new List<int>();
+            GdPictureStatus status = Run(() =>
+            {
+                pages = PageList(pageRange, Doc().PageCount);
+                return pages.Count == 0 ? GdPictureStatus.InvalidParameter : GdPictureStatus.OK;
+            });
+            if (status != GdPictureStatus.OK)
+            {
+                return status;
+            }
+            float resolution = dpi > 0 ? dpi : 300;
+            int processed = 0;
+            foreach (int pageNo in pages)
+            {
+                status = Run(() =>
+                {
+                    MagickImage image = RenderPage(pageNo, resolution);
+                    List<Tesseract.Word> words = Tesseract.Recognize(image, Tesseract.Language(dictionary), dictionaryPath);
+                    double scale = 72.0 / resolution;
+                    double height = Doc().Pages[pageNo - 1].Height.Point;
+                    RebuildPage(pageNo, image, resolution, words.Select(w => (w.Text, new Box(w.Left * scale, height - (w.Top + w.Height) * scale, (w.Left + w.Width) * scale, height - w.Top * scale))).ToList());
+                    return GdPictureStatus.OK;
+                });
+                processed++;
+                bool cancel = false;
+                OcrPagesProgress?.Invoke(status, pageNo, processed, pages.Count, ref cancel);
+                if (status != GdPictureStatus.OK)
+                {
+                    return status;
+                }
+                if (cancel)
+                {
+                    return Status(GdPictureStatus.Aborted);
+                }
+            }
+            return Status(GdPictureStatus.OK);
+        }
+
+        /// <summary>Pages of a range such as "*", "1-3,5" or "1;3".</summary>
+        internal static List<int> PageList(string pageRange, int pageCount)
+        {
+            if (string.IsNullOrWhiteSpace(pageRange) || pageRange.Trim() == "*")
+            {
+                return Enumerable.Range(1, pageCount).ToList();
+            }
+            List<int> pages = new List<int>();
+            foreach (string item in pageRange.Split(new[] { ',', ';' }, StringSplitOptions.RemoveEmptyEntries))
+            {
+                string[] ends = item.Split('-');
+                int from = int.Parse(ends[0].Trim());
+                int to = ends.Length > 1 ? int.Parse(ends[1].Trim()) : from;
+                pages.AddRange(Enumerable.Range(from, Math.Max(0, to - from + 1)).Where(p => p >= 1 && p <= pageCount));
+            }
+            return pages.Distinct().ToList();
+        }
+
+        /// <summary>The clockwise rotation (0, 90, 180, 270) of the selected page's text, from tesseract's orientation detection.</summary>
+        public int GuessPageTextRotation()
+        {
+            return Get(() =>
+            {
+                using (MagickImage image = RenderPage(selectedPage, 200))
+                {
+                    return Tesseract.Orientation(image);
+                }
+            }, 0);
+        }
     }
 }

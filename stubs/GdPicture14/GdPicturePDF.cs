@@ -21,6 +21,7 @@ namespace GdPicture14
         private bool encrypted;
         private bool compression = true;
         private int selectedPage = 1;
+        private string xmp;
         private GdPictureStatus stat = GdPictureStatus.OK;
 
         public GdPictureStatus GetStat()
@@ -64,11 +65,54 @@ namespace GdPicture14
                     live.Options.CompressContentStreams = compression;
                     live.Options.NoCompression = !compression;
                     live.Save(stream, false);
-                    data = stream.ToArray();
+                    data = KeepXmp(stream.ToArray());
                 }
                 live = null;
             }
             return data;
+        }
+
+        /// <summary>
+        /// PDFsharp writes XMP of its own over the document's on every save; an incremental update
+        /// puts the document's XMP back into that metadata object.
+        /// </summary>
+        private byte[] KeepXmp(byte[] saved)
+        {
+            if (string.IsNullOrEmpty(xmp))
+            {
+                return saved;
+            }
+            PdfReference metadata;
+            using (PdfDocument written = PdfReader.Open(new MemoryStream(saved), PdfDocumentOpenMode.Import))
+            {
+                metadata = written.Internals.Catalog.Elements.GetReference("/Metadata");
+            }
+            string text = Encoding.Latin1.GetString(saved);
+            int trailer = text.LastIndexOf("trailer", StringComparison.Ordinal);
+            int startxref = text.LastIndexOf("startxref", StringComparison.Ordinal);
+            if (metadata == null || trailer < 0 || startxref < trailer)
+            {
+                return saved;
+            }
+            string previous = text.Substring(startxref + 9).Trim().Split('\n', '\r')[0].Trim();
+            string dictionary = text.Substring(trailer + 7, startxref - trailer - 7);
+            dictionary = dictionary.Substring(0, dictionary.LastIndexOf(">>", StringComparison.Ordinal) + 2).Trim();
+            dictionary = System.Text.RegularExpressions.Regex.Replace(dictionary.Substring(2, dictionary.Length - 4), @"/Prev\s*\d+", string.Empty);
+            byte[] content = Encoding.UTF8.GetBytes(xmp);
+            using (MemoryStream stream = new MemoryStream())
+            {
+                stream.Write(saved);
+                long offset = stream.Length + 1;
+                string head = "\n" + metadata.ObjectNumber + " " + metadata.GenerationNumber + " obj\n<</Type/Metadata/Subtype/XML/Length " + content.Length + ">>\nstream\n";
+                stream.Write(Encoding.Latin1.GetBytes(head));
+                stream.Write(content);
+                stream.Write(Encoding.Latin1.GetBytes("\nendstream\nendobj\n"));
+                long xref = stream.Length;
+                string tail = "xref\n" + metadata.ObjectNumber + " 1\n" + offset.ToString("D10") + " " + metadata.GenerationNumber.ToString("D5") + " n \n" +
+                    "trailer\n<<" + dictionary + "/Prev " + previous + ">>\nstartxref\n" + xref + "\n%%EOF\n";
+                stream.Write(Encoding.Latin1.GetBytes(tail));
+                return stream.ToArray();
+            }
         }
 
         private PdfDocument ImportDoc()
@@ -131,6 +175,7 @@ namespace GdPicture14
             {
                 live = PdfReader.Open(new MemoryStream(bytes), PdfDocumentOpenMode.Modify);
                 data = bytes;
+                xmp = GetMetadata();
             }
             catch (Exception)
             {
@@ -151,6 +196,7 @@ namespace GdPicture14
             import = null;
             importData = null;
             encrypted = false;
+            xmp = null;
             selectedPage = 1;
             return Status(GdPictureStatus.OK);
         }
@@ -359,6 +405,7 @@ namespace GdPicture14
             return Run(() =>
             {
                 PdfDocument document = Edit();
+                this.xmp = xmp;
                 if (string.IsNullOrEmpty(xmp))
                 {
                     document.Internals.Catalog.Elements.Remove("/Metadata");

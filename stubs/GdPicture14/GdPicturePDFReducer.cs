@@ -1,4 +1,15 @@
-// Part of the stand-in for the GdPicture.NET 14 SDK: the PDF reducer.
+// Part of the stand-in for the GdPicture.NET 14 SDK: the PDF reducer, with PDFsharp. It removes
+// what the Remove* settings name, packs and compresses the streams, and recompresses (JPEG at the
+// quality asked for) and downscales the images. MRC, JBIG2, JPEG 2000, colour detection and
+// character repair have no served package: they are accepted and have no effect.
+using System;
+using System.IO;
+using System.Linq;
+using ImageMagick;
+using PdfSharp.Pdf;
+using PdfSharp.Pdf.Advanced;
+using PdfSharp.Pdf.IO;
+
 namespace GdPicture14
 {
     public class PDFReducerConfiguration
@@ -35,7 +46,193 @@ namespace GdPicture14
 
         public GdPictureStatus ProcessDocument(string inputPath, string outputPath)
         {
-            return GdPictureStatus.NotImplemented;
+            if (!File.Exists(inputPath))
+            {
+                return GdPictureStatus.FileNotFound;
+            }
+            PDFReducerConfiguration c = PDFReducerConfiguration;
+            try
+            {
+                byte[] bytes = File.ReadAllBytes(inputPath);
+                PdfDocument document = PdfReader.Open(new MemoryStream(bytes), PdfDocumentOpenMode.Modify);
+                PdfDictionary catalog = document.Internals.Catalog;
+                if (c.RemoveBlankPages)
+                {
+                    for (int page = document.PageCount; page >= 1 && document.PageCount > 1; page--)
+                    {
+                        if (IsBlank(bytes, page))
+                        {
+                            document.Pages.RemoveAt(page - 1);
+                        }
+                    }
+                }
+                if (c.RemoveBookmarks)
+                {
+                    document.Outlines.Clear();
+                    catalog.Elements.Remove("/Outlines");
+                }
+                if (c.RemoveEmbeddedFiles)
+                {
+                    catalog.Elements.GetDictionary("/Names")?.Elements.Remove("/EmbeddedFiles");
+                }
+                if (c.RemoveFormFields)
+                {
+                    catalog.Elements.Remove("/AcroForm");
+                }
+                if (c.RemoveJavaScript)
+                {
+                    GdPicturePDF.RemoveJavaScript(document);
+                }
+                if (c.RemoveMetadata)
+                {
+                    catalog.Elements.Remove("/Metadata");
+                    foreach (string key in document.Info.Elements.Keys.ToList())
+                    {
+                        document.Info.Elements.Remove(key);
+                    }
+                }
+                foreach (PdfPage page in document.Pages)
+                {
+                    if (c.RemovePageThumbnails)
+                    {
+                        page.Elements.Remove("/Thumb");
+                    }
+                    RemoveAnnotations(page);
+                    if (c.RecompressImages || c.DownscaleImages)
+                    {
+                        Recompress(page);
+                    }
+                }
+                document.Options.CompressContentStreams = true;
+                document.Options.NoCompression = false;
+                if (c.PackDocument || c.PackFonts)
+                {
+                    document.Options.UseFlateDecoderForJpegImages = PdfUseFlateDecoderForJpegImages.Automatic;
+                }
+                document.Save(outputPath);
+                return GdPictureStatus.OK;
+            }
+            catch (Exception)
+            {
+                return GdPictureStatus.GenericError;
+            }
+        }
+
+        private void RemoveAnnotations(PdfPage page)
+        {
+            PdfArray annotations = page.Elements.GetArray("/Annots");
+            if (annotations == null)
+            {
+                return;
+            }
+            PDFReducerConfiguration c = PDFReducerConfiguration;
+            for (int i = annotations.Elements.Count - 1; i >= 0; i--)
+            {
+                PdfDictionary annotation = (annotations.Elements[i] is PdfReference reference ? reference.Value : annotations.Elements[i]) as PdfDictionary;
+                string subtype = annotation?.Elements.GetName("/Subtype");
+                bool remove = subtype == "/Link" ? c.RemoveHyperlinks || c.RemoveAnnotations
+                    : subtype == "/Widget" ? c.RemoveFormFields
+                    : subtype == "/FileAttachment" ? c.RemoveEmbeddedFiles || c.RemoveAnnotations
+                    : c.RemoveAnnotations;
+                if (remove)
+                {
+                    annotations.Elements.RemoveAt(i);
+                }
+            }
+            if (annotations.Elements.Count == 0)
+            {
+                page.Elements.Remove("/Annots");
+            }
+        }
+
+        private static bool IsBlank(byte[] document, int pageNo)
+        {
+            using (SkiaSharp.SKBitmap bitmap = PDFtoImage.Conversion.ToImage(document, pageNo - 1, null, new PDFtoImage.RenderOptions(Dpi: 36)))
+            {
+                for (int y = 0; y < bitmap.Height; y++)
+                {
+                    for (int x = 0; x < bitmap.Width; x++)
+                    {
+                        SkiaSharp.SKColor color = bitmap.GetPixel(x, y);
+                        if (color.Red < 240 || color.Green < 240 || color.Blue < 240)
+                        {
+                            return false;
+                        }
+                    }
+                }
+            }
+            return true;
+        }
+
+        /// <summary>Re-encodes the page's 8-bit RGB and grey images as JPEG, downscaled to the resolution asked for.</summary>
+        private void Recompress(PdfPage page)
+        {
+            PdfDictionary images = page.Elements.GetDictionary("/Resources")?.Elements.GetDictionary("/XObject");
+            if (images == null)
+            {
+                return;
+            }
+            PDFReducerConfiguration c = PDFReducerConfiguration;
+            int quality = c.ImageQuality switch
+            {
+                PDFReducerImageQuality.ImageQualityVeryLow => 20,
+                PDFReducerImageQuality.ImageQualityLow => 35,
+                PDFReducerImageQuality.ImageQualityMedium => 50,
+                PDFReducerImageQuality.ImageQualityHigh => 75,
+                PDFReducerImageQuality.ImageQualityVeryHigh => 90,
+                _ => 60
+            };
+            foreach (string key in images.Elements.Keys.ToList())
+            {
+                if (!((images.Elements[key] is PdfReference reference ? reference.Value : images.Elements[key]) is PdfDictionary image)
+                    || image.Elements.GetName("/Subtype") != "/Image" || image.Stream == null || image.Elements["/SMask"] != null || image.Elements.GetInteger("/BitsPerComponent") != 8)
+                {
+                    continue;
+                }
+                string colorSpace = image.Elements.GetName("/ColorSpace");
+                string filter = image.Elements.GetName("/Filter");
+                int width = image.Elements.GetInteger("/Width"), height = image.Elements.GetInteger("/Height");
+                MagickImage picture;
+                if (filter == "/DCTDecode")
+                {
+                    picture = new MagickImage(image.Stream.Value);
+                }
+                else if (colorSpace == "/DeviceRGB" || colorSpace == "/DeviceGray")
+                {
+                    byte[] pixels = image.Stream.UnfilteredValue;
+                    PixelReadSettings settings = new PixelReadSettings((uint)width, (uint)height, StorageType.Char, colorSpace == "/DeviceRGB" ? "RGB" : "R");
+                    picture = new MagickImage();
+                    picture.ReadPixels(pixels, settings);
+                    if (colorSpace == "/DeviceGray")
+                    {
+                        picture.ColorType = ColorType.Grayscale;
+                    }
+                }
+                else
+                {
+                    continue;
+                }
+                using (picture)
+                {
+                    double dpi = width / (page.Width.Point / 72.0);
+                    if (c.DownscaleImages && c.DownscaleResolution > 0 && dpi > c.DownscaleResolution)
+                    {
+                        picture.Resize(new Percentage(100.0 * c.DownscaleResolution / dpi));
+                    }
+                    picture.Quality = (uint)quality;
+                    byte[] jpeg = picture.ToByteArray(MagickFormat.Jpeg);
+                    if (jpeg.Length >= image.Stream.Length && picture.Width == (uint)width)
+                    {
+                        continue;
+                    }
+                    image.Stream.Value = jpeg;
+                    image.Elements["/Filter"] = new PdfName("/DCTDecode");
+                    image.Elements.Remove("/DecodeParms");
+                    image.Elements["/Width"] = new PdfInteger((int)picture.Width);
+                    image.Elements["/Height"] = new PdfInteger((int)picture.Height);
+                    image.Elements["/ColorSpace"] = new PdfName(picture.ChannelCount >= 3 ? "/DeviceRGB" : "/DeviceGray");
+                }
+            }
         }
     }
 }

@@ -1107,17 +1107,17 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     return status;
                 }
                 
-                // This range runs from the previous bookmark's page (pageTo) to the current
-                // bookmark's page (pageFrom), so both end pages are included. Example: bookmarks
-                // on pages 1 and 4 give the range 1 to 4 for the first bookmark's title.
+                // This range runs from the previous bookmark's page (pageTo) to the page before
+                // the current bookmark's page (pageFrom). Example: bookmarks on pages 1 and 4 give
+                // the range 1 to 3 for the first bookmark's title.
                 // Dictionary.Add throws if two bookmarks produce the same key string.
-                if (pageTo == pageFrom)
+                if (pageFrom - 1 <= pageTo)
                 {
-                    bookmarks.Add(string.Format(StringsUtil.BookmarksDictionaryAdd1, pageFrom), title);
+                    bookmarks.Add(string.Format(StringsUtil.BookmarksDictionaryAdd1, pageTo), title);
                 }
                 else
                 {
-                    bookmarks.Add(string.Format(StringsUtil.BookmarksDictionaryAdd2, pageTo, pageFrom), title); 
+                    bookmarks.Add(string.Format(StringsUtil.BookmarksDictionaryAdd2, pageTo, pageFrom - 1), title); 
                 }
 
                 // We've identified our range, prime it to the next bookmark

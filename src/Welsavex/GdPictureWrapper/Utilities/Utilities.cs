@@ -1305,11 +1305,11 @@ namespace Welsavex.GdPictureWrapper.Utilities
             IWelsavexLogger logger)
         {
             // A key missing from the dictionary leaves its field at 0.
-            list.TryGetValue("PageCount", out var pageCount);
-            list.TryGetValue("SearchableTextPages", out var searchableTextPages);
-            list.TryGetValue("HiddenTextPages", out var hiddenTextPages);
-            list.TryGetValue("VisibleTextPages", out var visibleTextPages);
-            list.TryGetValue("ImagePages", out var imagePages);
+            list.TryGetValue("TotalPageCount", out var pageCount);
+            list.TryGetValue("TextDocPageCount", out var searchableTextPages);
+            list.TryGetValue("NoTextPageCount", out var hiddenTextPages);
+            list.TryGetValue("TextOnlyPageCount", out var visibleTextPages);
+            list.TryGetValue("NoTextOnlyPageCount", out var imagePages);
 
             var l = new DocInformation
             {
