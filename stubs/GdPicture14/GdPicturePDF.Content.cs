@@ -161,8 +161,12 @@ namespace GdPicture14
 
         internal MagickImage RenderPage(int pageNo, float dpi, bool formFields = true)
         {
+            PdfPage page = Doc().Pages[pageNo - 1];
+            bool turned = page.Rotate % 180 != 0;
+            int width = (int)Math.Round((turned ? page.Height : page.Width).Point * dpi / 72);
+            int height = (int)Math.Round((turned ? page.Width : page.Height).Point * dpi / 72);
             using (SkiaSharp.SKBitmap bitmap = PDFtoImage.Conversion.ToImage(Bytes(), pageNo - 1, null,
-                new PDFtoImage.RenderOptions(Dpi: (int)Math.Round(dpi), WithAnnotations: true, WithFormFill: formFields)))
+                new PDFtoImage.RenderOptions(Dpi: (int)Math.Round(dpi), Width: width, Height: height, WithAnnotations: true, WithFormFill: formFields)))
             using (SkiaSharp.SKData png = bitmap.Encode(SkiaSharp.SKEncodedImageFormat.Png, 100))
             {
                 MagickImage image = new MagickImage(png.ToArray());
