@@ -1,0 +1,97 @@
+using ImageMagick;
+using Xunit;
+
+namespace Tordatia.GDPictureLibraryWrapper.Tests
+{
+    public class TextJobTests
+    {
+        private static IPixel<byte> PixelAt(string pdf, double x, double y)
+        {
+            GdPicture14.GdPicturePDF document = new GdPicture14.GdPicturePDF();
+            document.LoadFromFile(pdf, false);
+            using MagickImage image = document.RenderPage(1, 72);
+            return image.GetPixels().GetPixel((int)x, (int)y);
+        }
+
+        [Fact]
+        public void PdfToTxtWritesEachPageWithItsSeparator()
+        {
+            Jobs jobs = new Jobs();
+            string source = jobs.Pdf("doc.pdf", "first page\nsecond line", "last page");
+            Directory.CreateDirectory(jobs.Path("out"));
+
+            Assert.Equal(0, jobs.Run("-Operation=pdftotxt", "-PageSeparator=-----", "-PageSeparatorPlacement=top", "-CopyInputToOutputFolder=true", "-Source=" + source, "-Target=" + jobs.Path("out/doc.txt")));
+            Assert.Equal("-----\r\nfirst page" + Environment.NewLine + "second line\n-----\r\nlast page\n", File.ReadAllText(jobs.Path("out/doc.txt")));
+            Assert.True(File.Exists(jobs.Path("out/doc.pdf")));
+        }
+
+        [Fact]
+        public void RedactPatternRemovesMatchesAndTermsAndKeepsTheRest()
+        {
+            Jobs jobs = new Jobs();
+            string source = jobs.Pdf("doc.pdf", "Contact alice@example.com today\nCode SECRET42 ends");
+            File.WriteAllText(jobs.Path("terms.txt"), "SECRET42\n");
+
+            Assert.Equal(0, jobs.Run("-Operation=redactpattern", "-Pattern=[a-z]+@[a-z.]+", "-MatchingTermsPath=" + jobs.Path("terms.txt"), "-Red=255", "-Source=" + source, "-Target=" + jobs.Path("red.pdf")));
+            string text = Jobs.PageTexts(jobs.Path("red.pdf"))[0];
+            Assert.DoesNotContain("alice", text);
+            Assert.DoesNotContain("SECRET42", text);
+            Assert.Equal("Contact today Code ends", text);
+            IPixel<byte> mark = PixelAt(jobs.Path("red.pdf"), 130, 135);
+            Assert.True(mark.GetChannel(0) > 200 && mark.GetChannel(1) < 60, "the code is painted red");
+        }
+
+        [Fact]
+        public void HighlightPatternPaintsOverMatchesAndKeepsText()
+        {
+            Jobs jobs = new Jobs();
+            string source = jobs.Pdf("doc.pdf", "mark this word and this");
+
+            Assert.Equal(0, jobs.Run("-Operation=highlightpattern", "-Pattern=this", "-Red=255", "-Green=255", "-Alpha=120", "-Source=" + source, "-Target=" + jobs.Path("hi.pdf")));
+            Assert.Equal("mark this word and this", Jobs.PageTexts(jobs.Path("hi.pdf"))[0]);
+            IPixel<byte> highlighted = PixelAt(jobs.Path("hi.pdf"), 125, 90);
+            Assert.True(highlighted.GetChannel(0) > 200 && highlighted.GetChannel(2) < 200, "the match is yellow");
+        }
+
+        [Fact]
+        public void PdfMatchingTermsCountsPatternAndTerms()
+        {
+            Jobs jobs = new Jobs();
+            string source = jobs.Pdf("doc.pdf", "apple pear apple", "Apple plum");
+            File.WriteAllText(jobs.Path("terms.txt"), "pear\nplum\n");
+
+            Assert.Equal(0, jobs.Run("-Operation=pdfmatchingterms", "-Pattern=apple", "-MatchingTermsPath=" + jobs.Path("terms.txt"), "-PassThrough=true", "-Source=" + source, "-Target=" + jobs.Path("counts.pdf")));
+            string csv = File.ReadAllText(jobs.Path("counts.csv"));
+            Assert.Contains("apple,\"2\"", csv);
+            Assert.Contains("pear,\"1\"", csv);
+            Assert.Contains("plum,\"1\"", csv);
+            Assert.True(File.Exists(jobs.Path("counts.pdf")));
+        }
+
+        [Fact]
+        public void PatternJobWithoutPatternOrTermsFails()
+        {
+            Jobs jobs = new Jobs();
+            string source = jobs.Pdf("doc.pdf", "nothing to do");
+
+            Assert.Equal(1, jobs.Run("-Operation=redactpattern", "-Source=" + source, "-Target=" + jobs.Path("red.pdf")));
+            Assert.Contains("Check failed: No operations set.", jobs.Log);
+            Assert.False(File.Exists(jobs.Path("red.pdf")));
+        }
+
+        [Fact]
+        public void SmartRedactionRemovesEnabledCategoriesOnly()
+        {
+            Jobs jobs = new Jobs();
+            string source = jobs.Pdf("doc.pdf", "Mail bob@example.org now\nCall +44 20 7946 0958 soon\nIBAN GB82 WEST 1234 5698 7654 32 paid");
+
+            Assert.Equal(0, jobs.Run("-Operation=smartredaction", "-RedactPhoneNumbers=false", "-MarkColor=Red", "-Source=" + source, "-Target=" + jobs.Path("smart.pdf")));
+            string text = Jobs.PageTexts(jobs.Path("smart.pdf"))[0];
+            Assert.DoesNotContain("bob@example.org", text);
+            Assert.DoesNotContain("WEST", text);
+            Assert.Contains("+44 20 7946 0958", text);
+            Assert.Contains("Mail", text);
+            Assert.Contains("paid", text);
+        }
+    }
+}
