@@ -108,12 +108,12 @@ namespace Tordatia.GDPictureLibraryWrapper
                 logger.LogError("No Source has been provided to be converted");
                 result = false;
             }
-            else if (!File.Exists(Program.args.Source) && Program.args.Operation != GdPictureJobArgs.GdPictureOperations.CombineAny  && Program.args.Operation != GdPictureJobArgs.GdPictureOperations.MergePDF && Program.args.Operation != GdPictureJobArgs.GdPictureOperations.PDFPortfolio)
+            else if (!File.Exists(Program.args.Source) && Program.args.Operation != GdPictureJobArgs.GdPictureOperations.CombineAny  && Program.args.Operation != GdPictureJobArgs.GdPictureOperations.MergePDF && Program.args.Operation != GdPictureJobArgs.GdPictureOperations.PDFPortfolio && Program.args.Operation != GdPictureJobArgs.GdPictureOperations.ZipFolders)
             {
                 logger.LogError("Cannot find " + Program.args.Source + ". The full path was " + Path.GetFullPath(Program.args.Source) + ". Supply either a full path or an absolute path relative to this profgram");
                 result = false;
             }
-            else if (!Directory.Exists(Program.args.Source) && (Program.args.Operation == GdPictureJobArgs.GdPictureOperations.CombineAny || Program.args.Operation == GdPictureJobArgs.GdPictureOperations.MergePDF || Program.args.Operation == GdPictureJobArgs.GdPictureOperations.PDFPortfolio))
+            else if (!Directory.Exists(Program.args.Source) && (Program.args.Operation == GdPictureJobArgs.GdPictureOperations.CombineAny || Program.args.Operation == GdPictureJobArgs.GdPictureOperations.MergePDF || Program.args.Operation == GdPictureJobArgs.GdPictureOperations.PDFPortfolio || Program.args.Operation == GdPictureJobArgs.GdPictureOperations.ZipFolders))
             {
                 logger.LogError("Cannot find " + Program.args.Source + ". Supply a path to the source files that need to be either combined or merged.");
                 result = false;

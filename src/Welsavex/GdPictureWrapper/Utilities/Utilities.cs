@@ -694,14 +694,14 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 if (!Directory.Exists(target))
                 {
                     Directory.CreateDirectory(target);
-                    logger.LogDebug($"Created directory '{target}'.");
+                    logger?.LogDebug($"Created directory '{target}'.");
                 }
 
                 return GdPictureStatus.OK;
             }
             catch (System.Exception e)
             {
-                logger.LogError($"Failed to create directory at path '{target}' with error: " + e.Message);
+                logger?.LogError($"Failed to create directory at path '{target}' with error: " + e.Message);
                 return GdPictureStatus.FileError;
             }
         }

@@ -316,15 +316,15 @@ namespace Welsavex.GdPictureWrapper.Utilities
             logger.LogInformation("Writing contents to " + outputPath);
 
             // Rows come from the ToCsv helper; passing true presumably emits a header row first.
-            IEnumerable<string> seperatedValues = Utilities.ToCsv<T>(list, "", true);
+            IEnumerable<string> seperatedValues = Utilities.ToCsv<T>(list, ",", true);
 
             using (StreamWriter output = new StreamWriter(outputPath, false, System.Text.Encoding.UTF8))
             {
                 foreach (string row in seperatedValues)
                 {
-                    // Removes every double-quoted span, including its contents, from each row
-                    // before writing it.
-                    string sanitizedRow = Regex.Replace(row, @"\""(.*?)\""", "");
+                    // Removes the double quotes around each value, keeping the value, before
+                    // writing the row.
+                    string sanitizedRow = Regex.Replace(row, @"\""(.*?)\""", "$1");
 
                     output.WriteLine(sanitizedRow);
                 }

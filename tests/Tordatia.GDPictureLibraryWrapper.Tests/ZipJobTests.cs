@@ -1,0 +1,64 @@
+using System.IO.Compression;
+using Xunit;
+
+namespace Tordatia.GDPictureLibraryWrapper.Tests
+{
+    public class ZipJobTests
+    {
+        /// <summary>root/a.txt, root/sub/b.txt, root/sub/deep/c.txt, root/empty/inner (no files).</summary>
+        private static string Tree(Jobs jobs)
+        {
+            string root = Directory.CreateDirectory(jobs.Path("root")).FullName;
+            Directory.CreateDirectory(Path.Combine(root, "sub", "deep"));
+            Directory.CreateDirectory(Path.Combine(root, "empty", "inner"));
+            File.WriteAllText(Path.Combine(root, "a.txt"), new string('a', 1000));
+            File.WriteAllText(Path.Combine(root, "sub", "b.txt"), "bbbb");
+            File.WriteAllText(Path.Combine(root, "sub", "deep", "c.txt"), "cccc");
+            return root;
+        }
+
+        private static List<string> Entries(string zip)
+        {
+            using ZipArchive archive = ZipFile.OpenRead(zip);
+            return archive.Entries.Select(e => e.FullName.Replace('\\', '/')).OrderBy(n => n).ToList();
+        }
+
+        [Fact]
+        public void TopLevelZipHoldsTheWholeFolderAndTheReportListsEachFile()
+        {
+            Jobs jobs = new Jobs();
+            string root = Tree(jobs);
+            string output = Directory.CreateDirectory(jobs.Path("zips")).FullName;
+
+            Assert.Equal(0, jobs.Run("-Operation=ziponpremise", "-ZipOutputTemplate=#RDw#", "-CreateReport=true", "-ReportName=report", "-Source=" + root, "-Target=" + output));
+            Assert.Equal(new[] { "root.zip" }, Directory.GetFiles(output, "*.zip").Select(Path.GetFileName));
+            Assert.Contains("sub/deep/c.txt", Entries(Path.Combine(output, "root.zip")));
+            string[] rows = File.ReadAllLines(Path.Combine(output, "report.csv"));
+            Assert.Equal(4, rows.Length);
+            string row = rows.Single(r => r.Contains(",a.txt,"));
+            string[] cells = row.Split(',');
+            Assert.Equal(6, cells.Length);
+            Assert.All(cells, cell => Assert.False(string.IsNullOrEmpty(cell)));
+            Assert.Contains("root.zip", cells);
+            Assert.Contains("1000", cells);
+        }
+
+        [Fact]
+        public void RecursiveZipMakesOneZipPerLevelAndLimitFoldsDeeperLevels()
+        {
+            Jobs jobs = new Jobs();
+            string root = Tree(jobs);
+            string recursive = Directory.CreateDirectory(jobs.Path("recursive")).FullName;
+            string limited = Directory.CreateDirectory(jobs.Path("limited")).FullName;
+
+            Assert.Equal(0, jobs.Run("-Operation=ziponpremise", "-ZipOption=zip_recursive", "-ZipOutputTemplate=#RDw#", "-Source=" + root, "-Target=" + recursive));
+            Assert.Equal(new[] { "deep.zip", "root.zip", "sub.zip" }, Directory.GetFiles(recursive, "*.zip").Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Equal(new[] { "a.txt", "empty/inner/" }, Entries(Path.Combine(recursive, "root.zip")));
+            Assert.Equal(new[] { "b.txt" }, Entries(Path.Combine(recursive, "sub.zip")));
+
+            Assert.Equal(0, jobs.Run("-Operation=ziponpremise", "-ZipOption=zip_recursivewithlimit", "-SubfolderDepth=2", "-ZipOutputTemplate=#RDw#", "-Source=" + root, "-Target=" + limited));
+            Assert.DoesNotContain("deep.zip", Directory.GetFiles(limited, "*.zip").Select(Path.GetFileName));
+            Assert.Contains("deep/c.txt", Entries(Path.Combine(limited, "sub.zip")));
+        }
+    }
+}
