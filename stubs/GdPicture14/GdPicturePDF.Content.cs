@@ -197,7 +197,7 @@ namespace GdPicture14
             page.Rotate = rotate;
             document.Pages.Remove(old);
             using (XGraphics graphics = XGraphics.FromPdfPage(page))
-            using (MemoryStream stream = new MemoryStream(image.ToByteArray(MagickFormat.Png)))
+            using (MemoryStream stream = new MemoryStream(image.ToByteArray(MagickFormat.Png24)))
             using (XImage picture = XImage.FromStream(stream))
             {
                 graphics.DrawImage(picture, 0, 0, width, height);

@@ -385,11 +385,10 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     }
 
                     ImageProcessing.BarcodeQRReaderClear();
-                    // The image is released after a setting finds nothing. The next QR-enabled
-                    // setting would then scan an already-released image.
-                    ImageProcessing.ReleaseGdPictureImage(imageId);
                 }
             }
+            // The image is released once every setting has been scanned with it.
+            using (var imaging = new GdPictureImaging()) imaging.ReleaseGdPictureImage(imageId);
             return GdPictureStatus.OK;
         }
 
@@ -461,9 +460,10 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     }
 
                     ImageProcessing.BarcodeMicroQRReaderClear();
-                    ImageProcessing.ReleaseGdPictureImage(imageId);
                 }
             }
+            // The image is released once every setting has been scanned with it.
+            using (var imaging = new GdPictureImaging()) imaging.ReleaseGdPictureImage(imageId);
             return GdPictureStatus.OK;
         }
 
@@ -534,9 +534,10 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     }
 
                     ImageProcessing.BarcodeDataMatrixReaderClear();
-                    ImageProcessing.ReleaseGdPictureImage(imageId);
                 }
             }
+            // The image is released once every setting has been scanned with it.
+            using (var imaging = new GdPictureImaging()) imaging.ReleaseGdPictureImage(imageId);
             return GdPictureStatus.OK;
         }
 
@@ -608,9 +609,10 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     }
 
                     ImageProcessing.BarcodeMaxiCodeReaderClear();
-                    ImageProcessing.ReleaseGdPictureImage(imageId);
                 }
             }
+            // The image is released once every setting has been scanned with it.
+            using (var imaging = new GdPictureImaging()) imaging.ReleaseGdPictureImage(imageId);
             return GdPictureStatus.OK;
         }
 
@@ -682,9 +684,10 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     }
 
                     ImageProcessing.BarcodeAztecReaderClear();
-                    ImageProcessing.ReleaseGdPictureImage(imageId);
                 }
             }
+            // The image is released once every setting has been scanned with it.
+            using (var imaging = new GdPictureImaging()) imaging.ReleaseGdPictureImage(imageId);
             return GdPictureStatus.OK;
         }
 
@@ -755,9 +758,10 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     }
 
                     ImageProcessing.BarcodePDF417ReaderClear();
-                    ImageProcessing.ReleaseGdPictureImage(imageId);
                 }
             }
+            // The image is released once every setting has been scanned with it.
+            using (var imaging = new GdPictureImaging()) imaging.ReleaseGdPictureImage(imageId);
             return GdPictureStatus.OK;
         }
 
@@ -776,13 +780,13 @@ namespace Welsavex.GdPictureWrapper.Utilities
             // Keys are read in insertion order, which is the page-ascending order they were added
             // in. Keys added below are not revisited by the loops because they walk this snapshot,
             // not the live dictionary. An empty dictionary makes keys[0] throw.
-            if (option == BarcodeNoMatchOptions.CopyToOutput && keys[0] != "0")
+            if (option == BarcodeNoMatchOptions.CopyToOutput && keys[0] != "1")
             {
-                var unusedPage = "0";
-                // If the first barcode page is 2 or later, the unmatched leading pages form a
-                // range. For a first key of "4", the range is "1-3". A first key of "1" produces
-                // the key "0" instead.
-                if (keys[0] != "1")
+                var unusedPage = "1";
+                // If the first barcode page is 3 or later, the unmatched leading pages form a
+                // range. For a first key of "4", the range is "1-3". A first key of "2" gives
+                // the single page "1".
+                if (keys[0] != "2")
                     unusedPage = $"{1}-{int.Parse(keys[0]) - 1}";
                 barcodes.Add(unusedPage, new List<string> { noMatchTemplate });
             }
@@ -860,14 +864,14 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 if (barcodes[keys[i]].Count == 0) barcodes.Remove(keys[i]);
             }
 
-            // Leading pages go to the first barcode page, starting from 0. A first key of "3"
-            // gives "0-3".
-            if (keys[0] != "0")
+            // Leading pages go to the first barcode page, starting from 1. A first key of "3"
+            // gives "1-3".
+            if (keys[0] != "1")
             {
                 var currentBarcode = keys[0];
                 var firstBarcodeValue = barcodeList[0].First();
                 barcodes[currentBarcode].RemoveAt(0);
-                var unusedPage = $"{0}-{currentBarcode}";
+                var unusedPage = $"{1}-{currentBarcode}";
                 barcodes.Add(unusedPage, new List<string> { firstBarcodeValue });
                 if (barcodes[currentBarcode].Count == 0)
                     barcodes.Remove(currentBarcode);
@@ -885,10 +889,10 @@ namespace Welsavex.GdPictureWrapper.Utilities
         {
             var keys = barcodes.Keys.ToList();
             var barcodeList = barcodes.Values.ToList();
-            if (option == BarcodeNoMatchOptions.CopyToOutput && keys[0] != "0")
+            if (option == BarcodeNoMatchOptions.CopyToOutput && keys[0] != "1")
             {
-                var unusedPage = "0";
-                if (keys[0] != "1")
+                var unusedPage = "1";
+                if (keys[0] != "2")
                     unusedPage = $"{1}-{int.Parse(keys[0]) - 1}";
                 barcodes.Add(unusedPage, new List<string> { noMatchTemplate });
             }

@@ -1,0 +1,96 @@
+using ImageMagick;
+using PdfSharp.Drawing;
+using Welsavex.GdPicture;
+using Xunit;
+using ZXing;
+using ZXing.Common;
+
+namespace Tordatia.GDPictureLibraryWrapper.Tests
+{
+    public class BarcodeJobTests
+    {
+        private static XImage Barcode(BarcodeFormat format, string value)
+        {
+            ZXing.Rendering.PixelData pixels = new BarcodeWriterPixelData
+            {
+                Format = format,
+                Options = new EncodingOptions { Width = format == BarcodeFormat.QR_CODE ? 200 : 400, Height = 200, Margin = 10 }
+            }.Write(value);
+            using MagickImage image = new MagickImage();
+            image.ReadPixels(pixels.Pixels, new PixelReadSettings((uint)pixels.Width, (uint)pixels.Height, StorageType.Char, "BGRA"));
+            return XImage.FromStream(new MemoryStream(image.ToByteArray(MagickFormat.Png24)));
+        }
+
+        /// <summary>Four pages: a Code 128 on page 1, a QR code on page 3.</summary>
+        private static string BarcodePdf(Jobs jobs)
+        {
+            return jobs.Pdf("scan.pdf", (document, page, graphics, index) =>
+            {
+                if (index == 0) graphics.DrawImage(Barcode(BarcodeFormat.CODE_128, "INV-001"), 72, 300, 200, 100);
+                if (index == 2) graphics.DrawImage(Barcode(BarcodeFormat.QR_CODE, "Part/B"), 72, 300, 100, 100);
+            }, "p1", "p2", "p3", "p4");
+        }
+
+        [Fact]
+        public void BarcodeSeparationStartsAPartAtEachBarcodePage()
+        {
+            Jobs jobs = new Jobs();
+            string source = BarcodePdf(jobs);
+
+            Assert.Equal(0, jobs.Run("-Operation=barcodeseparation", "-ReadCode128=true", "-ReadQRCode=true", "-DPI=150", "-ReplaceInvalidCharactersWith=_", "-Source=" + source, "-Target=" + jobs.Path("<Barcode>")));
+            Assert.Equal(new[] { "p1", "p2" }, Jobs.PageTexts(jobs.Path("INV-001.pdf")));
+            Assert.Equal(new[] { "p3", "p4" }, Jobs.PageTexts(jobs.Path("Part_B.pdf")));
+        }
+
+        [Fact]
+        public void BarcodeSeparationWithoutBarcodesFails()
+        {
+            Jobs jobs = new Jobs();
+            string source = jobs.Pdf("plain.pdf", "p1", "p2");
+
+            Assert.Equal(1, jobs.Run("-Operation=barcodeseparation", "-ReadCode128=true", "-DPI=150", "-Source=" + source, "-Target=" + jobs.Path("<Barcode>")));
+            Assert.Contains("No barcode was found.", jobs.Log);
+        }
+
+        private const string Searches = "[{\"Left\":0,\"Top\":0,\"Width\":0,\"Height\":0,\"Pattern\":\".*\",\"BarcodeType1DBitwise\":512,\"BarcodeType2DBitwise\":1}]";
+
+        [Fact]
+        public void SplitByMultiBarcodeSplitsOnFirstPages()
+        {
+            Jobs jobs = new Jobs();
+            string source = BarcodePdf(jobs);
+            SplitByMultiBarcodeSettings settings = new SplitByMultiBarcodeSettings { BarcodeSearchSettingsJson = Searches, Range = "1-4", DPI = 150, ReplaceInvalidCharactersWith = "_" };
+
+            Assert.Equal(GdPicture14.GdPictureStatus.OK, new GdPictureLibrary("").SplitByMultiBarcode(source, jobs.Path("<Barcode>"), settings, jobs));
+            Assert.Equal(new[] { "p1", "p2" }, Jobs.PageTexts(jobs.Path("INV_001.pdf")));
+            Assert.Equal(new[] { "p3", "p4" }, Jobs.PageTexts(jobs.Path("Part_B.pdf")));
+        }
+
+        [Fact]
+        public void ExtractByMultiBarcodeWritesEachBarcodePage()
+        {
+            Jobs jobs = new Jobs();
+            string source = BarcodePdf(jobs);
+            // The first search finds no QR value; the second must still scan the page image.
+            string searches = "[{\"Left\":0,\"Top\":0,\"Width\":0,\"Height\":0,\"Pattern\":\"^NONE\",\"BarcodeType1DBitwise\":0,\"BarcodeType2DBitwise\":1}," + Searches.TrimStart('[');
+            ExtractByMultiBarcodeSettings settings = new ExtractByMultiBarcodeSettings { BarcodeSearchSettingsJson = searches, Range = "1-4", DPI = 150, ReplaceInvalidCharactersWith = "_" };
+
+            Assert.Equal(GdPicture14.GdPictureStatus.OK, new GdPictureLibrary("").ExtractByMultiBarcode(source, jobs.Path("<Barcode>"), settings, jobs));
+            Assert.Equal(new[] { "p1" }, Jobs.PageTexts(jobs.Path("INV_001.pdf")));
+            Assert.Equal(new[] { "p3" }, Jobs.PageTexts(jobs.Path("Part_B.pdf")));
+        }
+
+        [Fact]
+        public void ExtractMultiBarcodeValuesListsValuesPerPage()
+        {
+            Jobs jobs = new Jobs();
+            string source = BarcodePdf(jobs);
+            ExtractMultiBarcodeValueSettings settings = new ExtractMultiBarcodeValueSettings { BarcodeSearchSettingsJson = Searches, Range = "1-4", DPI = 150, OutputFormat = "json" };
+
+            Assert.Equal(GdPicture14.GdPictureStatus.OK, new GdPictureLibrary("").ExtractMultiBarcodeValues(source, jobs.Path("values.pdf"), settings, jobs));
+            string json = File.ReadAllText(jobs.Path("values.json"));
+            Assert.Contains("\"1\":[\"INV-001\"]", json.Replace(" ", "").Replace("\r", "").Replace("\n", ""));
+            Assert.Contains("\"3\":[\"Part_B\"]", json.Replace(" ", "").Replace("\r", "").Replace("\n", ""));
+        }
+    }
+}
