@@ -58,7 +58,7 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
         public static List<string> PageTexts(string path)
         {
             using UglyToad.PdfPig.PdfDocument document = UglyToad.PdfPig.PdfDocument.Open(path);
-            return document.GetPages().Select(p => string.Join(" ", p.GetWords().Select(w => w.Text))).ToList();
+            return document.GetPages().Select(p => GdPicture14.GdPicturePDF.PageText(p, false).Replace('\n', ' ')).ToList();
         }
     }
 }

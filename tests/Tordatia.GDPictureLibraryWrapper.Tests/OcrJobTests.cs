@@ -1,0 +1,97 @@
+using ImageMagick;
+using ImageMagick.Drawing;
+using PdfSharp.Drawing;
+using Xunit;
+
+namespace Tordatia.GDPictureLibraryWrapper.Tests
+{
+    public class OcrJobTests
+    {
+        /// <summary>An A4 page image at 200 DPI with large lines of text.</summary>
+        private static MagickImage TextImage(params string[] lines)
+        {
+            MagickImage image = new MagickImage(MagickColors.White, 1654, 2339);
+            Drawables drawables = new Drawables();
+            drawables.Font("/usr/share/fonts/truetype/dejavu/DejaVuSans.ttf").FontPointSize(64).FillColor(MagickColors.Black);
+            for (int i = 0; i < lines.Length; i++)
+            {
+                drawables.Text(150, 300 + 160 * i, lines[i]);
+            }
+            drawables.Draw(image);
+            image.Density = new Density(200, 200, DensityUnit.PixelsPerInch);
+            return image;
+        }
+
+        /// <summary>A PDF whose pages are only pictures of text.</summary>
+        private static string ScannedPdf(Jobs jobs, string name, params string[] pageLines)
+        {
+            return jobs.Pdf(name, (document, page, graphics, index) =>
+            {
+                using MagickImage image = TextImage(pageLines[index]);
+                graphics.DrawImage(XImage.FromStream(new MemoryStream(image.ToByteArray(MagickFormat.Png24))), 0, 0, page.Width.Point, page.Height.Point);
+            }, pageLines.Select(_ => "").ToArray());
+        }
+
+        /// <summary>The OCR resources folder the project code checks: the named dictionary files.</summary>
+        private static string Resources(Jobs jobs)
+        {
+            string folder = Directory.CreateDirectory(jobs.Path("ocr")).FullName;
+            File.WriteAllText(Path.Combine(folder, "eng.dct"), "");
+            File.WriteAllText(Path.Combine(folder, "eng.res"), "");
+            return folder;
+        }
+
+        [Fact]
+        public void OcrPdfMakesScannedPagesSearchable()
+        {
+            Jobs jobs = new Jobs();
+            string source = ScannedPdf(jobs, "scan.pdf", "QUARTERLY REPORT", "SECOND PAGE");
+            Assert.Equal(new[] { "", "" }, Jobs.PageTexts(source));
+
+            Assert.Equal(0, jobs.Run("-Operation=ocrpdf", "-Dictionary=eng", "-DictionaryPath=" + Resources(jobs), "-DPI=200", "-Source=" + source, "-Target=" + jobs.Path("searchable.pdf")));
+            List<string> texts = Jobs.PageTexts(jobs.Path("searchable.pdf"));
+            Assert.Equal("QUARTERLY REPORT", texts[0]);
+            Assert.Equal("SECOND PAGE", texts[1]);
+        }
+
+        [Fact]
+        public void OcrPdfWithoutItsDictionaryFails()
+        {
+            Jobs jobs = new Jobs();
+            string source = ScannedPdf(jobs, "scan.pdf", "TEXT");
+
+            Assert.Equal(1, jobs.Run("-Operation=ocrpdf", "-Dictionary=fra", "-DictionaryPath=" + Resources(jobs), "-Source=" + source, "-Target=" + jobs.Path("out.pdf")));
+            Assert.Contains(jobs.Log, l => l.Contains("fra.dct' not found"));
+            Assert.False(File.Exists(jobs.Path("out.pdf")));
+        }
+
+        [Fact]
+        public void ParseDocumentFindsKeyValuePairsInAnImage()
+        {
+            Jobs jobs = new Jobs();
+            using (MagickImage image = TextImage("Invoice Number: 12345", "Customer: ACME", "Total: 99.50"))
+            {
+                image.Write(jobs.Path("invoice.png"));
+            }
+
+            Assert.Equal(0, jobs.Run("-Operation=parsedocument", "-KVPFormat=json", "-Dictionary=eng", "-DictionaryPath=" + Resources(jobs), "-Source=" + jobs.Path("invoice.png"), "-Target=" + jobs.Path("invoice.json")));
+            Newtonsoft.Json.Linq.JArray pairs = Newtonsoft.Json.Linq.JArray.Parse(File.ReadAllText(jobs.Path("invoice.json")));
+            Assert.Equal(3, pairs.Count);
+            string json = pairs.ToString();
+            Assert.Contains("Invoice Number", json);
+            Assert.Contains("12345", json);
+            Assert.Contains("ACME", json);
+            Assert.Contains("99.50", json);
+        }
+
+        [Fact]
+        public void PdfToTxtWithOcrReadsPagesWithoutText()
+        {
+            Jobs jobs = new Jobs();
+            string source = ScannedPdf(jobs, "scan.pdf", "HELLO WORLD");
+
+            Assert.Equal(0, jobs.Run("-Operation=pdftotxt", "-EnableOCR=true", "-Dictionary=eng", "-DictionaryPath=" + Resources(jobs), "-Source=" + source, "-Target=" + jobs.Path("scan.txt")));
+            Assert.Equal("HELLO WORLD", File.ReadAllText(jobs.Path("scan.txt")).Trim());
+        }
+    }
+}
