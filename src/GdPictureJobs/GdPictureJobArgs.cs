@@ -1255,15 +1255,15 @@ namespace GdPictureJobs
             ConvertEmailAttachmentsToOffice = p.ParseBooleanDefaultTrue();
 
             p = GetStringParameter("EmailAttachmentsFilter");
-            // Blank values fall back to "*", as do whitespace-only values, because this uses
-            // IsNullOrWhiteSpace.
+            // Blank values fall back to ".*", a regex that matches every name, as do
+            // whitespace-only values, because this uses IsNullOrWhiteSpace.
             if (!string.IsNullOrWhiteSpace(p))
             {
                 EmailAttachmentsFilter = p;
             }
             else
             {
-                EmailAttachmentsFilter = "*";
+                EmailAttachmentsFilter = ".*";
             }
 
             p = GetStringParameter("ZipOutputTemplate");

@@ -80,20 +80,20 @@ namespace GdPicture14
             return Get(() => EmbeddedData(EmbeddedFiles()[embeddedFileIdx].Spec).Length, 0);
         }
 
-        /// <summary>Copies the file's bytes into the caller's array, which must be large enough.</summary>
+        /// <summary>Hands back the file's bytes in an array of the file's exact size.</summary>
         public GdPictureStatus ExtractEmbeddedFile(int embeddedFileIdx, ref byte[] data)
         {
-            byte[] target = data;
-            return Run(() =>
+            byte[] content = null;
+            GdPictureStatus status = Run(() =>
             {
-                byte[] content = EmbeddedData(EmbeddedFiles()[embeddedFileIdx].Spec);
-                if (target == null || target.Length < content.Length)
-                {
-                    return GdPictureStatus.InvalidParameter;
-                }
-                Array.Copy(content, target, content.Length);
+                content = EmbeddedData(EmbeddedFiles()[embeddedFileIdx].Spec);
                 return GdPictureStatus.OK;
             });
+            if (status == GdPictureStatus.OK)
+            {
+                data = content;
+            }
+            return status;
         }
 
         public GdPictureStatus DeleteEmbeddedFile(int embeddedFileIdx)

@@ -93,8 +93,18 @@ namespace Welsavex.GdPictureWrapper.Utilities
             ConvertToOfficeSettings settings,
             IWelsavexLogger logger = null)
         {
+            // The attachments are the embedded files of the PDF converted from the e-mail.
+            string emailPdf = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".pdf");
+            using (Stream emailStream = File.OpenRead(source))
+            using (Stream pdfStream = File.Create(emailPdf))
+            using (var converter = new GdPictureDocumentConverter())
+            {
+                SetGdPictureDocumentConverterSettings(settings, converter);
+                converter.ConvertToPDF(emailStream, GdPictureDocumentUtilities.GetDocumentFormat(source), pdfStream, PdfConformance.PDF);
+            }
             var doc = new GdPicturePDF();
-            doc.LoadFromFile(source, false);
+            doc.LoadFromFile(emailPdf, true);
+            Delete(emailPdf);
 
             int attachmentCount = doc.GetEmbeddedFileCount();
 
@@ -196,7 +206,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     status = library.AnyfileToOffice(
                         sourcePath,
                         targetPath,
-                        settings,
+                        newSettings,
                         logger);
                     if (status != GdPictureStatus.OK)
                     {
@@ -618,11 +628,11 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 try
                 {
                     File.Delete(target);
-                    logger.LogDebug($"Deleted file '{target}'.");
+                    logger?.LogDebug($"Deleted file '{target}'.");
                 }
                 catch (System.Exception e)
                 {
-                    logger.LogError($"Failed to delete file '{target}' with error: " + e.Message);
+                    logger?.LogError($"Failed to delete file '{target}' with error: " + e.Message);
                     return GdPictureStatus.GenericError;
                 }
             }
