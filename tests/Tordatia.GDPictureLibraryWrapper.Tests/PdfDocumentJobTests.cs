@@ -126,7 +126,7 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
 
             Assert.Equal(0, jobs.Run("-Operation=compressimages", "-RemoveBookmarks", "-RemoveEmbeddedFiles", "-RemoveMetadata", "-RemoveBlankPages", "-Source=" + source, "-Target=" + jobs.Path("small.pdf")));
             using PdfSharp.Pdf.PdfDocument result = Open(jobs.Path("small.pdf"));
-            Assert.Equal(0, result.Outlines.Count);
+            Assert.Empty(result.Outlines);
             Assert.Null(result.Internals.Catalog.Elements.GetDictionary("/Names")?.Elements["/EmbeddedFiles"]);
             Assert.Equal(string.Empty, result.Info.Title);
             Assert.Equal(new[] { "text stays", "second" }, Jobs.PageTexts(jobs.Path("small.pdf")));
