@@ -186,6 +186,15 @@ namespace GdPicture14
         /// </summary>
         internal void RebuildPage(int pageNo, MagickImage image, float dpi, IList<(string Text, Box Box)> words)
         {
+            double pageHeight = Doc().Pages[pageNo - 1].Height.Point;
+            RebuildPage(pageNo, image, words.Select(w => new Placement(w.Text, w.Box.Left, pageHeight - w.Box.Bottom, w.Box.Right - w.Box.Left, w.Box.Top - w.Box.Bottom, 0)).ToList());
+        }
+
+        /// <summary>A word to lay over a page: its baseline start in points from the page's top-left corner, its size, and its clockwise angle.</summary>
+        internal readonly record struct Placement(string Text, double X, double Y, double Width, double Height, int Angle);
+
+        private void RebuildPage(int pageNo, MagickImage image, IList<Placement> words)
+        {
             DejaVuFontResolver.Install();
             PdfDocument document = Edit();
             PdfPage old = document.Pages[pageNo - 1];
@@ -202,18 +211,18 @@ namespace GdPicture14
             {
                 graphics.DrawImage(picture, 0, 0, width, height);
                 XBrush transparent = new XSolidBrush(XColor.FromArgb(0, 0, 0, 0));
-                foreach ((string text, Box box) in words)
+                foreach (Placement word in words)
                 {
-                    double size = Math.Max(1, (box.Top - box.Bottom) * 0.95);
-                    XFont font = new XFont("DejaVu Sans", size);
-                    double natural = graphics.MeasureString(text, font).Width;
+                    XFont font = new XFont("DejaVu Sans", Math.Max(1, word.Height * 0.95));
+                    double natural = graphics.MeasureString(word.Text, font).Width;
                     XGraphicsState state = graphics.Save();
-                    graphics.TranslateTransform(box.Left, height - box.Bottom);
+                    graphics.TranslateTransform(word.X, word.Y);
+                    graphics.RotateTransform(word.Angle);
                     if (natural > 0)
                     {
-                        graphics.ScaleTransform(Math.Max(0.05, (box.Right - box.Left) / natural), 1);
+                        graphics.ScaleTransform(Math.Max(0.05, word.Width / natural), 1);
                     }
-                    graphics.DrawString(text, font, transparent, 0, 0, XStringFormats.BaseLineLeft);
+                    graphics.DrawString(word.Text, font, transparent, 0, 0, XStringFormats.BaseLineLeft);
                     graphics.Restore(state);
                 }
             }
@@ -420,10 +429,29 @@ namespace GdPicture14
                 status = Run(() =>
                 {
                     MagickImage image = RenderPage(pageNo, resolution);
-                    List<Tesseract.Word> words = Tesseract.Recognize(image, Tesseract.Language(dictionary), dictionaryPath);
-                    double scale = 72.0 / resolution;
-                    double height = Doc().Pages[pageNo - 1].Height.Point;
-                    RebuildPage(pageNo, image, resolution, words.Select(w => (w.Text, new Box(w.Left * scale, height - (w.Top + w.Height) * scale, (w.Left + w.Width) * scale, height - w.Top * scale))).ToList());
+                    // Turned text is read upright, and each word is laid back at its place and angle.
+                    int rotation = 0;
+                    try
+                    {
+                        rotation = Tesseract.Orientation(image);
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // Too little text to tell the orientation: the page is read as it is.
+                    }
+                    List<Placement> placements = new List<Placement>();
+                    using (MagickImage upright = (MagickImage)image.Clone())
+                    {
+                        upright.Rotate(-rotation);
+                        double w = upright.Width, h = upright.Height, scale = 72.0 / resolution;
+                        foreach (Tesseract.Word word in Tesseract.Recognize(upright, Tesseract.Language(dictionary), dictionaryPath))
+                        {
+                            double x = word.Left, y = word.Top + word.Height;
+                            (double X, double Y) origin = rotation switch { 90 => (h - y, x), 180 => (w - x, h - y), 270 => (y, w - x), _ => (x, y) };
+                            placements.Add(new Placement(word.Text, origin.X * scale, origin.Y * scale, word.Width * scale, word.Height * scale, rotation));
+                        }
+                    }
+                    RebuildPage(pageNo, image, placements);
                     return GdPictureStatus.OK;
                 });
                 processed++;

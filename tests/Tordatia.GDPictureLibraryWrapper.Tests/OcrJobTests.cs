@@ -55,6 +55,29 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
         }
 
         [Fact]
+        public void OcrPdfReadsTurnedTextAndTurnsThePageUpright()
+        {
+            Jobs jobs = new Jobs();
+            string source = jobs.Pdf("turned.pdf", (document, page, graphics, index) =>
+            {
+                using MagickImage image = TextImage("The quarterly report for the board", "shows that revenue grew in every", "region and that costs fell again", "while the outlook stays positive");
+                image.Rotate(90);
+                page.Width = XUnit.FromPoint(842);
+                page.Height = XUnit.FromPoint(595);
+                graphics.DrawImage(XImage.FromStream(new MemoryStream(image.ToByteArray(MagickFormat.Png24))), 0, 0, 842, 595);
+            }, "");
+
+            Assert.Equal(0, jobs.Run("-Operation=ocrpdf", "-Dictionary=eng", "-DictionaryPath=" + Resources(jobs), "-DPI=200", "-Source=" + source, "-Target=" + jobs.Path("upright.pdf")));
+            using (PdfSharp.Pdf.PdfDocument result = PdfSharp.Pdf.IO.PdfReader.Open(jobs.Path("upright.pdf"), PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import))
+            {
+                Assert.Equal(270, result.Pages[0].Rotate);
+            }
+            string text = Jobs.PageTexts(jobs.Path("upright.pdf"))[0];
+            Assert.Contains("quarterly", text);
+            Assert.Contains("revenue", text);
+        }
+
+        [Fact]
         public void OcrPdfWithoutItsDictionaryFails()
         {
             Jobs jobs = new Jobs();

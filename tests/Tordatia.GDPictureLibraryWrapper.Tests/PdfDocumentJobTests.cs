@@ -80,6 +80,19 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
         }
 
         [Fact]
+        public void SplitByTextLoadsThePdfAndWritesNothing()
+        {
+            Jobs jobs = new Jobs();
+            string source = jobs.Pdf("doc.pdf", "a", "b");
+            File.WriteAllText(jobs.Path("not.pdf"), "plain text");
+
+            Welsavex.GdPicture.GdPictureLibrary library = new Welsavex.GdPicture.GdPictureLibrary("");
+            Assert.Equal(GdPicture14.GdPictureStatus.OK, library.SplitByText(source, jobs.Path("part_<uniqueid>.pdf"), new Welsavex.GdPicture.SplitByTextSettings(), jobs));
+            Assert.Empty(Directory.GetFiles(jobs.Folder, "part_*"));
+            Assert.Equal(GdPicture14.GdPictureStatus.UnableToDetectDocumentType, library.SplitByText(jobs.Path("not.pdf"), jobs.Path("part_<uniqueid>.pdf"), new Welsavex.GdPicture.SplitByTextSettings(), jobs));
+        }
+
+        [Fact]
         public void PdfPortfolioEmbedsEveryFileWithACollection()
         {
             Jobs jobs = new Jobs();
