@@ -131,19 +131,27 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
             {
                 document.Outlines.Add("Start", page);
                 document.Info.Title = "Secret title";
+                if (index == 2)
+                {
+                    using ImageMagick.MagickImage photo = new ImageMagick.MagickImage("plasma:", 1654, 1654);
+                    graphics.DrawImage(PdfSharp.Drawing.XImage.FromStream(new MemoryStream(photo.ToByteArray(ImageMagick.MagickFormat.Jpeg))), 0, 200, 595, 595);
+                }
             }, "text stays", "", "second");
             GdPicture14.GdPicturePDF withFile = new GdPicture14.GdPicturePDF();
             withFile.LoadFromFile(source, false);
             withFile.EmbedFile(attachment, "note");
             withFile.SaveToFile(source);
 
-            Assert.Equal(0, jobs.Run("-Operation=compressimages", "-RemoveBookmarks", "-RemoveEmbeddedFiles", "-RemoveMetadata", "-RemoveBlankPages", "-Source=" + source, "-Target=" + jobs.Path("small.pdf")));
+            Assert.Equal(0, jobs.Run("-Operation=compressimages", "-RemoveBookmarks", "-RemoveEmbeddedFiles", "-RemoveMetadata", "-RemoveBlankPages", "-DownscaleResolution=100", "-Source=" + source, "-Target=" + jobs.Path("small.pdf")));
             using PdfSharp.Pdf.PdfDocument result = Open(jobs.Path("small.pdf"));
             Assert.Empty(result.Outlines);
             Assert.Null(result.Internals.Catalog.Elements.GetDictionary("/Names")?.Elements["/EmbeddedFiles"]);
             Assert.Equal(string.Empty, result.Info.Title);
             Assert.Equal(new[] { "text stays", "second" }, Jobs.PageTexts(jobs.Path("small.pdf")));
             Assert.Contains(jobs.Log, l => l.Contains("Reduction"));
+            PdfDictionary image = (PdfDictionary)((PdfReference)result.Pages[1].Elements.GetDictionary("/Resources").Elements.GetDictionary("/XObject").Elements.Values.First()).Value;
+            Assert.InRange(image.Elements.GetInteger("/Width"), 820, 830);
+            Assert.True(new FileInfo(jobs.Path("small.pdf")).Length < new FileInfo(source).Length);
         }
 
         [Fact]
