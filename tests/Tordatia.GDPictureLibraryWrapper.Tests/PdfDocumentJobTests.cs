@@ -22,9 +22,11 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
             jobs.Pdf("in/file2.pdf", "two a", "two b");
             jobs.Pdf("in/file1.pdf", "one");
             File.WriteAllText(Path.Combine(input, "notes.txt"), "not a pdf");
+            jobs.Pdf("in/file3.pdf", (document, page, graphics, index) => document.SecuritySettings.UserPassword = "secret", "locked");
 
             Assert.Equal(0, jobs.Run("-Operation=mergepdf", "-Source=" + input, "-Target=" + jobs.Path("merged.pdf")));
             Assert.Equal(new[] { "one", "two a", "two b", "ten" }, Jobs.PageTexts(jobs.Path("merged.pdf")));
+            Assert.Contains(jobs.Log, l => l.Contains("file3.pdf was encrypted and not merged"));
         }
 
         [Fact]
