@@ -9,10 +9,11 @@ namespace GdPicture14
     internal sealed class DejaVuFontResolver : IFontResolver
     {
         private const string Folder = "/usr/share/fonts/truetype/dejavu/";
+        private static readonly object InstallLock = new object();
 
         public static void Install()
         {
-            lock (Folder)
+            lock (InstallLock)
             {
                 if (GlobalFontSettings.FontResolver == null)
                 {

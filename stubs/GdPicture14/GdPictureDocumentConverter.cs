@@ -159,13 +159,11 @@ namespace GdPicture14
             {
                 document.Save(saved, false);
                 GdPicturePDF pdf = new GdPicturePDF();
+                pdf.LoadFromBytes(saved.ToArray());
                 string temp = Path.Combine(Path.GetTempPath(), "convert-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(temp);
                 try
                 {
-                    string file = Path.Combine(temp, "document.pdf");
-                    File.WriteAllBytes(file, saved.ToArray());
-                    pdf.LoadFromFile(file, true);
                     foreach ((string name, byte[] data) in attachments)
                     {
                         string attachment = Path.Combine(temp, Path.GetFileName(name));

@@ -169,7 +169,13 @@ namespace GdPicture14
             {
                 return Status(GdPictureStatus.FileNotFound);
             }
-            byte[] bytes = File.ReadAllBytes(filePath);
+            return LoadFromBytes(File.ReadAllBytes(filePath));
+        }
+
+        /// <summary>Opens a document held in memory, as LoadFromFile does a file's.</summary>
+        internal GdPictureStatus LoadFromBytes(byte[] bytes)
+        {
+            CloseDocument();
             encrypted = Encoding.ASCII.GetString(bytes).Contains("/Encrypt");
             try
             {
