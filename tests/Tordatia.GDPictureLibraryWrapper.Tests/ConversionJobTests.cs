@@ -129,6 +129,9 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
             Assert.Equal(0, jobs.Run("-Operation=convertanytooffice", "-Source=" + mail, "-Target=" + jobs.Path("out/mail.docx")));
             Assert.Contains("Please find the numbers attached.", DocxText(jobs.Path("out/mail.docx")));
             Assert.Equal("Revenue grew", DocxText(jobs.Path("out/numbers.docx")));
+
+            Assert.Equal(0, jobs.Run("-Operation=convertanytooffice", "-OfficeFormat=DOCX", "-Source=" + jobs.Path("out/numbers.docx"), "-Target=" + jobs.Path("copy.docx")));
+            Assert.Equal(File.ReadAllBytes(jobs.Path("out/numbers.docx")), File.ReadAllBytes(jobs.Path("copy.docx")));
         }
 
         [Fact]

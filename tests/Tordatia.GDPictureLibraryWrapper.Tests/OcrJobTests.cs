@@ -105,6 +105,11 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
             Assert.Contains("12345", json);
             Assert.Contains("ACME", json);
             Assert.Contains("99.50", json);
+
+            Assert.Equal(0, jobs.Run("-Operation=parsedocument", "-KVPFormat=csv", "-IncludeConfidence=false", "-IncludeType=false", "-Dictionary=eng", "-DictionaryPath=" + Resources(jobs), "-Source=" + jobs.Path("invoice.png"), "-Target=" + jobs.Path("invoice.csv")));
+            string[] rows = File.ReadAllLines(jobs.Path("invoice.csv"));
+            Assert.Equal(4, rows.Length);
+            Assert.All(rows, row => Assert.Equal(rows[0].Split(',').Length, row.Split(',').Length));
         }
 
         [Fact]

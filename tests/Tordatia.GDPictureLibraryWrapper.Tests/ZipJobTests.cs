@@ -5,15 +5,15 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
 {
     public class ZipJobTests
     {
-        /// <summary>root/a.txt, root/sub/b.txt, root/sub/deep/c.txt, root/empty/inner (no files).</summary>
+        /// <summary>root/a.txt, root/sub/b.txt, root/sub/sub1/c.txt, root/empty/inner (no files).</summary>
         private static string Tree(Jobs jobs)
         {
             string root = Directory.CreateDirectory(jobs.Path("root")).FullName;
-            Directory.CreateDirectory(Path.Combine(root, "sub", "deep"));
+            Directory.CreateDirectory(Path.Combine(root, "sub", "sub1"));
             Directory.CreateDirectory(Path.Combine(root, "empty", "inner"));
             File.WriteAllText(Path.Combine(root, "a.txt"), new string('a', 1000));
             File.WriteAllText(Path.Combine(root, "sub", "b.txt"), "bbbb");
-            File.WriteAllText(Path.Combine(root, "sub", "deep", "c.txt"), "cccc");
+            File.WriteAllText(Path.Combine(root, "sub", "sub1", "c.txt"), "cccc");
             return root;
         }
 
@@ -32,7 +32,7 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
 
             Assert.Equal(0, jobs.Run("-Operation=ziponpremise", "-ZipOutputTemplate=#RDw#", "-CreateReport=true", "-ReportName=report", "-Source=" + root, "-Target=" + output));
             Assert.Equal(new[] { "root.zip" }, Directory.GetFiles(output, "*.zip").Select(Path.GetFileName));
-            Assert.Contains("sub/deep/c.txt", Entries(Path.Combine(output, "root.zip")));
+            Assert.Contains("sub/sub1/c.txt", Entries(Path.Combine(output, "root.zip")));
             string[] rows = File.ReadAllLines(Path.Combine(output, "report.csv"));
             Assert.Equal(4, rows.Length);
             string row = rows.Single(r => r.Contains(",a.txt,"));
@@ -52,13 +52,13 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
             string limited = Directory.CreateDirectory(jobs.Path("limited")).FullName;
 
             Assert.Equal(0, jobs.Run("-Operation=ziponpremise", "-ZipOption=zip_recursive", "-ZipOutputTemplate=#RDw#", "-Source=" + root, "-Target=" + recursive));
-            Assert.Equal(new[] { "deep.zip", "root.zip", "sub.zip" }, Directory.GetFiles(recursive, "*.zip").Select(Path.GetFileName).OrderBy(n => n));
+            Assert.Equal(new[] { "root.zip", "sub.zip", "sub1.zip" }, Directory.GetFiles(recursive, "*.zip").Select(Path.GetFileName).OrderBy(n => n));
             Assert.Equal(new[] { "a.txt", "empty/inner/" }, Entries(Path.Combine(recursive, "root.zip")));
             Assert.Equal(new[] { "b.txt" }, Entries(Path.Combine(recursive, "sub.zip")));
 
             Assert.Equal(0, jobs.Run("-Operation=ziponpremise", "-ZipOption=zip_recursivewithlimit", "-SubfolderDepth=2", "-ZipOutputTemplate=#RDw#", "-Source=" + root, "-Target=" + limited));
-            Assert.DoesNotContain("deep.zip", Directory.GetFiles(limited, "*.zip").Select(Path.GetFileName));
-            Assert.Contains("deep/c.txt", Entries(Path.Combine(limited, "sub.zip")));
+            Assert.DoesNotContain("sub1.zip", Directory.GetFiles(limited, "*.zip").Select(Path.GetFileName));
+            Assert.Contains("sub1/c.txt", Entries(Path.Combine(limited, "sub.zip")));
         }
     }
 }

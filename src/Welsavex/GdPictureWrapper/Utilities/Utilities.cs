@@ -1455,7 +1455,9 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 // that point.
                 var sample = objectlist.First();
                 var stringarray1 = fields.Select(f => f.Name);
-                var stringarray2 = properties.Where(f => f.GetValue(sample) != null).Select(p => p.Name);
+                // Rows then leave out the same properties as the header.
+                properties = properties.Where(f => f.GetValue(sample) != null).ToArray();
+                var stringarray2 = properties.Select(p => p.Name);
                 yield return string.Join(separator, stringarray1.Concat(stringarray2).ToArray());
             }
 
@@ -1710,28 +1712,28 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 case OfficeTypes.PPTX:
                     if (inputFormat == DocumentFormat.DocumentFormatPPTX)
                     {
-                        logger.LogError($"Conversion failed. Input and output are both of type '{outputFileType}'.");
+                        logger?.LogError($"Conversion failed. Input and output are both of type '{outputFileType}'.");
                         invalid = true;
                     }
                     break;
                 case OfficeTypes.SVG:
                     if (inputFormat == DocumentFormat.DocumentFormatSVG)
                     {
-                        logger.LogError($"Conversion failed. Input and output are both of type '{outputFileType}'.");
+                        logger?.LogError($"Conversion failed. Input and output are both of type '{outputFileType}'.");
                         invalid = true;
                     }
                     break;
                 case OfficeTypes.XLSX:
                     if (inputFormat == DocumentFormat.DocumentFormatXLSX)
                     {
-                        logger.LogError($"Conversion failed. Input and output are both of type '{outputFileType}'.");
+                        logger?.LogError($"Conversion failed. Input and output are both of type '{outputFileType}'.");
                         invalid = true;
                     }
                     break;
                 default:
                     if (inputFormat == DocumentFormat.DocumentFormatDOCX)
                     {
-                        logger.LogError($"Conversion failed. Input and output are both of type '{outputFileType}'.");
+                        logger?.LogError($"Conversion failed. Input and output are both of type '{outputFileType}'.");
                         invalid = true;
                     }
                     break;

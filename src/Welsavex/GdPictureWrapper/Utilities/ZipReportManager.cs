@@ -346,9 +346,8 @@ namespace Welsavex.GdPictureWrapper.Utilities
             string outputFolder;
 
             string[] files = Directory.GetFiles(outputPath, "*.zip");
-            // Matches the base name alone or with a " (n)" suffix; the "?" after the escaped name
-            // also makes its last character optional, so for "abc" both "ab" and "abc (2)" count.
-            Regex r = new Regex("^" + Regex.Escape(filename) + @"?( \((?'index'[0-9]+)\))?$");
+            // Matches the base name alone or with a " (n)" suffix, e.g. "abc" and "abc (2)".
+            Regex r = new Regex("^" + Regex.Escape(filename) + @"( \((?'index'[0-9]+)\))?$");
             foreach (string file in files)
             {
                 if (r.IsMatch(Path.GetFileNameWithoutExtension(file)))
