@@ -176,7 +176,7 @@ namespace GdPicture14
         internal GdPictureStatus LoadFromBytes(byte[] bytes)
         {
             CloseDocument();
-            encrypted = Encoding.ASCII.GetString(bytes).Contains("/Encrypt");
+            encrypted = HasEncryptEntry(bytes);
             try
             {
                 live = PdfReader.Open(new MemoryStream(bytes), PdfDocumentOpenMode.Modify);
@@ -193,6 +193,23 @@ namespace GdPicture14
             }
             selectedPage = 1;
             return Status(GdPictureStatus.OK);
+        }
+
+        /// <summary>
+        /// Whether the trailer that startxref points at (a cross-reference table's trailer, or a
+        /// cross-reference stream's dictionary) names an /Encrypt dictionary.
+        /// </summary>
+        private static bool HasEncryptEntry(byte[] bytes)
+        {
+            string text = Encoding.Latin1.GetString(bytes);
+            int startxref = text.LastIndexOf("startxref", StringComparison.Ordinal);
+            if (startxref < 0 || !int.TryParse(text.Substring(startxref + 9).TrimStart().Split('\r', '\n', ' ')[0], out int offset) || offset < 0 || offset >= startxref)
+            {
+                return false;
+            }
+            string trailer = text.Substring(offset, startxref - offset);
+            int stream = trailer.IndexOf("stream", StringComparison.Ordinal);
+            return (stream < 0 ? trailer : trailer.Substring(0, stream)).Contains("/Encrypt");
         }
 
         public GdPictureStatus CloseDocument()

@@ -1,8 +1,10 @@
 // Part of the stand-in for the GdPicture.NET 14 SDK: the PDF reducer, with PDFsharp. It removes
 // what the Remove* settings name, packs and compresses the streams, and recompresses (JPEG at the
-// quality asked for) and downscales the images. MRC, JBIG2, JPEG 2000, colour detection and
+// quality asked for) and downscales the images to the resolution asked for at the size they are
+// drawn (PdfPig). MRC, JBIG2, JPEG 2000, colour detection and
 // character repair have no served package: they are accepted and have no effect.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using ImageMagick;
@@ -56,6 +58,7 @@ namespace GdPicture14
                 byte[] bytes = File.ReadAllBytes(inputPath);
                 PdfDocument document = PdfReader.Open(new MemoryStream(bytes), PdfDocumentOpenMode.Modify);
                 PdfDictionary catalog = document.Internals.Catalog;
+                Dictionary<(int, int, int), double> placed = PlacedWidths(bytes);
                 if (c.RemoveBlankPages)
                 {
                     for (int page = document.PageCount; page >= 1 && document.PageCount > 1; page--)
@@ -100,7 +103,7 @@ namespace GdPicture14
                     RemoveAnnotations(page);
                     if (c.RecompressImages || c.DownscaleImages)
                     {
-                        Recompress(page);
+                        Recompress(page, placed);
                     }
                 }
                 document.Options.CompressContentStreams = true;
@@ -164,8 +167,62 @@ namespace GdPicture14
             return true;
         }
 
+        /// <summary>
+        /// The widest size, in points, at which each image is drawn, by its width and height in
+        /// samples and the length of its stream.
+        /// </summary>
+        private static Dictionary<(int, int, int), double> PlacedWidths(byte[] bytes)
+        {
+            Dictionary<(int, int, int), double> placed = new Dictionary<(int, int, int), double>();
+            try
+            {
+                using (UglyToad.PdfPig.PdfDocument reader = UglyToad.PdfPig.PdfDocument.Open(bytes))
+                {
+                    foreach (UglyToad.PdfPig.Content.IPdfImage image in reader.GetPages().SelectMany(p => p.GetImages()))
+                    {
+                        (int, int, int) key = (image.WidthInSamples, image.HeightInSamples, image.RawMemory.Length);
+                        placed[key] = Math.Max(placed.GetValueOrDefault(key), image.Bounds.Width);
+                    }
+                }
+            }
+            catch (Exception)
+            {
+                // An unreadable or locked document: the page width stands in for the drawn size.
+            }
+            return placed;
+        }
+
+        private static PdfItem Item(PdfItem item)
+        {
+            return item is PdfReference reference ? reference.Value : item;
+        }
+
+        /// <summary>A name, or the name a one-element array holds; else null.</summary>
+        private static string Name(PdfItem item)
+        {
+            item = Item(item);
+            if (item is PdfArray array && array.Elements.Count == 1)
+            {
+                item = Item(array.Elements[0]);
+            }
+            return (item as PdfName)?.Value;
+        }
+
+        /// <summary>DeviceRGB or DeviceGray, also for an ICCBased space of 3 or 1 components; else null.</summary>
+        private static string ColorSpace(PdfItem item)
+        {
+            item = Item(item);
+            if (item is PdfArray array && array.Elements.Count == 2 && Name(array.Elements[0]) == "/ICCBased")
+            {
+                int components = (Item(array.Elements[1]) as PdfDictionary)?.Elements.GetInteger("/N") ?? 0;
+                return components == 3 ? "/DeviceRGB" : components == 1 ? "/DeviceGray" : null;
+            }
+            string name = Name(item);
+            return name == "/DeviceRGB" || name == "/DeviceGray" ? name : null;
+        }
+
         /// <summary>Re-encodes the page's 8-bit RGB and grey images as JPEG, downscaled to the resolution asked for.</summary>
-        private void Recompress(PdfPage page)
+        private void Recompress(PdfPage page, Dictionary<(int, int, int), double> placed)
         {
             PdfDictionary images = page.Elements.GetDictionary("/Resources")?.Elements.GetDictionary("/XObject");
             if (images == null)
@@ -189,15 +246,20 @@ namespace GdPicture14
                 {
                     continue;
                 }
-                string colorSpace = image.Elements.GetName("/ColorSpace");
-                string filter = image.Elements.GetName("/Filter");
+                string colorSpace = ColorSpace(image.Elements["/ColorSpace"]);
+                string filter = Name(image.Elements["/Filter"]);
+                if (colorSpace == null || (filter == null && image.Elements["/Filter"] != null))
+                {
+                    continue;
+                }
                 int width = image.Elements.GetInteger("/Width"), height = image.Elements.GetInteger("/Height");
+                double drawnWidth = placed.GetValueOrDefault((width, height, image.Stream.Length), page.Width.Point);
                 MagickImage picture;
                 if (filter == "/DCTDecode")
                 {
                     picture = new MagickImage(image.Stream.Value);
                 }
-                else if (colorSpace == "/DeviceRGB" || colorSpace == "/DeviceGray")
+                else
                 {
                     byte[] pixels = image.Stream.UnfilteredValue;
                     PixelReadSettings settings = new PixelReadSettings((uint)width, (uint)height, StorageType.Char, colorSpace == "/DeviceRGB" ? "RGB" : "R");
@@ -208,13 +270,9 @@ namespace GdPicture14
                         picture.ColorType = ColorType.Grayscale;
                     }
                 }
-                else
-                {
-                    continue;
-                }
                 using (picture)
                 {
-                    double dpi = width / (page.Width.Point / 72.0);
+                    double dpi = width / (drawnWidth / 72.0);
                     if (c.DownscaleImages && c.DownscaleResolution > 0 && dpi > c.DownscaleResolution)
                     {
                         picture.Resize(new Percentage(100.0 * c.DownscaleResolution / dpi));

@@ -23,9 +23,10 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
             jobs.Pdf("in/file1.pdf", "one");
             File.WriteAllText(Path.Combine(input, "notes.txt"), "not a pdf");
             jobs.Pdf("in/file3.pdf", (document, page, graphics, index) => document.SecuritySettings.UserPassword = "secret", "locked");
+            jobs.Pdf("in/file4.pdf", (document, page, graphics, index) => document.Info.Title = "see /Encrypt", "four");
 
             Assert.Equal(0, jobs.Run("-Operation=mergepdf", "-Source=" + input, "-Target=" + jobs.Path("merged.pdf")));
-            Assert.Equal(new[] { "one", "two a", "two b", "ten" }, Jobs.PageTexts(jobs.Path("merged.pdf")));
+            Assert.Equal(new[] { "one", "two a", "two b", "four", "ten" }, Jobs.PageTexts(jobs.Path("merged.pdf")));
             Assert.Contains(jobs.Log, l => l.Contains("file3.pdf was encrypted and not merged"));
         }
 
@@ -136,9 +137,18 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
                 if (index == 2)
                 {
                     using ImageMagick.MagickImage photo = new ImageMagick.MagickImage("plasma:", 1654, 1654);
-                    graphics.DrawImage(PdfSharp.Drawing.XImage.FromStream(new MemoryStream(photo.ToByteArray(ImageMagick.MagickFormat.Jpeg))), 0, 200, 595, 595);
+                    graphics.DrawImage(PdfSharp.Drawing.XImage.FromStream(new MemoryStream(photo.ToByteArray(ImageMagick.MagickFormat.Jpeg))), 0, 200, 297.5, 297.5);
                 }
             }, "text stays", "", "second");
+            using (PdfSharp.Pdf.PdfDocument edit = PdfReader.Open(source, PdfDocumentOpenMode.Modify))
+            {
+                PdfDictionary picture = (PdfDictionary)((PdfReference)edit.Pages[2].Elements.GetDictionary("/Resources").Elements.GetDictionary("/XObject").Elements.Values.First()).Value;
+                PdfDictionary profile = new PdfDictionary(edit);
+                profile.Elements["/N"] = new PdfInteger(3);
+                edit.Internals.AddObject(profile);
+                picture.Elements["/ColorSpace"] = new PdfArray(edit, new PdfName("/ICCBased"), profile.Reference);
+                edit.Save(source);
+            }
             GdPicture14.GdPicturePDF withFile = new GdPicture14.GdPicturePDF();
             withFile.LoadFromFile(source, false);
             withFile.EmbedFile(attachment, "note");
@@ -152,7 +162,7 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
             Assert.Equal(new[] { "text stays", "second" }, Jobs.PageTexts(jobs.Path("small.pdf")));
             Assert.Contains(jobs.Log, l => l.Contains("Reduction"));
             PdfDictionary image = (PdfDictionary)((PdfReference)result.Pages[1].Elements.GetDictionary("/Resources").Elements.GetDictionary("/XObject").Elements.Values.First()).Value;
-            Assert.InRange(image.Elements.GetInteger("/Width"), 820, 830);
+            Assert.InRange(image.Elements.GetInteger("/Width"), 410, 417);
             Assert.True(new FileInfo(jobs.Path("small.pdf")).Length < new FileInfo(source).Length);
         }
 
