@@ -167,7 +167,7 @@ namespace GdPicture14
         {
             return OnImage(imageId, image =>
             {
-                image.BrightnessContrast(new Percentage(brightness), new Percentage(contrast));
+                image.BrightnessContrast(new Percentage(brightness), new Percentage(contrast), Channels.RGB);
                 if (saturation != 0)
                 {
                     image.Modulate(new Percentage(100), new Percentage(100 + saturation));

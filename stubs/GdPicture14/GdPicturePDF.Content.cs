@@ -254,16 +254,12 @@ namespace GdPicture14
             return matches;
         }
 
-        /// <summary>The box of the letters from..to of a word.</summary>
+        /// <summary>The full extent (descenders too) of the letters from..to of a word.</summary>
         private static Box Part(Word word, int from, int to)
         {
             List<Letter> letters = word.Letters.ToList();
-            if (letters.Count != word.Text.Length || from >= to)
-            {
-                return ToBox(word.BoundingBox);
-            }
-            List<Letter> part = letters.Skip(from).Take(to - from).ToList();
-            return new Box(part.Min(l => l.BoundingBox.Left), word.BoundingBox.Bottom, part.Max(l => l.BoundingBox.Right), word.BoundingBox.Top);
+            List<Letter> part = letters.Count != word.Text.Length || from >= to ? letters : letters.Skip(from).Take(to - from).ToList();
+            return new Box(part.Min(l => l.GlyphRectangleLoose.Left), part.Min(l => l.GlyphRectangleLoose.Bottom), part.Max(l => l.GlyphRectangleLoose.Right), part.Max(l => l.GlyphRectangleLoose.Top));
         }
 
         private GdPictureStatus Search(string pattern, bool caseSensitive, Action<int, Box> found, ref int occurrences)
@@ -289,7 +285,7 @@ namespace GdPicture14
             return status;
         }
 
-        /// <summary>Draws the colour over each match of the pattern (a regular expression) and counts the matches.</summary>
+        /// <summary>Marks each match of the pattern (a regular expression) with a highlight annotation of the colour, and counts the matches.</summary>
         public GdPictureStatus SearchAndHighlight(string text, bool caseSensitive, byte red, byte green, byte blue, byte alpha, ref int occurrences)
         {
             List<(int Page, Box Box)> found = new List<(int, Box)>();
@@ -304,13 +300,19 @@ namespace GdPicture14
                 foreach (IGrouping<int, (int Page, Box Box)> page in found.GroupBy(f => f.Page))
                 {
                     PdfPage pdfPage = document.Pages[page.Key - 1];
-                    using (XGraphics graphics = XGraphics.FromPdfPage(pdfPage, XGraphicsPdfPageOptions.Append))
+                    PdfArray annotations = pdfPage.Elements.GetArray("/Annots") ?? new PdfArray(document);
+                    pdfPage.Elements["/Annots"] = annotations;
+                    foreach ((int _, Box box) in page)
                     {
-                        XBrush brush = new XSolidBrush(XColor.FromArgb(alpha, red, green, blue));
-                        foreach ((int _, Box box) in page)
-                        {
-                            graphics.DrawRectangle(brush, box.Left, pdfPage.Height.Point - box.Top, box.Right - box.Left, box.Top - box.Bottom);
-                        }
+                        PdfDictionary highlight = new PdfDictionary(document);
+                        highlight.Elements["/Type"] = new PdfName("/Annot");
+                        highlight.Elements["/Subtype"] = new PdfName("/Highlight");
+                        highlight.Elements["/Rect"] = new PdfArray(document, new PdfReal(box.Left), new PdfReal(box.Bottom), new PdfReal(box.Right), new PdfReal(box.Top));
+                        highlight.Elements["/QuadPoints"] = new PdfArray(document, new[] { box.Left, box.Top, box.Right, box.Top, box.Left, box.Bottom, box.Right, box.Bottom }.Select(v => (PdfItem)new PdfReal(v)).ToArray());
+                        highlight.Elements["/C"] = new PdfArray(document, new PdfReal(red / 255.0), new PdfReal(green / 255.0), new PdfReal(blue / 255.0));
+                        highlight.Elements["/CA"] = new PdfReal(alpha / 255.0);
+                        document.Internals.AddObject(highlight);
+                        annotations.Elements.Add(highlight.Reference);
                     }
                 }
                 return GdPictureStatus.OK;
@@ -325,7 +327,8 @@ namespace GdPicture14
 
         /// <summary>
         /// Removes what lies under each marked region: every page with a region becomes its image
-        /// with the regions painted in, and the words outside the regions stay as text.
+        /// with the regions cleared and filled with their colour at their alpha, and the words
+        /// outside the regions stay as text.
         /// </summary>
         public GdPictureStatus ApplyRedaction()
         {
@@ -351,8 +354,9 @@ namespace GdPicture14
                     ImageMagick.Drawing.Drawables drawables = new ImageMagick.Drawing.Drawables();
                     foreach (Region region in page)
                     {
-                        drawables.FillColor(new MagickColor(region.Red, region.Green, region.Blue, 255))
-                            .Rectangle(region.Box.Left * scale - 1, (pageHeight - region.Box.Top) * scale - 1, region.Box.Right * scale + 1, (pageHeight - region.Box.Bottom) * scale + 1);
+                        double left = region.Box.Left * scale - 1, top = (pageHeight - region.Box.Top) * scale - 1, right = region.Box.Right * scale + 1, bottom = (pageHeight - region.Box.Bottom) * scale + 1;
+                        drawables.FillColor(MagickColors.White).Rectangle(left, top, right, bottom)
+                            .FillColor(new MagickColor(region.Red, region.Green, region.Blue, region.Alpha)).Rectangle(left, top, right, bottom);
                     }
                     drawables.Draw(image);
                     RebuildPage(page.Key, image, dpi, kept);
@@ -374,7 +378,7 @@ namespace GdPicture14
             (o => o.RedactIBANs, @"\b[A-Z]{2}\d{2}(?: ?[A-Z0-9]{4}){2,7}(?: ?[A-Z0-9]{1,3})?\b"),
             (o => o.RedactCreditCardNumbers, @"\b(?:\d{4}[ -]?){3}\d{4}\b"),
             (o => o.RedactSocialSecurityNumbers, @"\b\d{3}-\d{2}-\d{4}\b"),
-            (o => o.RedactPhoneNumbers, @"(?<![\w-])\+?\(?\d{1,4}\)?(?:[ .-]?\(?\d{2,4}\)?){2,5}(?![\w-])"),
+            (o => o.RedactPhoneNumbers, @"(?<![\w-]|\d\.)(?!(?:\d{1,3}\.){3}\d{1,3}\b|\d{4}-\d{2}-\d{2}\b)\+?\(?\d{1,4}\)?(?:[ .-]?\(?\d{2,4}\)?){2,5}(?![\w-]|\.\d)"),
             (o => o.RedactVatIDs, @"\b(?:ATU\d{8}|BE0\d{9}|DE\d{9}|DK\d{8}|ES[A-Z0-9]\d{7}[A-Z0-9]|FR[A-Z0-9]{2}\d{9}|GB\d{9}(?:\d{3})?|IT\d{11}|NL\d{9}B\d{2}|SE\d{12}|PL\d{10}|IE\d{7}[A-Z]{1,2})\b"),
             (o => o.RedactURIs, @"\b(?:https?|ftp)://[^\s]+|\bwww\.[^\s]+"),
             (o => o.RedactVehicleIdentificationNumbers, @"\b[A-HJ-NPR-Z0-9]{17}\b"),
@@ -382,7 +386,7 @@ namespace GdPicture14
             (o => o.RedactPostalAddresses, @"\b\d{1,5}\s+(?:[A-Z][a-z]+\s+){1,3}(?:Street|St|Avenue|Ave|Road|Rd|Lane|Ln|Drive|Dr|Boulevard|Blvd|Way|Court|Ct|Place|Pl)\b\.?"),
         };
 
-        /// <summary>Finds each enabled category with a pattern and redacts it, painted in the mark colour.</summary>
+        /// <summary>Finds each enabled category with a pattern and redacts it on the pages in range, painted in the mark colour.</summary>
         public GdPictureStatus SmartRedaction(SmartRedactionOptions options)
         {
             if (options == null)
@@ -390,6 +394,7 @@ namespace GdPicture14
                 return Status(GdPictureStatus.InvalidParameter);
             }
             byte r = options.MarkColor.R, g = options.MarkColor.G, b = options.MarkColor.B;
+            List<int> pages = PageList(options.PageRange, GetPageCount());
             foreach ((Func<SmartRedactionOptions, bool> enabled, string pattern) in SmartPatterns)
             {
                 if (!enabled(options))
@@ -403,6 +408,7 @@ namespace GdPicture14
                     return status;
                 }
             }
+            redactions.RemoveAll(region => !pages.Contains(region.Page));
             return ApplyRedaction();
         }
 

@@ -65,9 +65,11 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
             Jobs jobs = new Jobs();
             string source = MarkedPdf(jobs);
 
-            Assert.Equal(0, jobs.Run("-Operation=pdftotiff", "-DPI=72", "-TiffCompression=5", "-Source=" + source, "-Target=" + jobs.Path("all.tif")));
+            Assert.Equal(0, jobs.Run("-Operation=pdftotiff", "-DPI=72", "-TiffCompression=5", "-Brightness=-30", "-Source=" + source, "-Target=" + jobs.Path("all.tif")));
             using MagickImageCollection frames = new MagickImageCollection(jobs.Path("all.tif"));
             Assert.Equal(3, frames.Count);
+            Assert.Equal(595u, frames[0].Width);
+            Assert.InRange(frames[0].GetPixels().GetPixel(20, 20).GetChannel(0), 100, 230);
             Assert.All(frames, frame => Assert.Equal(CompressionMethod.LZW, frame.Compression));
             Assert.InRange(FirstDarkRow(frames[2], 150), 598, 602);
         }

@@ -13,6 +13,25 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
             return image.GetPixels().GetPixel((int)x, (int)y);
         }
 
+        /// <summary>How many near-black pixels page 1, rendered at 72 DPI, has in the rectangle.</summary>
+        private static int DarkPixels(string pdf, int left, int top, int right, int bottom)
+        {
+            GdPicture14.GdPicturePDF document = new GdPicture14.GdPicturePDF();
+            document.LoadFromFile(pdf, false);
+            using MagickImage image = document.RenderPage(1, 72);
+            using IPixelCollection<byte> pixels = image.GetPixels();
+            int count = 0;
+            for (int y = top; y <= bottom; y++)
+            {
+                for (int x = left; x <= right; x++)
+                {
+                    IPixel<byte> pixel = pixels.GetPixel(x, y);
+                    if (pixel.GetChannel(0) < 100 && pixel.GetChannel(1) < 100 && pixel.GetChannel(2) < 100) count++;
+                }
+            }
+            return count;
+        }
+
         [Fact]
         public void PdfToTxtWritesEachPageWithItsSeparator()
         {
@@ -39,6 +58,11 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
             Assert.Equal("Contact today Code ends", text);
             IPixel<byte> mark = PixelAt(jobs.Path("red.pdf"), 130, 135);
             Assert.True(mark.GetChannel(0) > 200 && mark.GetChannel(1) < 60, "the code is painted red");
+            Assert.Equal(0, DarkPixels(jobs.Path("red.pdf"), 140, 101, 260, 104));
+
+            Assert.Equal(0, jobs.Run("-Operation=redactpattern", "-Pattern=SECRET42", "-Red=255", "-Alpha=128", "-Source=" + source, "-Target=" + jobs.Path("light.pdf")));
+            IPixel<byte> light = PixelAt(jobs.Path("light.pdf"), 130, 135);
+            Assert.True(light.GetChannel(0) > 200 && light.GetChannel(1) > 100 && light.GetChannel(1) < 160, "the code is painted half red");
         }
 
         [Fact]
@@ -51,6 +75,9 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
             Assert.Equal("mark this word and this", Jobs.PageTexts(jobs.Path("hi.pdf"))[0]);
             IPixel<byte> highlighted = PixelAt(jobs.Path("hi.pdf"), 125, 90);
             Assert.True(highlighted.GetChannel(0) > 200 && highlighted.GetChannel(2) < 200, "the match is yellow");
+
+            Assert.Equal(0, jobs.Run("-Operation=highlightpattern", "-Pattern=this", "-Red=255", "-Green=255", "-Source=" + source, "-Target=" + jobs.Path("opaque.pdf")));
+            Assert.True(DarkPixels(jobs.Path("opaque.pdf"), 115, 88, 145, 100) > 10, "the highlighted word still reads");
         }
 
         [Fact]
@@ -83,15 +110,22 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
         public void SmartRedactionRemovesEnabledCategoriesOnly()
         {
             Jobs jobs = new Jobs();
-            string source = jobs.Pdf("doc.pdf", "Mail bob@example.org now\nCall +44 20 7946 0958 soon\nIBAN GB82 WEST 1234 5698 7654 32 paid");
+            string source = jobs.Pdf("doc.pdf", "Mail bob@example.org now", "Mail bob@example.org now\nCall +44 20 7946 0958 soon\nIBAN GB82 WEST 1234 5698 7654 32 paid\nHost 192.168.10.20 on 2024-05-17");
 
             Assert.Equal(0, jobs.Run("-Operation=smartredaction", "-RedactPhoneNumbers=false", "-MarkColor=Red", "-Source=" + source, "-Target=" + jobs.Path("smart.pdf")));
-            string text = Jobs.PageTexts(jobs.Path("smart.pdf"))[0];
+            string text = Jobs.PageTexts(jobs.Path("smart.pdf"))[1];
             Assert.DoesNotContain("bob@example.org", text);
             Assert.DoesNotContain("WEST", text);
             Assert.Contains("+44 20 7946 0958", text);
             Assert.Contains("Mail", text);
             Assert.Contains("paid", text);
+
+            Assert.Equal(0, jobs.Run("-Operation=smartredaction", "-PageRange=2", "-RedactIPAddresses=false", "-Source=" + source, "-Target=" + jobs.Path("page2.pdf")));
+            List<string> pages = Jobs.PageTexts(jobs.Path("page2.pdf"));
+            Assert.Equal("Mail bob@example.org now", pages[0]);
+            Assert.DoesNotContain("bob@example.org", pages[1]);
+            Assert.DoesNotContain("7946", pages[1]);
+            Assert.Contains("Host 192.168.10.20 on 2024-05-17", pages[1]);
         }
     }
 }
