@@ -133,7 +133,7 @@ namespace GdPicture14
                     {
                         return GdPictureStatus.OK;
                     }
-                    RebuildPage(selectedPage, RenderPage(selectedPage, 150), 150, visible.Select(w => (w.Text, ToBox(w.BoundingBox))).ToList());
+                    RebuildPage(selectedPage, RenderPage(selectedPage, 150, ownFrame: true), 150, visible.Select(w => (w.Text, ToBox(w.BoundingBox))).ToList());
                 }
                 return GdPictureStatus.OK;
             });
@@ -159,7 +159,8 @@ namespace GdPicture14
             return Get(() => ImageStore.Add(RenderPage(selectedPage, dpi, renderFormFields)), 0);
         }
 
-        internal MagickImage RenderPage(int pageNo, float dpi, bool formFields = true)
+        /// <summary>Renders a page as displayed, or with ownFrame in its own frame, without its /Rotate.</summary>
+        internal MagickImage RenderPage(int pageNo, float dpi, bool formFields = true, bool ownFrame = false)
         {
             PdfPage page = Doc().Pages[pageNo - 1];
             bool turned = page.Rotate % 180 != 0;
@@ -171,6 +172,10 @@ namespace GdPicture14
             {
                 MagickImage image = new MagickImage(png.ToArray());
                 image.Density = new Density(dpi, dpi, DensityUnit.PixelsPerInch);
+                if (ownFrame && page.Rotate % 360 != 0)
+                {
+                    image.Rotate(-page.Rotate);
+                }
                 return image;
             }
         }
@@ -181,8 +186,8 @@ namespace GdPicture14
         }
 
         /// <summary>
-        /// Replaces a page by an image of it, with the given words laid over it as transparent
-        /// text, so that they stay searchable and nothing else of the old page remains.
+        /// Replaces a page by an image of it in its own frame, with the given words laid over it as
+        /// invisible text, so that they stay searchable and nothing else of the old page remains.
         /// </summary>
         internal void RebuildPage(int pageNo, MagickImage image, float dpi, IList<(string Text, Box Box)> words)
         {
@@ -210,7 +215,6 @@ namespace GdPicture14
             using (XImage picture = XImage.FromStream(stream))
             {
                 graphics.DrawImage(picture, 0, 0, width, height);
-                XBrush transparent = new XSolidBrush(XColor.FromArgb(0, 0, 0, 0));
                 foreach (Placement word in words)
                 {
                     XFont font = new XFont("DejaVu Sans", Math.Max(1, word.Height * 0.95));
@@ -222,10 +226,14 @@ namespace GdPicture14
                     {
                         graphics.ScaleTransform(Math.Max(0.05, word.Width / natural), 1);
                     }
-                    graphics.DrawString(word.Text, font, transparent, 0, 0, XStringFormats.BaseLineLeft);
+                    graphics.DrawString(word.Text, font, XBrushes.Black, 0, 0, XStringFormats.BaseLineLeft);
                     graphics.Restore(state);
                 }
             }
+            // The words are written in the invisible text rendering mode (3 Tr).
+            string content = Encoding.Latin1.GetString(page.Contents.CreateSingleContent().Stream.UnfilteredValue);
+            page.Contents.Elements.Clear();
+            page.Contents.AppendContent().CreateStream(Encoding.Latin1.GetBytes(Regex.Replace(content, @"\bBT\b", "BT 3 Tr")));
         }
 
         /// <summary>The boxes of each regex match on a page: the union of the words the match covers.</summary>
@@ -349,7 +357,7 @@ namespace GdPicture14
                             .Where(w => !page.Any(r => Overlaps(r.Box, ToBox(w.BoundingBox))))
                             .Select(w => (w.Text, ToBox(w.BoundingBox))).ToList();
                     }
-                    MagickImage image = RenderPage(page.Key, dpi);
+                    MagickImage image = RenderPage(page.Key, dpi, ownFrame: true);
                     double scale = image.Width / Doc().Pages[page.Key - 1].Width.Point;
                     ImageMagick.Drawing.Drawables drawables = new ImageMagick.Drawing.Drawables();
                     foreach (Region region in page)
@@ -434,7 +442,7 @@ namespace GdPicture14
             {
                 status = Run(() =>
                 {
-                    MagickImage image = RenderPage(pageNo, resolution);
+                    MagickImage image = RenderPage(pageNo, resolution, ownFrame: true);
                     // Turned text is read upright, and each word is laid back at its place and angle.
                     int rotation = 0;
                     try
@@ -493,12 +501,12 @@ namespace GdPicture14
             return pages.Distinct().ToList();
         }
 
-        /// <summary>The clockwise rotation (0, 90, 180, 270) of the selected page's text, from tesseract's orientation detection.</summary>
+        /// <summary>The clockwise rotation (0, 90, 180, 270) of the selected page's text in the page's own frame, without its /Rotate, from tesseract's orientation detection.</summary>
         public int GuessPageTextRotation()
         {
             return Get(() =>
             {
-                using (MagickImage image = RenderPage(selectedPage, 200))
+                using (MagickImage image = RenderPage(selectedPage, 200, ownFrame: true))
                 {
                     return Tesseract.Orientation(image);
                 }

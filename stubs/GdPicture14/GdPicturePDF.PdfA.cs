@@ -41,7 +41,7 @@ namespace GdPicture14
                     {
                         words = reader.GetPage(pageNo).GetWords().Select(w => (w.Text, ToBox(w.BoundingBox))).ToList();
                     }
-                    RebuildPage(pageNo, RenderPage(pageNo, 200), 200, words);
+                    RebuildPage(pageNo, RenderPage(pageNo, 200, ownFrame: true), 200, words);
                 }
                 PdfDocument document = Edit();
                 RemoveJavaScript(document);

@@ -127,6 +127,7 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
             Directory.CreateDirectory(jobs.Path("out"));
 
             Assert.Equal(0, jobs.Run("-Operation=convertanytooffice", "-Source=" + mail, "-Target=" + jobs.Path("out/mail.docx")));
+            Assert.StartsWith("From: \"Alice\" <alice@example.com>\nTo: \"Bob\" <bob@example.com>\n", DocxText(jobs.Path("out/mail.docx")));
             Assert.Contains("Please find the numbers attached.", DocxText(jobs.Path("out/mail.docx")));
             Assert.Equal("Revenue grew", DocxText(jobs.Path("out/numbers.docx")));
 

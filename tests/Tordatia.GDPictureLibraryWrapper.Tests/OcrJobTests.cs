@@ -47,11 +47,27 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
             Jobs jobs = new Jobs();
             string source = ScannedPdf(jobs, "scan.pdf", "QUARTERLY REPORT", "SECOND PAGE");
             Assert.Equal(new[] { "", "" }, Jobs.PageTexts(source));
+            using (PdfSharp.Pdf.PdfDocument turned = PdfSharp.Pdf.IO.PdfReader.Open(source, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Modify))
+            {
+                turned.Pages[1].Rotate = 90;
+                turned.Save(source);
+            }
 
             Assert.Equal(0, jobs.Run("-Operation=ocrpdf", "-Dictionary=eng", "-DictionaryPath=" + Resources(jobs), "-DPI=200", "-Source=" + source, "-Target=" + jobs.Path("searchable.pdf")));
             List<string> texts = Jobs.PageTexts(jobs.Path("searchable.pdf"));
             Assert.Equal("QUARTERLY REPORT", texts[0]);
             Assert.Equal("SECOND PAGE", texts[1]);
+            using (PdfSharp.Pdf.PdfDocument result = PdfSharp.Pdf.IO.PdfReader.Open(jobs.Path("searchable.pdf"), PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import))
+            {
+                Assert.Equal(0, result.Pages[1].Rotate);
+            }
+            Assert.Equal(0, jobs.Run("-Operation=ocrpdf", "-Autorotate=false", "-Dictionary=eng", "-DictionaryPath=" + Resources(jobs), "-DPI=200", "-Source=" + source, "-Target=" + jobs.Path("turned.pdf")));
+            Assert.Equal("SECONDPAGE", Jobs.PageTexts(jobs.Path("turned.pdf"))[1].Replace(" ", ""));
+
+            Assert.Equal(0, jobs.Run("-Operation=imageinformation", "-OutputFormat=xml", "-Source=" + jobs.Path("searchable.pdf"), "-Target=" + jobs.Path("info.pdf")));
+            string xml = File.ReadAllText(jobs.Path("info.xml"));
+            Assert.Contains("<VisibleTextPages>0</VisibleTextPages>", xml);
+            Assert.Contains("<HiddenTextPages>2</HiddenTextPages>", xml);
         }
 
         [Fact]
