@@ -48,7 +48,8 @@ namespace GdPicture14
             }
         }
 
-        private static PdfItem Resolve(PdfItem item)
+        /// <summary>The object a reference points at, or the item itself.</summary>
+        internal static PdfItem Resolve(PdfItem item)
         {
             return item is PdfReference reference ? reference.Value : item;
         }

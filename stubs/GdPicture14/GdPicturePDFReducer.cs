@@ -1,8 +1,8 @@
 // Part of the stand-in for the GdPicture.NET 14 SDK: the PDF reducer, with PDFsharp. It removes
 // what the Remove* settings name, packs and compresses the streams, and recompresses (JPEG at the
 // quality asked for) and downscales the images to the resolution asked for at the size they are
-// drawn (PdfPig). MRC, JBIG2, JPEG 2000, colour detection and
-// character repair have no served package: they are accepted and have no effect.
+// drawn (PdfPig). MRC, JBIG2, JPEG 2000, colour detection and character repair have no served
+// package: they are accepted and have no effect.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -58,7 +58,7 @@ namespace GdPicture14
                 byte[] bytes = File.ReadAllBytes(inputPath);
                 PdfDocument document = PdfReader.Open(new MemoryStream(bytes), PdfDocumentOpenMode.Modify);
                 PdfDictionary catalog = document.Internals.Catalog;
-                Dictionary<(int, int, int), double> placed = PlacedWidths(bytes);
+                Dictionary<(int, int, int), double> placed = c.RecompressImages || c.DownscaleImages ? PlacedWidths(bytes) : null;
                 if (c.RemoveBlankPages)
                 {
                     for (int page = document.PageCount; page >= 1 && document.PageCount > 1; page--)
@@ -131,7 +131,7 @@ namespace GdPicture14
             PDFReducerConfiguration c = PDFReducerConfiguration;
             for (int i = annotations.Elements.Count - 1; i >= 0; i--)
             {
-                PdfDictionary annotation = (annotations.Elements[i] is PdfReference reference ? reference.Value : annotations.Elements[i]) as PdfDictionary;
+                PdfDictionary annotation = GdPicturePDF.Resolve(annotations.Elements[i]) as PdfDictionary;
                 string subtype = annotation?.Elements.GetName("/Subtype");
                 bool remove = subtype == "/Link" ? c.RemoveHyperlinks || c.RemoveAnnotations
                     : subtype == "/Widget" ? c.RemoveFormFields
@@ -192,18 +192,13 @@ namespace GdPicture14
             return placed;
         }
 
-        private static PdfItem Item(PdfItem item)
-        {
-            return item is PdfReference reference ? reference.Value : item;
-        }
-
         /// <summary>A name, or the name a one-element array holds; else null.</summary>
         private static string Name(PdfItem item)
         {
-            item = Item(item);
+            item = GdPicturePDF.Resolve(item);
             if (item is PdfArray array && array.Elements.Count == 1)
             {
-                item = Item(array.Elements[0]);
+                item = GdPicturePDF.Resolve(array.Elements[0]);
             }
             return (item as PdfName)?.Value;
         }
@@ -211,10 +206,10 @@ namespace GdPicture14
         /// <summary>DeviceRGB or DeviceGray, also for an ICCBased space of 3 or 1 components; else null.</summary>
         private static string ColorSpace(PdfItem item)
         {
-            item = Item(item);
+            item = GdPicturePDF.Resolve(item);
             if (item is PdfArray array && array.Elements.Count == 2 && Name(array.Elements[0]) == "/ICCBased")
             {
-                int components = (Item(array.Elements[1]) as PdfDictionary)?.Elements.GetInteger("/N") ?? 0;
+                int components = (GdPicturePDF.Resolve(array.Elements[1]) as PdfDictionary)?.Elements.GetInteger("/N") ?? 0;
                 return components == 3 ? "/DeviceRGB" : components == 1 ? "/DeviceGray" : null;
             }
             string name = Name(item);
@@ -241,7 +236,7 @@ namespace GdPicture14
             };
             foreach (string key in images.Elements.Keys.ToList())
             {
-                if (!((images.Elements[key] is PdfReference reference ? reference.Value : images.Elements[key]) is PdfDictionary image)
+                if (!(GdPicturePDF.Resolve(images.Elements[key]) is PdfDictionary image)
                     || image.Elements.GetName("/Subtype") != "/Image" || image.Stream == null || image.Elements["/SMask"] != null || image.Elements.GetInteger("/BitsPerComponent") != 8)
                 {
                     continue;
