@@ -10,6 +10,7 @@ using ImageMagick;
 using PdfSharp.Drawing;
 using PdfSharp.Pdf;
 using UglyToad.PdfPig.Content;
+using UglyToad.PdfPig.DocumentLayoutAnalysis.WordExtractor;
 using Pig = UglyToad.PdfPig;
 
 namespace GdPicture14
@@ -96,18 +97,24 @@ namespace GdPicture14
         /// <summary>The page's words in reading order, one line of text per line of the page.</summary>
         internal static string PageText(Page page, bool visibleOnly)
         {
-            List<Word> words = page.GetWords().Where(w => !visibleOnly || w.Letters.Any(Visible)).ToList();
+            List<Word> words = Words(page).Where(w => !visibleOnly || w.Letters.Any(Visible)).ToList();
             return string.Join("\n", Lines(words).Select(line => string.Join(" ", line.Select(w => w.Text))));
         }
 
-        /// <summary>Groups words into lines, top to bottom, each line left to right.</summary>
+        /// <summary>The page's words in any direction, placed as the page is displayed (PdfPig turns the page by its /Rotate).</summary>
+        internal static List<Word> Words(Page page)
+        {
+            return page.GetWords(NearestNeighbourWordExtractor.Instance).Where(w => !string.IsNullOrWhiteSpace(w.Text)).ToList();
+        }
+
+        /// <summary>Groups words into lines, top to bottom, each line left to right, as read along their text direction.</summary>
         internal static List<List<Word>> Lines(IEnumerable<Word> words)
         {
             List<List<Word>> lines = new List<List<Word>>();
-            foreach (Word word in words.OrderByDescending(w => w.BoundingBox.Bottom))
+            foreach (Word word in words.OrderByDescending(w => Upright(w).Bottom))
             {
-                double middle = (word.BoundingBox.Bottom + word.BoundingBox.Top) / 2;
-                List<Word> line = lines.FirstOrDefault(l => Math.Abs((l[0].BoundingBox.Bottom + l[0].BoundingBox.Top) / 2 - middle) < Math.Max(2, word.BoundingBox.Height / 2));
+                double middle = (Upright(word).Bottom + Upright(word).Top) / 2;
+                List<Word> line = lines.FirstOrDefault(l => Math.Abs((Upright(l[0]).Bottom + Upright(l[0]).Top) / 2 - middle) < Math.Max(2, word.BoundingBox.Height / 2));
                 if (line == null)
                 {
                     lines.Add(new List<Word> { word });
@@ -117,7 +124,41 @@ namespace GdPicture14
                     line.Add(word);
                 }
             }
-            return lines.Select(l => l.OrderBy(w => w.BoundingBox.Left).ToList()).ToList();
+            return lines.Select(l => l.OrderBy(w => Upright(w).Left).ToList()).ToList();
+        }
+
+        /// <summary>A word's box turned so that its text runs left to right.</summary>
+        internal static Box Upright(Word word)
+        {
+            double angle = -word.BoundingBox.Rotation * Math.PI / 180, cos = Math.Cos(angle), sin = Math.Sin(angle);
+            return Bounds(new[] { word.BoundingBox.BottomLeft, word.BoundingBox.TopRight }.Select(p => (p.X * cos - p.Y * sin, p.X * sin + p.Y * cos)));
+        }
+
+        private static Box Bounds(IEnumerable<(double X, double Y)> points)
+        {
+            List<(double X, double Y)> list = points.ToList();
+            return new Box(list.Min(p => p.X), list.Min(p => p.Y), list.Max(p => p.X), list.Max(p => p.Y));
+        }
+
+        /// <summary>A point of the page as displayed, in the page's own frame (without its /Rotate).</summary>
+        private static (double X, double Y) Own(Page page, double x, double y)
+        {
+            double width = page.Rotation.Value % 180 == 0 ? page.Width : page.Height, height = page.Rotation.Value % 180 == 0 ? page.Height : page.Width;
+            return page.Rotation.Value switch { 90 => (width - y, x), 180 => (width - x, height - y), 270 => (y, height - x), _ => (x, y) };
+        }
+
+        /// <summary>A box of the page as displayed, in the page's own frame.</summary>
+        private static Box Own(Page page, Box box)
+        {
+            return Bounds(new[] { Own(page, box.Left, box.Bottom), Own(page, box.Right, box.Top) });
+        }
+
+        /// <summary>Where a word of the page as displayed is laid over the rebuilt page in its own frame, at its angle.</summary>
+        private static Placement Place(Page page, Word word)
+        {
+            (double x, double y) = Own(page, word.BoundingBox.BottomLeft.X, word.BoundingBox.BottomLeft.Y);
+            double height = page.Rotation.Value % 180 == 0 ? page.Height : page.Width;
+            return new Placement(word.Text, x, height - y, word.BoundingBox.Width, word.BoundingBox.Height, -(int)Math.Round(word.BoundingBox.Rotation + page.Rotation.Value));
         }
 
         /// <summary>Removes the text drawn invisible (rendering mode 3) from the selected page.</summary>
@@ -128,12 +169,12 @@ namespace GdPicture14
                 using (Pig.PdfDocument reader = Reader())
                 {
                     Page page = reader.GetPage(selectedPage);
-                    List<Word> visible = page.GetWords().Where(w => w.Letters.Any(Visible)).ToList();
-                    if (visible.Count == page.GetWords().Count())
+                    List<Word> visible = Words(page).Where(w => w.Letters.Any(Visible)).ToList();
+                    if (visible.Count == Words(page).Count)
                     {
                         return GdPictureStatus.OK;
                     }
-                    RebuildPage(selectedPage, RenderPage(selectedPage, 150, ownFrame: true), 150, visible.Select(w => (w.Text, ToBox(w.BoundingBox))).ToList());
+                    RebuildPage(selectedPage, RenderPage(selectedPage, 150, ownFrame: true), visible.Select(w => Place(page, w)).ToList());
                 }
                 return GdPictureStatus.OK;
             });
@@ -182,22 +223,16 @@ namespace GdPicture14
 
         private static Box ToBox(UglyToad.PdfPig.Core.PdfRectangle rectangle)
         {
-            return new Box(rectangle.Left, rectangle.Bottom, rectangle.Right, rectangle.Top);
-        }
-
-        /// <summary>
-        /// Replaces a page by an image of it in its own frame, with the given words laid over it as
-        /// invisible text, so that they stay searchable and nothing else of the old page remains.
-        /// </summary>
-        internal void RebuildPage(int pageNo, MagickImage image, float dpi, IList<(string Text, Box Box)> words)
-        {
-            double pageHeight = Doc().Pages[pageNo - 1].Height.Point;
-            RebuildPage(pageNo, image, words.Select(w => new Placement(w.Text, w.Box.Left, pageHeight - w.Box.Bottom, w.Box.Right - w.Box.Left, w.Box.Top - w.Box.Bottom, 0)).ToList());
+            return Bounds(new[] { rectangle.BottomLeft, rectangle.BottomRight, rectangle.TopLeft, rectangle.TopRight }.Select(p => (p.X, p.Y)));
         }
 
         /// <summary>A word to lay over a page: its baseline start in points from the page's top-left corner, its size, and its clockwise angle.</summary>
         internal readonly record struct Placement(string Text, double X, double Y, double Width, double Height, int Angle);
 
+        /// <summary>
+        /// Replaces a page by an image of it in its own frame, with the given words laid over it as
+        /// invisible text, so that they stay searchable and nothing else of the old page remains.
+        /// </summary>
         private void RebuildPage(int pageNo, MagickImage image, IList<Placement> words)
         {
             DejaVuFontResolver.Install();
@@ -240,7 +275,7 @@ namespace GdPicture14
         internal static List<(string Text, Box Box)> Matches(Page page, Regex regex)
         {
             List<(string, Box)> matches = new List<(string, Box)>();
-            foreach (List<Word> line in Lines(page.GetWords()))
+            foreach (List<Word> line in Lines(Words(page)))
             {
                 StringBuilder text = new StringBuilder();
                 List<(int Start, int End, Word Word)> spans = new List<(int, int, Word)>();
@@ -267,7 +302,7 @@ namespace GdPicture14
         {
             List<Letter> letters = word.Letters.ToList();
             List<Letter> part = letters.Count != word.Text.Length || from >= to ? letters : letters.Skip(from).Take(to - from).ToList();
-            return new Box(part.Min(l => l.GlyphRectangleLoose.Left), part.Min(l => l.GlyphRectangleLoose.Bottom), part.Max(l => l.GlyphRectangleLoose.Right), part.Max(l => l.GlyphRectangleLoose.Top));
+            return Bounds(part.Select(l => ToBox(l.GlyphRectangleLoose)).SelectMany(b => new[] { (b.Left, b.Bottom), (b.Right, b.Top) }));
         }
 
         private GdPictureStatus Search(string pattern, bool caseSensitive, Action<int, Box> found, ref int occurrences)
@@ -280,9 +315,10 @@ namespace GdPicture14
                 {
                     for (int pageNo = 1; pageNo <= reader.NumberOfPages; pageNo++)
                     {
-                        foreach ((string _, Box box) in Matches(reader.GetPage(pageNo), regex))
+                        Page page = reader.GetPage(pageNo);
+                        foreach ((string _, Box box) in Matches(page, regex))
                         {
-                            found(pageNo, box);
+                            found(pageNo, Own(page, box));
                             count++;
                         }
                     }
@@ -347,15 +383,14 @@ namespace GdPicture14
                 const float dpi = 150;
                 foreach (IGrouping<int, Region> page in regions.GroupBy(r => r.Page))
                 {
-                    List<(string, Box)> kept;
-                    double pageHeight;
+                    List<Placement> kept;
+                    double pageHeight = Doc().Pages[page.Key - 1].Height.Point;
                     using (Pig.PdfDocument reader = Reader())
                     {
                         Page pigPage = reader.GetPage(page.Key);
-                        pageHeight = pigPage.Height;
-                        kept = pigPage.GetWords()
-                            .Where(w => !page.Any(r => Overlaps(r.Box, ToBox(w.BoundingBox))))
-                            .Select(w => (w.Text, ToBox(w.BoundingBox))).ToList();
+                        kept = Words(pigPage)
+                            .Where(w => !page.Any(r => Overlaps(r.Box, Own(pigPage, ToBox(w.BoundingBox)))))
+                            .Select(w => Place(pigPage, w)).ToList();
                     }
                     MagickImage image = RenderPage(page.Key, dpi, ownFrame: true);
                     double scale = image.Width / Doc().Pages[page.Key - 1].Width.Point;
@@ -367,7 +402,7 @@ namespace GdPicture14
                             .FillColor(new MagickColor(region.Red, region.Green, region.Blue, region.Alpha)).Rectangle(left, top, right, bottom);
                     }
                     drawables.Draw(image);
-                    RebuildPage(page.Key, image, dpi, kept);
+                    RebuildPage(page.Key, image, kept);
                 }
                 return GdPictureStatus.OK;
             });

@@ -36,12 +36,13 @@ namespace GdPicture14
                 }
                 foreach (int pageNo in unembedded)
                 {
-                    List<(string, Box)> words;
+                    List<Placement> words;
                     using (Pig.PdfDocument reader = Reader())
                     {
-                        words = reader.GetPage(pageNo).GetWords().Select(w => (w.Text, ToBox(w.BoundingBox))).ToList();
+                        Pig.Content.Page page = reader.GetPage(pageNo);
+                        words = Words(page).Select(w => Place(page, w)).ToList();
                     }
-                    RebuildPage(pageNo, RenderPage(pageNo, 200, ownFrame: true), 200, words);
+                    RebuildPage(pageNo, RenderPage(pageNo, 200, ownFrame: true), words);
                 }
                 PdfDocument document = Edit();
                 RemoveJavaScript(document);

@@ -181,7 +181,7 @@ namespace GdPicture14
                     foreach (UglyToad.PdfPig.Content.IPdfImage image in reader.GetPages().SelectMany(p => p.GetImages()))
                     {
                         (int, int, int) key = (image.WidthInSamples, image.HeightInSamples, image.RawMemory.Length);
-                        placed[key] = Math.Max(placed.GetValueOrDefault(key), image.Bounds.Width);
+                        placed[key] = Math.Max(placed.GetValueOrDefault(key), image.BoundingBox.Width);
                     }
                 }
             }

@@ -79,8 +79,8 @@ namespace GdPicture14
             try
             {
                 Page page = reader.GetPage(pageNo);
-                List<List<(string Text, double Bottom, double Top)>> lines = GdPicturePDF.Lines(page.GetWords())
-                    .Select(line => line.Select(w => (w.Text, w.BoundingBox.Bottom, w.BoundingBox.Top)).ToList()).ToList();
+                List<List<(string Text, double Bottom, double Top)>> lines = GdPicturePDF.Lines(GdPicturePDF.Words(page))
+                    .Select(line => line.Select(w => (w.Text, GdPicturePDF.Upright(w).Bottom, GdPicturePDF.Upright(w).Top)).ToList()).ToList();
                 if (lines.Count == 0)
                 {
                     if (string.IsNullOrEmpty(Dictionary))

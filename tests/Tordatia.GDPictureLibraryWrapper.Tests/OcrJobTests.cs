@@ -62,7 +62,7 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
                 Assert.Equal(0, result.Pages[1].Rotate);
             }
             Assert.Equal(0, jobs.Run("-Operation=ocrpdf", "-Autorotate=false", "-Dictionary=eng", "-DictionaryPath=" + Resources(jobs), "-DPI=200", "-Source=" + source, "-Target=" + jobs.Path("turned.pdf")));
-            Assert.Equal("SECONDPAGE", Jobs.PageTexts(jobs.Path("turned.pdf"))[1].Replace(" ", ""));
+            Assert.Equal("SECOND PAGE", Jobs.PageTexts(jobs.Path("turned.pdf"))[1]);
 
             Assert.Equal(0, jobs.Run("-Operation=imageinformation", "-OutputFormat=xml", "-Source=" + jobs.Path("searchable.pdf"), "-Target=" + jobs.Path("info.pdf")));
             string xml = File.ReadAllText(jobs.Path("info.xml"));

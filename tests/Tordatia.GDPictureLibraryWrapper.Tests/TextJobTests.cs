@@ -13,12 +13,12 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
             return image.GetPixels().GetPixel((int)x, (int)y);
         }
 
-        /// <summary>How many near-black pixels page 1, rendered at 72 DPI, has in the rectangle.</summary>
-        private static int DarkPixels(string pdf, int left, int top, int right, int bottom)
+        /// <summary>How many near-black pixels the page, rendered as displayed at 72 DPI, has in the rectangle.</summary>
+        private static int DarkPixels(string pdf, int left, int top, int right, int bottom, int page = 1)
         {
             GdPicture14.GdPicturePDF document = new GdPicture14.GdPicturePDF();
             document.LoadFromFile(pdf, false);
-            using MagickImage image = document.RenderPage(1, 72);
+            using MagickImage image = document.RenderPage(page, 72);
             using IPixelCollection<byte> pixels = image.GetPixels();
             int count = 0;
             for (int y = top; y <= bottom; y++)
@@ -48,7 +48,12 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
         public void RedactPatternRemovesMatchesAndTermsAndKeepsTheRest()
         {
             Jobs jobs = new Jobs();
-            string source = jobs.Pdf("doc.pdf", "Contact alice@example.com today\nCode SECRET42 ends");
+            string source = jobs.Pdf("doc.pdf", "Contact alice@example.com today\nCode SECRET42 ends", "Contact alice@example.com today\nCode SECRET42 ends");
+            using (PdfSharp.Pdf.PdfDocument turned = PdfSharp.Pdf.IO.PdfReader.Open(source, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Modify))
+            {
+                turned.Pages[1].Rotate = 90;
+                turned.Save(source);
+            }
             File.WriteAllText(jobs.Path("terms.txt"), "SECRET42\n");
 
             Assert.Equal(0, jobs.Run("-Operation=redactpattern", "-Pattern=[a-z]+@[a-z.]+", "-MatchingTermsPath=" + jobs.Path("terms.txt"), "-Red=255", "-Source=" + source, "-Target=" + jobs.Path("red.pdf")));
@@ -56,6 +61,8 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
             Assert.DoesNotContain("alice", text);
             Assert.DoesNotContain("SECRET42", text);
             Assert.Equal("Contact today Code ends", text);
+            Assert.Equal("Contact today Code ends", Jobs.PageTexts(jobs.Path("red.pdf"))[1]);
+            Assert.Equal(0, DarkPixels(jobs.Path("red.pdf"), 700, 114, 714, 183, page: 2));
             IPixel<byte> mark = PixelAt(jobs.Path("red.pdf"), 130, 135);
             Assert.True(mark.GetChannel(0) > 200 && mark.GetChannel(1) < 60, "the code is painted red");
             Assert.Equal(0, DarkPixels(jobs.Path("red.pdf"), 140, 101, 260, 104));
