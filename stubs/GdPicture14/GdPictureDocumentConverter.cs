@@ -314,7 +314,7 @@ namespace GdPicture14
             if (format == DocumentFormat.DocumentFormatEML)
             {
                 MimeKit.MimeMessage message = MimeKit.MimeMessage.Load(new MemoryStream(source));
-                (from, to, cc, subject, date) = (message.From.ToString(), message.To.ToString(), message.Cc.ToString(), message.Subject, message.Date.ToString("R"));
+                (from, to, cc, subject, date) = (message.From.ToString(), message.To.ToString(), message.Cc.ToString(), message.Subject, message.Headers.Contains(MimeKit.HeaderId.Date) ? message.Date.ToString("R") : string.Empty);
                 body = message.TextBody ?? HtmlText(message.HtmlBody ?? string.Empty);
                 foreach (MimeKit.MimeEntity entity in message.Attachments)
                 {
@@ -345,7 +345,7 @@ namespace GdPicture14
                 lines.Add("From: " + from);
                 lines.Add("To: " + to);
                 if (!string.IsNullOrWhiteSpace(cc)) lines.Add("Cc: " + cc);
-                lines.Add("Date: " + date);
+                if (!string.IsNullOrWhiteSpace(date)) lines.Add("Date: " + date);
                 lines.Add("Subject: " + subject);
                 if (attachments.Count > 0) lines.Add("Attachments: " + string.Join(", ", attachments.Select(a => a.Item1)));
                 lines.Add(string.Empty);
