@@ -421,7 +421,7 @@ namespace GdPicture14
             (o => o.RedactIBANs, @"\b[A-Z]{2}\d{2}(?: ?[A-Z0-9]{4}){2,7}(?: ?[A-Z0-9]{1,3})?\b"),
             (o => o.RedactCreditCardNumbers, @"\b(?:\d{4}[ -]?){3}\d{4}\b"),
             (o => o.RedactSocialSecurityNumbers, @"\b\d{3}-\d{2}-\d{4}\b"),
-            (o => o.RedactPhoneNumbers, @"(?<![\w-]|\d\.)(?!(?:\d{1,3}\.){3}\d{1,3}\b|\d{4}-\d{2}-\d{2}\b)\+?\(?\d{1,4}\)?(?:[ .-]?\(?\d{2,4}\)?){2,5}(?![\w-]|\.\d)"),
+            (o => o.RedactPhoneNumbers, @"(?<![\w-]|\d\.)(?!(?:\d{1,3}\.){3}\d{1,3}\b|\d{4}-\d{2}-\d{2}\b|[\d,]+\.\d{1,2}\b)\+?\(?\d{1,4}\)?(?:[ .-]?\(?\d{2,4}\)?){2,5}(?![\w-]|\.\d)"),
             (o => o.RedactVatIDs, @"\b(?:ATU\d{8}|BE0\d{9}|DE\d{9}|DK\d{8}|ES[A-Z0-9]\d{7}[A-Z0-9]|FR[A-Z0-9]{2}\d{9}|GB\d{9}(?:\d{3})?|IT\d{11}|NL\d{9}B\d{2}|SE\d{12}|PL\d{10}|IE\d{7}[A-Z]{1,2})\b"),
             (o => o.RedactURIs, @"\b(?:https?|ftp)://[^\s]+|\bwww\.[^\s]+"),
             (o => o.RedactVehicleIdentificationNumbers, @"\b[A-HJ-NPR-Z0-9]{17}\b"),

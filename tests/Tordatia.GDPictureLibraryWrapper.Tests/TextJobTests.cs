@@ -117,7 +117,7 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
         public void SmartRedactionRemovesEnabledCategoriesOnly()
         {
             Jobs jobs = new Jobs();
-            string source = jobs.Pdf("doc.pdf", "Mail bob@example.org now", "Mail bob@example.org now\nCall +44 20 7946 0958 soon\nIBAN GB82 WEST 1234 5698 7654 32 paid\nHost 192.168.10.20 on 2024-05-17");
+            string source = jobs.Pdf("doc.pdf", "Mail bob@example.org now", "Mail bob@example.org now\nCall +44 20 7946 0958 soon\nIBAN GB82 WEST 1234 5698 7654 32 paid\nHost 192.168.10.20 on 2024-05-17 for 1,234.56");
 
             Assert.Equal(0, jobs.Run("-Operation=smartredaction", "-RedactPhoneNumbers=false", "-MarkColor=Red", "-Source=" + source, "-Target=" + jobs.Path("smart.pdf")));
             string text = Jobs.PageTexts(jobs.Path("smart.pdf"))[1];
@@ -132,7 +132,7 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
             Assert.Equal("Mail bob@example.org now", pages[0]);
             Assert.DoesNotContain("bob@example.org", pages[1]);
             Assert.DoesNotContain("7946", pages[1]);
-            Assert.Contains("Host 192.168.10.20 on 2024-05-17", pages[1]);
+            Assert.Contains("Host 192.168.10.20 on 2024-05-17 for 1,234.56", pages[1]);
         }
     }
 }
