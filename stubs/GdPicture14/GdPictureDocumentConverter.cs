@@ -92,10 +92,14 @@ namespace GdPicture14
             loaded?.Dispose();
         }
 
+        /// <summary>The folder of the file being converted, where an HTML source's relative links point.</summary>
+        private string sourceFolder;
+
         public GdPictureStatus ConvertToPDF(Stream input, DocumentFormat inputFormat, Stream output, PdfConformance conformance)
         {
             try
             {
+                sourceFolder = input is FileStream file ? Path.GetDirectoryName(Path.GetFullPath(file.Name)) : null;
                 MemoryStream buffer = new MemoryStream();
                 input.CopyTo(buffer);
                 byte[] bytes = ToPdf(buffer.ToArray(), inputFormat);
@@ -276,11 +280,13 @@ namespace GdPicture14
             try
             {
                 string html = Encoding.UTF8.GetString(source);
+                // The copy is printed from a temporary folder, so relative links are based on the source's folder.
+                string page = sourceFolder == null ? string.Empty : "<base href=\"" + new Uri(Path.Combine(sourceFolder, "page.html")).AbsoluteUri + "\">";
                 if (!HtmlPreferCSSPageSize)
                 {
-                    string page = FormattableString.Invariant($"<style>@page {{ size: {HtmlPageWidth}px {HtmlPageHeight}px; margin: {HtmlPageMarginTop}px {HtmlPageMarginRight}px {HtmlPageMarginBottom}px {HtmlPageMarginLeft}px; }}</style>");
-                    html = Regex.IsMatch(html, "<head[^>]*>", RegexOptions.IgnoreCase) ? Regex.Replace(html, "<head[^>]*>", m => m.Value + page, RegexOptions.IgnoreCase) : page + html;
+                    page += FormattableString.Invariant($"<style>@page {{ size: {HtmlPageWidth}px {HtmlPageHeight}px; margin: {HtmlPageMarginTop}px {HtmlPageMarginRight}px {HtmlPageMarginBottom}px {HtmlPageMarginLeft}px; }}</style>");
                 }
+                html = Regex.IsMatch(html, "<head[^>]*>", RegexOptions.IgnoreCase) ? Regex.Replace(html, "<head[^>]*>", m => m.Value + page, RegexOptions.IgnoreCase) : page + html;
                 string input = Path.Combine(temp, "page.html"), output = Path.Combine(temp, "page.pdf");
                 File.WriteAllText(input, html);
                 ProcessStartInfo start = new ProcessStartInfo(browser) { RedirectStandardError = true, RedirectStandardOutput = true };
