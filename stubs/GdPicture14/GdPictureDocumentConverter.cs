@@ -281,12 +281,12 @@ namespace GdPicture14
             {
                 string html = Encoding.UTF8.GetString(source);
                 // The copy is printed from a temporary folder, so relative links are based on the source's folder.
-                string page = sourceFolder == null ? string.Empty : "<base href=\"" + new Uri(Path.Combine(sourceFolder, "page.html")).AbsoluteUri + "\">";
+                string head = sourceFolder == null ? string.Empty : "<base href=\"" + new Uri(Path.Combine(sourceFolder, "page.html")).AbsoluteUri + "\">";
                 if (!HtmlPreferCSSPageSize)
                 {
-                    page += FormattableString.Invariant($"<style>@page {{ size: {HtmlPageWidth}px {HtmlPageHeight}px; margin: {HtmlPageMarginTop}px {HtmlPageMarginRight}px {HtmlPageMarginBottom}px {HtmlPageMarginLeft}px; }}</style>");
+                    head += FormattableString.Invariant($"<style>@page {{ size: {HtmlPageWidth}px {HtmlPageHeight}px; margin: {HtmlPageMarginTop}px {HtmlPageMarginRight}px {HtmlPageMarginBottom}px {HtmlPageMarginLeft}px; }}</style>");
                 }
-                html = Regex.IsMatch(html, "<head[^>]*>", RegexOptions.IgnoreCase) ? Regex.Replace(html, "<head[^>]*>", m => m.Value + page, RegexOptions.IgnoreCase) : page + html;
+                html = Regex.IsMatch(html, @"<head\b[^>]*>", RegexOptions.IgnoreCase) ? Regex.Replace(html, @"<head\b[^>]*>", m => m.Value + head, RegexOptions.IgnoreCase) : head + html;
                 string input = Path.Combine(temp, "page.html"), output = Path.Combine(temp, "page.pdf");
                 File.WriteAllText(input, html);
                 ProcessStartInfo start = new ProcessStartInfo(browser) { RedirectStandardError = true, RedirectStandardOutput = true };
