@@ -110,21 +110,21 @@ namespace GdPicture14
         /// <summary>Groups words into lines, top to bottom, each line left to right, as read along their text direction.</summary>
         internal static List<List<Word>> Lines(IEnumerable<Word> words)
         {
-            List<List<Word>> lines = new List<List<Word>>();
-            foreach (Word word in words.OrderByDescending(w => Upright(w).Bottom))
+            List<List<(Word Word, Box Box)>> lines = new List<List<(Word, Box)>>();
+            foreach ((Word word, Box box) in words.Select(w => (w, Upright(w))).OrderByDescending(w => w.Item2.Bottom))
             {
-                double middle = (Upright(word).Bottom + Upright(word).Top) / 2;
-                List<Word> line = lines.FirstOrDefault(l => Math.Abs((Upright(l[0]).Bottom + Upright(l[0]).Top) / 2 - middle) < Math.Max(2, word.BoundingBox.Height / 2));
+                double middle = (box.Bottom + box.Top) / 2;
+                List<(Word Word, Box Box)> line = lines.FirstOrDefault(l => Math.Abs((l[0].Box.Bottom + l[0].Box.Top) / 2 - middle) < Math.Max(2, word.BoundingBox.Height / 2));
                 if (line == null)
                 {
-                    lines.Add(new List<Word> { word });
+                    lines.Add(new List<(Word, Box)> { (word, box) });
                 }
                 else
                 {
-                    line.Add(word);
+                    line.Add((word, box));
                 }
             }
-            return lines.Select(l => l.OrderBy(w => Upright(w).Left).ToList()).ToList();
+            return lines.Select(l => l.OrderBy(w => w.Box.Left).Select(w => w.Word).ToList()).ToList();
         }
 
         /// <summary>A word's box turned so that its text runs left to right.</summary>
@@ -140,10 +140,16 @@ namespace GdPicture14
             return new Box(list.Min(p => p.X), list.Min(p => p.Y), list.Max(p => p.X), list.Max(p => p.Y));
         }
 
+        /// <summary>The page's width and height in its own frame (PdfPig gives them as displayed).</summary>
+        private static (double Width, double Height) OwnSize(Page page)
+        {
+            return page.Rotation.Value % 180 == 0 ? (page.Width, page.Height) : (page.Height, page.Width);
+        }
+
         /// <summary>A point of the page as displayed, in the page's own frame (without its /Rotate).</summary>
         private static (double X, double Y) Own(Page page, double x, double y)
         {
-            double width = page.Rotation.Value % 180 == 0 ? page.Width : page.Height, height = page.Rotation.Value % 180 == 0 ? page.Height : page.Width;
+            (double width, double height) = OwnSize(page);
             return page.Rotation.Value switch { 90 => (width - y, x), 180 => (width - x, height - y), 270 => (y, height - x), _ => (x, y) };
         }
 
@@ -157,8 +163,7 @@ namespace GdPicture14
         private static Placement Place(Page page, Word word)
         {
             (double x, double y) = Own(page, word.BoundingBox.BottomLeft.X, word.BoundingBox.BottomLeft.Y);
-            double height = page.Rotation.Value % 180 == 0 ? page.Height : page.Width;
-            return new Placement(word.Text, x, height - y, word.BoundingBox.Width, word.BoundingBox.Height, -(int)Math.Round(word.BoundingBox.Rotation + page.Rotation.Value));
+            return new Placement(word.Text, x, OwnSize(page).Height - y, word.BoundingBox.Width, word.BoundingBox.Height, -(int)Math.Round(word.BoundingBox.Rotation + page.Rotation.Value));
         }
 
         /// <summary>Removes the text drawn invisible (rendering mode 3) from the selected page.</summary>
@@ -223,7 +228,12 @@ namespace GdPicture14
 
         private static Box ToBox(UglyToad.PdfPig.Core.PdfRectangle rectangle)
         {
-            return Bounds(new[] { rectangle.BottomLeft, rectangle.BottomRight, rectangle.TopLeft, rectangle.TopRight }.Select(p => (p.X, p.Y)));
+            return Bounds(Corners(rectangle));
+        }
+
+        private static IEnumerable<(double X, double Y)> Corners(UglyToad.PdfPig.Core.PdfRectangle rectangle)
+        {
+            return new[] { rectangle.BottomLeft, rectangle.BottomRight, rectangle.TopLeft, rectangle.TopRight }.Select(p => (p.X, p.Y));
         }
 
         /// <summary>A word to lay over a page: its baseline start in points from the page's top-left corner, its size, and its clockwise angle.</summary>
@@ -302,7 +312,7 @@ namespace GdPicture14
         {
             List<Letter> letters = word.Letters.ToList();
             List<Letter> part = letters.Count != word.Text.Length || from >= to ? letters : letters.Skip(from).Take(to - from).ToList();
-            return Bounds(part.Select(l => ToBox(l.GlyphRectangleLoose)).SelectMany(b => new[] { (b.Left, b.Bottom), (b.Right, b.Top) }));
+            return Bounds(part.SelectMany(l => Corners(l.GlyphRectangleLoose)));
         }
 
         private GdPictureStatus Search(string pattern, bool caseSensitive, Action<int, Box> found, ref int occurrences)
