@@ -37,8 +37,8 @@ namespace GdPictureJobs
             foreach (string Txt in Args)
             {
                 // Look for new parameters (-,/ or --) and a
-                // possible enclosed value (=,:)
-                Parts = Spliter.Split(Txt, 3);
+                // possible enclosed value (=,:); text without them is a value
+                Parts = Regex.IsMatch(Txt, @"^(-|/)") ? Spliter.Split(Txt, 3) : new[] { Txt };
 
                 switch (Parts.Length)
                 {

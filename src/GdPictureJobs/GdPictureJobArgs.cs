@@ -1033,6 +1033,7 @@ namespace GdPictureJobs
                         SplitType = SplitTypes.SplitByRepeatingRange;
                         break;
                     case "splitbookmark":
+                    case "splitbybookmark":
                         SplitType = SplitTypes.SplitByBookmark;
                         break;
                 }

@@ -26,6 +26,15 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
         }
 
         [Fact]
+        public void SpaceSeparatedValueWithColonOrEqualsStaysTheValue()
+        {
+            Arguments arguments = new Arguments(new[] { "-Source", "C:\\in.pdf", "-Pattern", "a=b" });
+
+            Assert.Equal("C:\\in.pdf", arguments["Source"]);
+            Assert.Equal("a=b", arguments["Pattern"]);
+        }
+
+        [Fact]
         public void SpaceSeparatedPathStartingWithSlashBecomesASwitch()
         {
             Arguments arguments = new Arguments(new[] { "-Source", "/data/in.pdf" });

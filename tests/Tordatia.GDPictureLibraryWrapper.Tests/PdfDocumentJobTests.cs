@@ -67,7 +67,7 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
                 if (index == 2) document.Outlines.Add("Body", page);
             }, "p1", "p2", "p3", "p4");
 
-            Assert.Equal(0, jobs.Run("-Operation=splitpdf", "-SplitType=splitbookmark", "-Source=" + source, "-Target=" + jobs.Path("<bookmark>.pdf")));
+            Assert.Equal(0, jobs.Run("-Operation=splitpdf", "-SplitType=SplitByBookmark", "-Source=" + source, "-Target=" + jobs.Path("<bookmark>.pdf")));
             Assert.Equal(new[] { "p1", "p2" }, Jobs.PageTexts(jobs.Path("Intro.pdf")));
             Assert.Equal(new[] { "p3", "p4" }, Jobs.PageTexts(jobs.Path("Body.pdf")));
         }
