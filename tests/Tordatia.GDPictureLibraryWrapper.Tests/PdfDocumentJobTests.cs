@@ -96,6 +96,21 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
         }
 
         [Fact]
+        public void LibraryCallsWithoutALoggerReturnTheirStatus()
+        {
+            Jobs jobs = new Jobs();
+            string source = jobs.Pdf("doc.pdf", "a");
+            File.WriteAllText(jobs.Path("not.pdf"), "plain text");
+            string output = Directory.CreateTempSubdirectory("zips").FullName;
+
+            Welsavex.GdPicture.GdPictureLibrary library = new Welsavex.GdPicture.GdPictureLibrary("");
+            Assert.Equal(GdPicture14.GdPictureStatus.UnableToDetectDocumentType, library.ConvertPdfToPdfa(jobs.Path("not.pdf"), jobs.Path("a.pdf"), new Welsavex.GdPicture.PdfToPdfaSettings()));
+            Assert.NotEqual(GdPicture14.GdPictureStatus.OK, library.GetKeyValuePairs(source, jobs.Path("kvp"), new Welsavex.GdPicture.KVPSettings { PageRange = "*", KVPFormat = "json", DictionaryPath = jobs.Folder }));
+            Assert.Equal(GdPicture14.GdPictureStatus.OK, library.ZipFolder(jobs.Folder, output, new Welsavex.GdPicture.ZipFolderSettings { ZipOutputTemplate = "#RDw#" }));
+            Assert.Single(Directory.GetFiles(output, "*.zip"));
+        }
+
+        [Fact]
         public void PdfPortfolioEmbedsEveryFileWithACollection()
         {
             Jobs jobs = new Jobs();

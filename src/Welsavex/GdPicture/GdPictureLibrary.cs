@@ -33,7 +33,7 @@ namespace Welsavex.GdPicture
             DocumentFormat inputfileformat = GdPictureDocumentUtilities.GetDocumentFormat(filepath);
             if (inputfileformat != DocumentFormat.DocumentFormatPDF)
             {
-                logger.LogError(string.Format("Input file must be 'PDF' type. Type '{0}' detected.", inputfileformat));
+                logger?.LogError(string.Format("Input file must be 'PDF' type. Type '{0}' detected.", inputfileformat));
                 status = GdPictureStatus.UnableToDetectDocumentType;
             }
             else
@@ -43,7 +43,7 @@ namespace Welsavex.GdPicture
                     status = pdf.LoadFromFile(filepath, false);
                     if (status == GdPictureStatus.OK)
                     {
-                        logger.LogInformation(@"PDF input document file: " + filepath + @" loaded successfully.");
+                        logger?.LogInformation(@"PDF input document file: " + filepath + @" loaded successfully.");
 
                         // ConvertToPDFA writes the target file directly, so the source document is
                         // never saved.
@@ -51,7 +51,7 @@ namespace Welsavex.GdPicture
 
                         if (status == GdPictureStatus.OK)
                         {
-                            logger.LogInformation(@"PDF input document converted to PDF/A and successfully saved on disk.");
+                            logger?.LogInformation(@"PDF input document converted to PDF/A and successfully saved on disk.");
 
                             // done in second doc otherwise temporary doc folders remain.
                             using (var pdff = new GdPicturePDF())
@@ -60,14 +60,14 @@ namespace Welsavex.GdPicture
                                 if (status == GdPictureStatus.OK)
                                 {
                                     var cfrm = pdff.GetPDFAConformance();
-                                    logger.LogInformation(string.Format(@"PDFA Conformance:{0}.", cfrm));
+                                    logger?.LogInformation(string.Format(@"PDFA Conformance:{0}.", cfrm));
                                 }
                                 pdff.CloseDocument();
                             }
                         }
                         else
                         {
-                            logger.LogError(string.Format(@"Problem found converting PDF input document to PDF/A on disk. Status is '{0}'.", status));
+                            logger?.LogError(string.Format(@"Problem found converting PDF input document to PDF/A on disk. Status is '{0}'.", status));
                             pdf.CloseDocument();
                             return status;
                         }
@@ -76,7 +76,7 @@ namespace Welsavex.GdPicture
                     }
                     else
                     {
-                        logger.LogError(string.Format(@"Problem found loading PDF input document - '{0}'. Status is '{1}'.", filepath, status));
+                        logger?.LogError(string.Format(@"Problem found loading PDF input document - '{0}'. Status is '{1}'.", filepath, status));
                         return status;
                     }
                 }
@@ -97,7 +97,7 @@ namespace Welsavex.GdPicture
             DocumentFormat inputfileformat = GdPictureDocumentUtilities.GetDocumentFormat(source);
             if (inputfileformat != DocumentFormat.DocumentFormatPDF)
             {
-                logger.LogError(string.Format(@"Input file must be 'PDF' type. Type '{0}' detected.", inputfileformat));
+                logger?.LogError(string.Format(@"Input file must be 'PDF' type. Type '{0}' detected.", inputfileformat));
                 status = GdPictureStatus.UnableToDetectDocumentType;
             }
             else
@@ -108,7 +108,7 @@ namespace Welsavex.GdPicture
                 //File size stats, input...
                 long inputFileLength = new FileInfo(source).Length;
 
-                logger.LogInformation(@"PDF input document file: " + source + @" loaded successfully.");
+                logger?.LogInformation(@"PDF input document file: " + source + @" loaded successfully.");
 
                 status = reducer.ProcessDocument(source, target);
                 if (status == GdPictureStatus.OK)
@@ -118,11 +118,11 @@ namespace Welsavex.GdPicture
                     // Integer division truncates the percentage. For example, an input of 1000
                     // bytes and an output of 250 bytes gives 100 - 25 = 75%.
                     int percentReduction = 100 - (int)((outputFileLength * 100) / inputFileLength);
-                    logger.LogInformation(string.Format(@"PDF input '{0}' compression complete.  Reduction {1}%. Input size {2}Kb, Output size {3}Kb", source, percentReduction, Math.Round(inputFileLength / (decimal)1024, 0), Math.Round(outputFileLength / (decimal)1024, 0)));
+                    logger?.LogInformation(string.Format(@"PDF input '{0}' compression complete.  Reduction {1}%. Input size {2}Kb, Output size {3}Kb", source, percentReduction, Math.Round(inputFileLength / (decimal)1024, 0), Math.Round(outputFileLength / (decimal)1024, 0)));
                 }
                 else
                 {
-                    logger.LogError(string.Format(@"Problem found compressing PDF input document. Status is '{0}'.", status));
+                    logger?.LogError(string.Format(@"Problem found compressing PDF input document. Status is '{0}'.", status));
 
                     //Put in place to prevent empty output file creation if fails and error is switched off in the main code.
                     if (File.Exists(target))
@@ -149,13 +149,13 @@ namespace Welsavex.GdPicture
             DocumentFormat inputfileformat = GdPictureDocumentUtilities.GetDocumentFormat(source);
             if (inputfileformat != DocumentFormat.DocumentFormatPDF)
             {
-                logger.LogError(string.Format(@"Input file must be 'PDF' type. Type '{0}' detected.", inputfileformat));
+                logger?.LogError(string.Format(@"Input file must be 'PDF' type. Type '{0}' detected.", inputfileformat));
             }
             else
             {
                 using (var pdf = new GdPicturePDF())
                 {
-                    logger.LogInformation(@"Attempting to load PDF document: " + source + @" to PDF/A format.");
+                    logger?.LogInformation(@"Attempting to load PDF document: " + source + @" to PDF/A format.");
                     status = pdf.LoadFromFile(source, false);
 
                     if (status == GdPictureStatus.OK)
@@ -170,15 +170,15 @@ namespace Welsavex.GdPicture
                         {
                             if (conformancePassed)
                             {
-                                logger.LogInformation(string.Format(@"All Pages pass validation against PDF/A standard: '{0}'.", version));
+                                logger?.LogInformation(string.Format(@"All Pages pass validation against PDF/A standard: '{0}'.", version));
                             }
                             else
                             {
-                                logger.LogInformation(string.Format(@"Pages failed validation against PDF/A standard: '{0}'.", version));
+                                logger?.LogInformation(string.Format(@"Pages failed validation against PDF/A standard: '{0}'.", version));
 
                                 if (!Directory.Exists(reportLocation))
                                 {
-                                    logger.LogError(@"Report directory '" + reportLocation + @"' does not exist");
+                                    logger?.LogError(@"Report directory '" + reportLocation + @"' does not exist");
                                 }
                                 else
                                 {
@@ -190,24 +190,24 @@ namespace Welsavex.GdPicture
                                         string fileName = Path.Combine(reportLocation, Path.GetFileNameWithoutExtension(source) + (".xml"));
                                         xDocument.LoadXml(xmlReport);
                                         xDocument.Save(fileName);
-                                        logger.LogInformation(@"Validation report saved to: " + fileName);
+                                        logger?.LogInformation(@"Validation report saved to: " + fileName);
                                     }
                                     catch (Exception ex)
                                     {
-                                        logger.LogError(@"Validation report could not be saved to disk: " + ex.Message);
+                                        logger?.LogError(@"Validation report could not be saved to disk: " + ex.Message);
                                     }
                                 }
                             }
                         }
                         else
                         {
-                            logger.LogError(string.Format(@"PDF/A validation status responded: '{0}'.", status));
+                            logger?.LogError(string.Format(@"PDF/A validation status responded: '{0}'.", status));
                             return false;
                         }
                     }
                     else
                     {
-                        logger.LogError(@"Problem checking conformance of PDF.");
+                        logger?.LogError(@"Problem checking conformance of PDF.");
                     }
                 }
             }
@@ -226,18 +226,18 @@ namespace Welsavex.GdPicture
             DocumentFormat inputfileformat = GdPictureDocumentUtilities.GetDocumentFormat(source);
             if (inputfileformat != DocumentFormat.DocumentFormatPDF)
             {
-                logger.LogError(string.Format(@"Input file must be 'PDF' type. Type '{0}' detected.", inputfileformat));
+                logger?.LogError(string.Format(@"Input file must be 'PDF' type. Type '{0}' detected.", inputfileformat));
                 gdpicturestatus = GdPictureStatus.UnableToDetectDocumentType;
             }
             else
             {
                 //Open input document.
                 GdPicturePDF pdf = new GdPicturePDF();
-                logger.LogInformation(@"Attempting to load PDF document: " + source + @" for Linearization.");
+                logger?.LogInformation(@"Attempting to load PDF document: " + source + @" for Linearization.");
                 gdpicturestatus = pdf.LoadFromFile(source, false);
                 if (gdpicturestatus != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found initial loading of PDF document for Linearization. Status is '{0}'.", gdpicturestatus));
+                    logger?.LogError(string.Format(@"Problem found initial loading of PDF document for Linearization. Status is '{0}'.", gdpicturestatus));
                 }
                 else
                 {
@@ -247,11 +247,11 @@ namespace Welsavex.GdPicture
                     gdpicturestatus = pdf.SaveToFile(target, packDocument, true);
                     if (gdpicturestatus != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format(@"Problem found saving output PDF document on disk. Status is '{0}'.", gdpicturestatus));
+                        logger?.LogError(string.Format(@"Problem found saving output PDF document on disk. Status is '{0}'.", gdpicturestatus));
                     }
                     else
                     {
-                        logger.LogInformation(@"Linearized PDF input document successfully saved on disk.");
+                        logger?.LogInformation(@"Linearized PDF input document successfully saved on disk.");
                         pdf.CloseDocument();
                     }
                 }
@@ -268,7 +268,7 @@ namespace Welsavex.GdPicture
         {
             GdPictureStatus gdpicturestatus;
 
-            logger.LogInformation(@"Attempting to load file: " + sourceFile + @" for conversion to PDF.");
+            logger?.LogInformation(@"Attempting to load file: " + sourceFile + @" for conversion to PDF.");
 
             if (!File.Exists(sourceFile))
             {
@@ -283,7 +283,7 @@ namespace Welsavex.GdPicture
                 //If input is a PDF just copy the file and return.
                 if (inputfileformat == DocumentFormat.DocumentFormatPDF)
                 {
-                    logger.LogDebug("Input file is already PDF, copying to output and returning");
+                    logger?.LogDebug("Input file is already PDF, copying to output and returning");
                     gdpicturestatus = Utilities.Utilities.CopyFile(sourceFile, targetFile, true, logger);
                     return gdpicturestatus;
                 }
@@ -313,7 +313,7 @@ namespace Welsavex.GdPicture
                         inputfileformat == DocumentFormat.DocumentFormatHTML
                     ))
                 {
-                    logger.LogError(@"One or more embbeded images might be corrupted, not compatible, or referenced in the email but not attached.");
+                    logger?.LogError(@"One or more embbeded images might be corrupted, not compatible, or referenced in the email but not attached.");
                 }
             }
 
@@ -356,7 +356,7 @@ namespace Welsavex.GdPicture
                         tempAnyfiles.Add(new Tuple<string, string>(System.IO.Path.GetFileName(currentSourceFile), outfilepath));
                     }
                     else {
-                        logger.LogError("Could not proccess file:"+ currentSourceFile+" - Ignoring");
+                        logger?.LogError("Could not proccess file:"+ currentSourceFile+" - Ignoring");
                     }
 
                 }
@@ -367,17 +367,17 @@ namespace Welsavex.GdPicture
                 foreach (var item in tempAnyfiles)
                 {
                     var inputdoc = new GdPicturePDF();
-                    logger.LogDebug("Attempting to load PDF document: " + item.Item1 + ".");
+                    logger?.LogDebug("Attempting to load PDF document: " + item.Item1 + ".");
                     // Documents that fail to load are left out of the merge, and the merge
                     // continues with the rest.
                     if (inputdoc.LoadFromFile(item.Item2, false) == GdPictureStatus.OK)
                     {
                         inputDocs.Add(inputdoc);
-                        logger.LogInformation(@"File: " + item.Item1 + @" loaded successfully.");
+                        logger?.LogInformation(@"File: " + item.Item1 + @" loaded successfully.");
                     }
                     else
                     {
-                        logger.LogError("Could not load:" + item.Item1 + " - Ignoring as document is corrupt");
+                        logger?.LogError("Could not load:" + item.Item1 + " - Ignoring as document is corrupt");
                     }
 
                 }
@@ -387,23 +387,23 @@ namespace Welsavex.GdPicture
                 if (inputDocs.Count > 0)
                 {
                     GdPicturePDF outpdf = new GdPicturePDF();
-                    logger.LogInformation(@"All input documents loaded successfully. Merging into output document: " + target);
+                    logger?.LogInformation(@"All input documents loaded successfully. Merging into output document: " + target);
 
                     // Insert the conversion PDF document at the end of input document (append)
                     outpdf = inputDocs[0].MergeDocuments(inputDocs.ToArray());
                     
                     Utilities.Utilities.GetPDFWithAnyfileSettings(outpdf, settings, logger);
 
-                    logger.LogDebug(@"Attempting to save file.");
+                    logger?.LogDebug(@"Attempting to save file.");
                     status = outpdf.SaveToFile(target);
 
-                    logger.LogInformation(@"Merged input files have been saved to output target!");
+                    logger?.LogInformation(@"Merged input files have been saved to output target!");
 
                     outpdf.CloseDocument();
                 }
                 else
                 {
-                    logger.LogError(@"All input files failed to convert to PDF.");
+                    logger?.LogError(@"All input files failed to convert to PDF.");
                     status = GdPictureStatus.FileNotFound;
                 }
 
@@ -413,19 +413,19 @@ namespace Welsavex.GdPicture
                     inputpdf.CloseDocument();
                 }
 
-                logger.LogDebug("Deleting Directory: " + path);
+                logger?.LogDebug("Deleting Directory: " + path);
 
                 // Recursive delete removes every converted intermediate file.
                 System.IO.Directory.Delete(path, true);
 
-                logger.LogDebug("Deleted Directory: " + path);
+                logger?.LogDebug("Deleted Directory: " + path);
 
 
 
             }
             catch (Exception e)
             {
-                logger.LogError(@"Merged file not output. Exception issue: " + e.Message);
+                logger?.LogError(@"Merged file not output. Exception issue: " + e.Message);
 
                 // Keeps any earlier failure status instead of replacing it with GenericError.
                 if (status == GdPictureStatus.OK)  // so an error is not overwritten
@@ -449,11 +449,11 @@ namespace Welsavex.GdPicture
 
             try
             {
-                logger.LogInformation(@"Attempting to merge input files.");
+                logger?.LogInformation(@"Attempting to merge input files.");
 
                 if (sourceFiles.Count() <= 0)
                 {
-                    logger.LogError(@"No input files to merge.");
+                    logger?.LogError(@"No input files to merge.");
                     status = GdPictureStatus.FileNotFound;
                     return status;
                 }
@@ -479,7 +479,7 @@ namespace Welsavex.GdPicture
                     // If not a PDF...
                     if (format != DocumentFormat.DocumentFormatPDF)
                     {
-                        logger.LogDebug(string.Format(@"Input file: {0} was of type {1}. Conversion to PDF for merge required.", filepath, format));
+                        logger?.LogDebug(string.Format(@"Input file: {0} was of type {1}. Conversion to PDF for merge required.", filepath, format));
 
                     }
                     // Input file is a PDF...
@@ -494,7 +494,7 @@ namespace Welsavex.GdPicture
 
                         if (status != GdPictureStatus.OK)
                         {
-                            logger.LogError(string.Format(@"File: {0} loaded with status: {1}. File Excluded!", filepath, status));
+                            logger?.LogError(string.Format(@"File: {0} loaded with status: {1}. File Excluded!", filepath, status));
                             inputdoc.Dispose();
                         }
                         else
@@ -503,7 +503,7 @@ namespace Welsavex.GdPicture
                             //check for case of pdf encrypted, but no password detected.
                             if (inputdoc.IsEncrypted())
                             {
-                                logger.LogError(@"Input document: " + filepath + @" was encrypted and not merged as no password was available.");
+                                logger?.LogError(@"Input document: " + filepath + @" was encrypted and not merged as no password was available.");
                                 inputdoc.Dispose();
 
                             }
@@ -511,7 +511,7 @@ namespace Welsavex.GdPicture
                             {
                                 // Collect the GdPicturePDF files, to be used later in a merge operation
                                 inputDocs.Add(inputdoc);
-                                logger.LogInformation(@"File: " + filepath + @" loaded successfully.");
+                                logger?.LogInformation(@"File: " + filepath + @" loaded successfully.");
                             }
                         }
                     }
@@ -521,20 +521,20 @@ namespace Welsavex.GdPicture
                 // one document.
                 if (inputDocs.Count() == 0)
                 {
-                    logger.LogError(@"No input files to merge.");
+                    logger?.LogError(@"No input files to merge.");
                     status = GdPictureStatus.FileNotFound;
                     return status;
                 }
 
                 // Create a wrapper around the main GdPicturePDF object, used for the merge
                 GdPicturePDF outpdf = new GdPicturePDF();
-                logger.LogInformation(@"All input documents loaded successfully. Merging into output document: " + target);
+                logger?.LogInformation(@"All input documents loaded successfully. Merging into output document: " + target);
 
 
                 // Insert the conversion PDF document at the end of input document (append)
                 outpdf = inputDocs[0].MergeDocuments(inputDocs.ToArray());
 
-                logger.LogDebug(@"Attempting to save file.");
+                logger?.LogDebug(@"Attempting to save file.");
                 status = outpdf.SaveToFile(target);
 
                 outpdf.Dispose();
@@ -549,7 +549,7 @@ namespace Welsavex.GdPicture
             }
             catch (Exception e)
             {
-                logger.LogError(@"PDF files failed to merge.  Exception issue: " + e.Message);
+                logger?.LogError(@"PDF files failed to merge.  Exception issue: " + e.Message);
 
                 if (status == GdPictureStatus.OK)  // so an error is not overwritten
                 {
@@ -572,14 +572,14 @@ namespace Welsavex.GdPicture
             DocumentFormat inputfileformat = GdPictureDocumentUtilities.GetDocumentFormat(source);
             if (inputfileformat != DocumentFormat.DocumentFormatPDF)
             {
-                logger.LogError(string.Format("Input file must be 'PDF' type. Type '{0}' detected.", inputfileformat));
+                logger?.LogError(string.Format("Input file must be 'PDF' type. Type '{0}' detected.", inputfileformat));
                 return GdPictureStatus.UnableToDetectDocumentType;
             }
 
             // validate page range
             if (!Utilities.Utilities.IsPageRangeValid(settings.PageRange))
             {
-                logger.LogError("Page range is invalid; ensure page range is comma separated numerics or '-' delimited pair.");
+                logger?.LogError("Page range is invalid; ensure page range is comma separated numerics or '-' delimited pair.");
                 return GdPictureStatus.InvalidParameter;
             }
 
@@ -587,11 +587,11 @@ namespace Welsavex.GdPicture
             //Open input document.
             using (GdPicturePDF document = new GdPicturePDF())
             {
-                logger.LogInformation(@"Attempting to load document: " + source + @" for conversion to Multi-Page TIFF.");
+                logger?.LogInformation(@"Attempting to load document: " + source + @" for conversion to Multi-Page TIFF.");
                 gdpicturestatus = document.LoadFromFile(source, false);
                 if (gdpicturestatus != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found loading document as PDF Type. Status is '{0}'.", gdpicturestatus));
+                    logger?.LogError(string.Format(@"Problem found loading document as PDF Type. Status is '{0}'.", gdpicturestatus));
                     return gdpicturestatus;
                 }
 
@@ -600,14 +600,14 @@ namespace Welsavex.GdPicture
                 gdpicturestatus = document.GetStat();
                 if (gdpicturestatus != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found extracting page count from PDF Type. Status is '{0}'.", gdpicturestatus));
+                    logger?.LogError(string.Format(@"Problem found extracting page count from PDF Type. Status is '{0}'.", gdpicturestatus));
                     return gdpicturestatus;
                 }
 
                 //validate pages within range
                 if (Utilities.Utilities.IsDocInPageRange(pageCount, settings.PageRange) == false)
                 {
-                    logger.LogError(string.Format("Input document has '{0}' pages and does not match provided page range '{1}'", pageCount, settings.PageRange));
+                    logger?.LogError(string.Format("Input document has '{0}' pages and does not match provided page range '{1}'", pageCount, settings.PageRange));
                     return GdPictureStatus.InvalidParameter;
                 }
 
@@ -630,7 +630,7 @@ namespace Welsavex.GdPicture
                         gdpicturestatus = document.SelectPage(page);
                         if (gdpicturestatus != GdPictureStatus.OK)
                         {
-                            logger.LogError(string.Format(@"Problem found selecting current page '{0}' on input document. Status is '{1}'.", page, gdpicturestatus));
+                            logger?.LogError(string.Format(@"Problem found selecting current page '{0}' on input document. Status is '{1}'.", page, gdpicturestatus));
                             return gdpicturestatus;
                         }
 
@@ -639,7 +639,7 @@ namespace Welsavex.GdPicture
                         gdpicturestatus = document.GetStat();
                         if (gdpicturestatus != GdPictureStatus.OK)
                         {
-                            logger.LogError(string.Format(@"Problem found rendering current page '{0}' to GdPicture image. Status is '{1}'.", page, gdpicturestatus));
+                            logger?.LogError(string.Format(@"Problem found rendering current page '{0}' to GdPicture image. Status is '{1}'.", page, gdpicturestatus));
                             return gdpicturestatus;
                         }
 
@@ -658,7 +658,7 @@ namespace Welsavex.GdPicture
 
                         if (gdpicturestatus != GdPictureStatus.OK)
                         {
-                            logger.LogError(string.Format(@"Problem found creating multi-page tiff page '{0}'. Status is '{1}'.", page, gdpicturestatus));
+                            logger?.LogError(string.Format(@"Problem found creating multi-page tiff page '{0}'. Status is '{1}'.", page, gdpicturestatus));
                             return gdpicturestatus;
                         }
 
@@ -670,11 +670,11 @@ namespace Welsavex.GdPicture
                     gdpicturestatus = img.TiffSaveMultiPageToFile(mutlipagetifffile, target, compression);
                     if (gdpicturestatus != GdPictureStatus.OK)
                     {
-                        logger.LogError(@"Problem found saving multi-page tiff to disk.");
+                        logger?.LogError(@"Problem found saving multi-page tiff to disk.");
                     }
                     else
                     {
-                        logger.LogInformation(string.Format(@"'{0}' pages successfully converted to Multi-Page image", document.GetPageCount()));
+                        logger?.LogInformation(string.Format(@"'{0}' pages successfully converted to Multi-Page image", document.GetPageCount()));
                     }
 
                     // Releases the multipagetiff from memory.
@@ -697,21 +697,21 @@ namespace Welsavex.GdPicture
             DocumentFormat inputfileformat = GdPictureDocumentUtilities.GetDocumentFormat(source);
             if (inputfileformat != DocumentFormat.DocumentFormatPDF)
             {
-                logger.LogError(string.Format("Input file must be 'PDF' type. Type '{0}' detected.", inputfileformat));
+                logger?.LogError(string.Format("Input file must be 'PDF' type. Type '{0}' detected.", inputfileformat));
                 return GdPictureStatus.UnableToDetectDocumentType;
             }
 
             // validate output is jpeg or png
             if (outputFormat != DocumentFormat.DocumentFormatJPEG && outputFormat != DocumentFormat.DocumentFormatPNG)
             {
-                logger.LogError(string.Format("Output file must be 'png' or 'jpg' type. Type '{0}' detected.", outputFormat));
+                logger?.LogError(string.Format("Output file must be 'png' or 'jpg' type. Type '{0}' detected.", outputFormat));
                 return GdPictureStatus.UnableToDetectDocumentType;
             }
 
             // validate page range
             if (!Utilities.Utilities.IsPageRangeValid(settings.PageRange))
             {
-                logger.LogError("Page range is invalid; ensure page range is comma separated numerics or '-' delimited pair.");
+                logger?.LogError("Page range is invalid; ensure page range is comma separated numerics or '-' delimited pair.");
                 return GdPictureStatus.InvalidParameter;
             }
 
@@ -719,11 +719,11 @@ namespace Welsavex.GdPicture
             //Open input document.
             using (GdPicturePDF document = new GdPicturePDF())
             {
-                logger.LogInformation(@"Attempting to load document: " + source + @" for conversion to Multi-Page TIFF.");
+                logger?.LogInformation(@"Attempting to load document: " + source + @" for conversion to Multi-Page TIFF.");
                 gdpicturestatus = document.LoadFromFile(source, false);
                 if (gdpicturestatus != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found loading document as PDF Type. Status is '{0}'.", gdpicturestatus));
+                    logger?.LogError(string.Format(@"Problem found loading document as PDF Type. Status is '{0}'.", gdpicturestatus));
                     return gdpicturestatus;
                 }
 
@@ -732,14 +732,14 @@ namespace Welsavex.GdPicture
                 gdpicturestatus = document.GetStat();
                 if (gdpicturestatus != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found extracting page count from PDF Type. Status is '{0}'.", gdpicturestatus));
+                    logger?.LogError(string.Format(@"Problem found extracting page count from PDF Type. Status is '{0}'.", gdpicturestatus));
                     return gdpicturestatus;
                 }
 
                 //validate pages within range
                 if (Utilities.Utilities.IsDocInPageRange(pageCount, settings.PageRange) == false)
                 {
-                    logger.LogError(string.Format("Input document has '{0}' pages and does not match provided page range '{1}'", pageCount, settings.PageRange));
+                    logger?.LogError(string.Format("Input document has '{0}' pages and does not match provided page range '{1}'", pageCount, settings.PageRange));
                     return GdPictureStatus.InvalidParameter;
                 }
 
@@ -771,18 +771,18 @@ namespace Welsavex.GdPicture
                         switch (outputFormat)
                         {
                             case DocumentFormat.DocumentFormatJPEG:
-                                logger.LogDebug(string.Format(@"Saving Input Document page '{0}' to JPEG.", page));
+                                logger?.LogDebug(string.Format(@"Saving Input Document page '{0}' to JPEG.", page));
                                 gdpicturestatus = img.SaveAsJPEG(imageID, Path.ChangeExtension(currenttarget, "jpeg"));
 
                                 break;
 
                             case DocumentFormat.DocumentFormatPNG:
-                                logger.LogDebug(string.Format(@"Saving Input Document page '{0}' to PNG.", page));
+                                logger?.LogDebug(string.Format(@"Saving Input Document page '{0}' to PNG.", page));
                                 gdpicturestatus = img.SaveAsPNG(imageID, Path.ChangeExtension(currenttarget, "png"));
                                 break;
 
                             default:
-                                logger.LogError(string.Format(@"Problem found. Please select correct output format. '{0}'.", outputFormat));
+                                logger?.LogError(string.Format(@"Problem found. Please select correct output format. '{0}'.", outputFormat));
                                 break;
                         }
 
@@ -791,11 +791,11 @@ namespace Welsavex.GdPicture
 
                         if (gdpicturestatus == GdPictureStatus.OK)
                         {
-                            logger.LogInformation(@"Input Document has been processed and saved to output as " + currenttarget + " multi-page as: ");
+                            logger?.LogInformation(@"Input Document has been processed and saved to output as " + currenttarget + " multi-page as: ");
                         }
                         else
                         {
-                            logger.LogError(string.Format(@"Problem found saving output PDF document {0} to disk. Status is '{1}'.", currenttarget, gdpicturestatus));
+                            logger?.LogError(string.Format(@"Problem found saving output PDF document {0} to disk. Status is '{1}'.", currenttarget, gdpicturestatus));
                         }
                     }
 
@@ -818,39 +818,39 @@ namespace Welsavex.GdPicture
             DocumentFormat inputfileformat = GdPictureDocumentUtilities.GetDocumentFormat(source);
             if (inputfileformat != DocumentFormat.DocumentFormatPDF)
             {
-                logger.LogError(string.Format("Input file must be 'PDF' type. Type '{0}' detected.", inputfileformat));
+                logger?.LogError(string.Format("Input file must be 'PDF' type. Type '{0}' detected.", inputfileformat));
                 return GdPictureStatus.UnableToDetectDocumentType;
             }
 
             // validate page range
             if (!Utilities.Utilities.IsPageRangeValid(settings.PageRange))
             {
-                logger.LogError("Page range is invalid; ensure page range is comma separated numerics or '-' delimited pair.");
+                logger?.LogError("Page range is invalid; ensure page range is comma separated numerics or '-' delimited pair.");
                 return GdPictureStatus.InvalidParameter;
             }
 
             // check dictionary
-            logger.LogInformation("Trying to instantiate OCR module.");
+            logger?.LogInformation("Trying to instantiate OCR module.");
             gdpicturestatus = GdPictureWrapper.Utilities.Utilities.IsDictionaryValid(settings.Dictionary, settings.DictionaryPath, logger);
             if (gdpicturestatus != GdPictureStatus.OK)
             {
-                logger.LogError(@"Cannot instantiate OCR module. OCR module is not installed or OCR module license is invalid.");
+                logger?.LogError(@"Cannot instantiate OCR module. OCR module is not installed or OCR module license is invalid.");
                 return gdpicturestatus;
             }
             else
             {
-                logger.LogDebug("OCR module instantiated.");
+                logger?.LogDebug("OCR module instantiated.");
             }
 
 
             //Open input document.
             using (GdPicturePDF document = new GdPicturePDF())
             {
-                logger.LogInformation(@"Attempting to load document: " + source);
+                logger?.LogInformation(@"Attempting to load document: " + source);
                 gdpicturestatus = document.LoadFromFile(source, false);
                 if (gdpicturestatus != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found loading document as PDF Type. Status is '{0}'.", gdpicturestatus));
+                    logger?.LogError(string.Format(@"Problem found loading document as PDF Type. Status is '{0}'.", gdpicturestatus));
                     return gdpicturestatus;
                 }
 
@@ -859,14 +859,14 @@ namespace Welsavex.GdPicture
                 gdpicturestatus = document.GetStat();
                 if (gdpicturestatus != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found extracting page count from PDF Type. Status is '{0}'.", gdpicturestatus));
+                    logger?.LogError(string.Format(@"Problem found extracting page count from PDF Type. Status is '{0}'.", gdpicturestatus));
                     return gdpicturestatus;
                 }
 
                 //validate pages within range
                 if (Utilities.Utilities.IsDocInPageRange(pageCount, settings.PageRange) == false)
                 {
-                    logger.LogError(string.Format("Input document has '{0}' pages and does not match provided page range '{1}'", pageCount, settings.PageRange));
+                    logger?.LogError(string.Format("Input document has '{0}' pages and does not match provided page range '{1}'", pageCount, settings.PageRange));
                     return GdPictureStatus.InvalidParameter;
                 }
 
@@ -898,7 +898,7 @@ namespace Welsavex.GdPicture
                         gdpicturestatus = document.SelectPage(i);
                         if (gdpicturestatus != GdPictureStatus.OK)
                         {
-                            logger.LogError(string.Format(@"Problem selecting current page '{0}'. Status is '{1}'.", i, gdpicturestatus));
+                            logger?.LogError(string.Format(@"Problem selecting current page '{0}'. Status is '{1}'.", i, gdpicturestatus));
                             return gdpicturestatus;
                         }
 
@@ -909,7 +909,7 @@ namespace Welsavex.GdPicture
 
                             if (gdpicturestatus != GdPictureStatus.OK)
                             {
-                                logger.LogError(string.Format(@"Problem Calculating Page '{0}' Image Count. Status is '{1}'.", i, gdpicturestatus));
+                                logger?.LogError(string.Format(@"Problem Calculating Page '{0}' Image Count. Status is '{1}'.", i, gdpicturestatus));
                                 return gdpicturestatus;
                             }
 
@@ -918,7 +918,7 @@ namespace Welsavex.GdPicture
                             if (pageImageCount <= settings.ImageLimit)
                             {
                                 conditions[i] = false;
-                                logger.LogInformation(string.Format(@"Page '{0}' has {1} image{2} and will be ignored. Actions image limit of {3}", i, pageImageCount, (pageImageCount == 1 ? "" : "s"), settings.ImageLimit));
+                                logger?.LogInformation(string.Format(@"Page '{0}' has {1} image{2} and will be ignored. Actions image limit of {3}", i, pageImageCount, (pageImageCount == 1 ? "" : "s"), settings.ImageLimit));
 
                                 continue;
                             }
@@ -932,7 +932,7 @@ namespace Welsavex.GdPicture
 
                             if (gdpicturestatus != GdPictureStatus.OK)
                             {
-                                logger.LogError(string.Format(@"Problem detecting text on page '{0}'. Status is '{1}'.", i, gdpicturestatus));
+                                logger?.LogError(string.Format(@"Problem detecting text on page '{0}'. Status is '{1}'.", i, gdpicturestatus));
                                 return gdpicturestatus;
                             }
 
@@ -942,7 +942,7 @@ namespace Welsavex.GdPicture
                                 if (settings.CharacterThreshold == 0)
                                 {
                                     conditions[i] = false;
-                                    logger.LogInformation(string.Format(@"Page '{0}' has text content. Ignoring by request.", i));
+                                    logger?.LogInformation(string.Format(@"Page '{0}' has text content. Ignoring by request.", i));
                                     continue;
                                 }
 
@@ -956,14 +956,14 @@ namespace Welsavex.GdPicture
                                     gdpicturestatus = document.ClonePage(i);
                                     if (gdpicturestatus != GdPictureStatus.OK)
                                     {
-                                        logger.LogError(string.Format(@"Problem cloning page '{0}' for hidden character checks. Status is '{1}'.", i, gdpicturestatus));
+                                        logger?.LogError(string.Format(@"Problem cloning page '{0}' for hidden character checks. Status is '{1}'.", i, gdpicturestatus));
                                         return gdpicturestatus;
                                     }
 
                                     gdpicturestatus = document.RemoveHiddenText(); 
                                     if (gdpicturestatus != GdPictureStatus.OK)
                                     {
-                                        logger.LogError(string.Format(@"Problem removing on page '{0}'. Status is '{1}'.", i, gdpicturestatus));
+                                        logger?.LogError(string.Format(@"Problem removing on page '{0}'. Status is '{1}'.", i, gdpicturestatus));
                                         return gdpicturestatus;
                                     }
                                     
@@ -975,7 +975,7 @@ namespace Welsavex.GdPicture
 
                                 if (gdpicturestatus != GdPictureStatus.OK)
                                 {
-                                    logger.LogError(string.Format(@"Problem getting text on page '{0}'. Status is '{1}'.", i, gdpicturestatus));
+                                    logger?.LogError(string.Format(@"Problem getting text on page '{0}'. Status is '{1}'.", i, gdpicturestatus));
                                     return gdpicturestatus;
                                 }
 
@@ -989,7 +989,7 @@ namespace Welsavex.GdPicture
                                 if (!string.IsNullOrEmpty(pageText) && characterCount >= settings.CharacterThreshold)
                                 {
                                     conditions[i] = false;
-                                    logger.LogInformation(string.Format(@"Page '{0}' has {1} characters, actions character limit of {2}", i, characterCount, settings.CharacterThreshold));
+                                    logger?.LogInformation(string.Format(@"Page '{0}' has {1} characters, actions character limit of {2}", i, characterCount, settings.CharacterThreshold));
                                 }
 
                                 //If cloning for hidden char checks delete the clone.
@@ -1002,7 +1002,7 @@ namespace Welsavex.GdPicture
                                     gdpicturestatus = document.DeletePage(pageCount + 1); // ie cloned page
                                     if (gdpicturestatus != GdPictureStatus.OK)
                                     {
-                                        logger.LogError(string.Format(@"Problem deleting clone of page '{0}'. Status is '{1}'.", i, gdpicturestatus));
+                                        logger?.LogError(string.Format(@"Problem deleting clone of page '{0}'. Status is '{1}'.", i, gdpicturestatus));
                                         return gdpicturestatus;
                                     }
                                 }
@@ -1030,14 +1030,14 @@ namespace Welsavex.GdPicture
                 {
                     if (!settings.Autorotate)
                     {
-                        logger.LogInformation(@"Ocr not performed; as no pages required Ocr, saving empty output doc.");
+                        logger?.LogInformation(@"Ocr not performed; as no pages required Ocr, saving empty output doc.");
                         gdpicturestatus = document.SaveToFile(target, true);
 
                         return gdpicturestatus;
                     }
                     else
                     {
-                        logger.LogInformation(@"Ocr not performed; as no pages required Ocr, proceeding to rotate check.");
+                        logger?.LogInformation(@"Ocr not performed; as no pages required Ocr, proceeding to rotate check.");
                     }
                 }
                 else
@@ -1050,12 +1050,12 @@ namespace Welsavex.GdPicture
                     };
 
                     // Process every page with OCR with user settings dictionary
-                    logger.LogInformation(@"Performing Ocr on these pages: " + newPageRange + (settings.ThreadLimit > 0 ? string.Format(@" using {0} threads.", settings.ThreadLimit) : string.Empty));
+                    logger?.LogInformation(@"Performing Ocr on these pages: " + newPageRange + (settings.ThreadLimit > 0 ? string.Format(@" using {0} threads.", settings.ThreadLimit) : string.Empty));
                     gdpicturestatus = document.OcrPages(newPageRange, settings.ThreadLimit, settings.Dictionary, settings.DictionaryPath, String.Empty, settings.DPI, GdPicture14.OCRMode.FavorAccuracy, 0, true);
 
                     if (gdpicturestatus != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format("Problem performing OCR on document {0}", gdpicturestatus));
+                        logger?.LogError(string.Format("Problem performing OCR on document {0}", gdpicturestatus));
                         return gdpicturestatus;
                     }
                 }
@@ -1064,7 +1064,7 @@ namespace Welsavex.GdPicture
                 if (settings.Autorotate)
                 {
                     // rotation correction second.
-                    logger.LogInformation(@"Checking pages for rotation issues");
+                    logger?.LogInformation(@"Checking pages for rotation issues");
                     for (int i = 1; i <= pageCount; i++)
                     { 
                             if (!conditions.ContainsKey(i))
@@ -1088,11 +1088,11 @@ namespace Welsavex.GdPicture
                                 // gives 360, which is 0 modulo 360, so the page is left alone.
                                 if (pageRotationAfter % 360 == 0)
                                 {
-                                    logger.LogDebug(string.Format(@"Page '{0}' has no Autorotation issues.", i));
+                                    logger?.LogDebug(string.Format(@"Page '{0}' has no Autorotation issues.", i));
                                     continue;
                                 }
 
-                                logger.LogDebug(string.Format(@"Page '{0}' rotated by {1} to correct. Adjusting.", i, pageRotationAfter, 360-pageRotationAfter));
+                                logger?.LogDebug(string.Format(@"Page '{0}' rotated by {1} to correct. Adjusting.", i, pageRotationAfter, 360-pageRotationAfter));
 
                                 gdpicturestatus = document.RotatePage(360 - pageRotationAfter);
                             }
@@ -1100,17 +1100,17 @@ namespace Welsavex.GdPicture
                 }
 
 
-                logger.LogInformation(@"Saving document to disk.");
+                logger?.LogInformation(@"Saving document to disk.");
                 gdpicturestatus = document.SaveToFile(target, true);
 
 
                 if (gdpicturestatus != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format("Problem saving Ocr document {0}", gdpicturestatus));
+                    logger?.LogError(string.Format("Problem saving Ocr document {0}", gdpicturestatus));
                     return gdpicturestatus;
                 }
 
-                logger.LogInformation(string.Format(@"'{0}' processed pages saved to file.", document.GetPageCount()));
+                logger?.LogInformation(string.Format(@"'{0}' processed pages saved to file.", document.GetPageCount()));
             }
 
             return gdpicturestatus;
@@ -1124,11 +1124,11 @@ namespace Welsavex.GdPicture
         {
             if (status == GdPictureStatus.OK)
             {
-                logger.LogInformation(string.Format(@"OCR Progress: Page:{0}. Processed:{1}. Pages:{2}.", PageNo, Processed, Count));
+                logger?.LogInformation(string.Format(@"OCR Progress: Page:{0}. Processed:{1}. Pages:{2}.", PageNo, Processed, Count));
             }
             else
             {
-                logger.LogInformation(string.Format(@"OCR Progress: Page:{0}. Status:{1}.", PageNo, status));
+                logger?.LogInformation(string.Format(@"OCR Progress: Page:{0}. Status:{1}.", PageNo, status));
             }
         }
 
@@ -1145,7 +1145,7 @@ namespace Welsavex.GdPicture
             // verify source exists
             if (!File.Exists(source))
             {
-                logger.LogError(@"Input document "+source+" could not be found.");
+                logger?.LogError(@"Input document "+source+" could not be found.");
                 return GdPictureStatus.FileNotFound;
             }
 
@@ -1153,14 +1153,14 @@ namespace Welsavex.GdPicture
             var inputfileformat = GdPictureDocumentUtilities.GetDocumentFormat(source);
             if (inputfileformat != DocumentFormat.DocumentFormatPDF)
             {
-                logger.LogError(string.Format(@"Input file '{0}' must be 'PDF' type. Type '{1}' detected.", source, inputfileformat));
+                logger?.LogError(string.Format(@"Input file '{0}' must be 'PDF' type. Type '{1}' detected.", source, inputfileformat));
                 return GdPictureStatus.UnableToDetectDocumentType;
             }
 
             // validate page range
             if (!Utilities.Utilities.IsPageRangeValid(settings.PageRange))
             {
-                logger.LogError("Page range is invalid; ensure page range is comma separated numerics or '-' delimited pair.");
+                logger?.LogError("Page range is invalid; ensure page range is comma separated numerics or '-' delimited pair.");
                 return GdPictureStatus.InvalidParameter;
             }
 
@@ -1169,28 +1169,28 @@ namespace Welsavex.GdPicture
                 if (settings.EnableOCR)
                 {
                     // check dictionary
-                    logger.LogInformation("OCR enabled.");
+                    logger?.LogInformation("OCR enabled.");
                     status = Utilities.Utilities.IsDictionaryValid(settings.Dictionary, settings.DictionaryPath, logger);
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(@"Cannot instantiate OCR module.");
+                        logger?.LogError(@"Cannot instantiate OCR module.");
                         return status;
                     }
 
                     gdpictext.ResourcesFolder = settings.DictionaryPath;
                     gdpictext.Dictionary = settings.Dictionary;
 
-                    logger.LogDebug("OCR module instantiated.");
+                    logger?.LogDebug("OCR module instantiated.");
                 }
 
 
-                logger.LogInformation(@"Attempting to load PDF document: " + source + @".");
+                logger?.LogInformation(@"Attempting to load PDF document: " + source + @".");
                 // DocumentFormatUNKNOWN makes the extractor detect the format itself. The empty
                 // string is passed as the password.
                 status = gdpictext.LoadFromFile(source, DocumentFormat.DocumentFormatUNKNOWN, "");
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(@"Load failed. Identified Pdf is encrypted or corrupt, not a valid pdf");
+                    logger?.LogError(@"Load failed. Identified Pdf is encrypted or corrupt, not a valid pdf");
                     return status;
                 }
 
@@ -1199,14 +1199,14 @@ namespace Welsavex.GdPicture
                 status = gdpictext.GetStat();
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found extracting page count from PDF Type. Status is '{0}'.", status));
+                    logger?.LogError(string.Format(@"Problem found extracting page count from PDF Type. Status is '{0}'.", status));
                     return status;
                 }
 
                 //validate pages within range
                 if (Utilities.Utilities.IsDocInPageRange(pageCount, settings.PageRange) == false)
                 {
-                    logger.LogError(string.Format("Input document has '{0}' pages and does not match provided page range '{1}'", pageCount, settings.PageRange));
+                    logger?.LogError(string.Format("Input document has '{0}' pages and does not match provided page range '{1}'", pageCount, settings.PageRange));
                     return GdPictureStatus.InvalidParameter;
                 }
 
@@ -1231,7 +1231,7 @@ namespace Welsavex.GdPicture
 
                         if (status != GdPictureStatus.OK)
                         {
-                            logger.LogError(string.Format(@"Problem found extracting text from page {0}. Status is '{1}'.", i, status));
+                            logger?.LogError(string.Format(@"Problem found extracting text from page {0}. Status is '{1}'.", i, status));
                             return status;
                         }
 
@@ -1241,20 +1241,20 @@ namespace Welsavex.GdPicture
                         // The status is reset to OK and whatever text came back is still written.
                         if (status == GdPictureStatus.OCRRequired && !settings.EnableOCR)
                         {
-                            logger.LogInformation(string.Format(@"Page {0} seems non searching and OCR is not enabled. No text detected.", i)); 
+                            logger?.LogInformation(string.Format(@"Page {0} seems non searching and OCR is not enabled. No text detected.", i)); 
                             status = GdPictureStatus.OK;
                         }
                         else
                         {
                             if (status != GdPictureStatus.OK)
                             {
-                                logger.LogError(string.Format(@"Problem found extracting text from page '{0}'. Status is '{1}'.", i, status));
+                                logger?.LogError(string.Format(@"Problem found extracting text from page '{0}'. Status is '{1}'.", i, status));
                                 return status;
                             }
                         }
 
 
-                        logger.LogInformation(@"Document has been processed page: " + i.ToString() + @"  status: " + status.ToString());
+                        logger?.LogInformation(@"Document has been processed page: " + i.ToString() + @"  status: " + status.ToString());
 
                         // A separator made only of whitespace is treated as absent.
                         if (!string.IsNullOrWhiteSpace(settings.PageSeparator))
@@ -1276,7 +1276,7 @@ namespace Welsavex.GdPicture
                         }
                         catch (Exception e)
                         {
-                            logger.LogError(string.Format(@"Unable to write text output from page {0} to disk. {1}", i, e.Message));
+                            logger?.LogError(string.Format(@"Unable to write text output from page {0} to disk. {1}", i, e.Message));
                             return GdPictureStatus.IOerror;
                         }
                     } // All pages processed
@@ -1308,17 +1308,17 @@ namespace Welsavex.GdPicture
 
             GdPicturePDF wrapper = new GdPicturePDF();
 
-            logger.LogInformation(@"Attempting to create output portfolio:" + target);
+            logger?.LogInformation(@"Attempting to create output portfolio:" + target);
 
             // An empty list ends the method before any page is created.
             if (sourceFiles.Length == 0)
             {
-                logger.LogError(@"No files sent for portfolio creation");
+                logger?.LogError(@"No files sent for portfolio creation");
                 status = GdPictureStatus.InvalidParameter;
             }
             else if (wrapper.NewPDF() != GdPictureStatus.OK || wrapper.NewPage(PdfPageSizes.PdfPageSizeA4) != GdPictureStatus.OK)
             {
-                logger.LogError(@"Could not instantiate pdf document for portfolio creation");
+                logger?.LogError(@"Could not instantiate pdf document for portfolio creation");
             }
             else
             {
@@ -1336,13 +1336,13 @@ namespace Welsavex.GdPicture
                         // Setting i to Length ends the loop after the first file that fails to
                         // embed.
                         i = sourceFiles.Length;
-                        logger.LogError(@"Could not embed file. Aborting portfolio creation.");
+                        logger?.LogError(@"Could not embed file. Aborting portfolio creation.");
                     }
                 }
 
                 if (!fatalerror)
                 {
-                    logger.LogInformation(@"Files embeded; saving portfolio to disk");
+                    logger?.LogInformation(@"Files embeded; saving portfolio to disk");
                     // The first source file's name is passed as the portfolio's initial entry.
                     status = wrapper.PortFolioCreate(System.IO.Path.GetFileName(sourceFiles[0]), pdfPortfolioType);
 
@@ -1353,12 +1353,12 @@ namespace Welsavex.GdPicture
 
                         if (status == GdPictureStatus.OK)
                         {
-                            logger.LogInformation(@"Portfolio created successfully");
+                            logger?.LogInformation(@"Portfolio created successfully");
                         }
                     }
                     else
                     {
-                        logger.LogError(string.Format(@"Portfolio creation failed. Status is: '{0}'.", status));
+                        logger?.LogError(string.Format(@"Portfolio creation failed. Status is: '{0}'.", status));
                     }
                 }
             }
@@ -1381,36 +1381,36 @@ namespace Welsavex.GdPicture
                 gdpicturestatus = pdf.LoadFromFile(filepath, false);
                 if (gdpicturestatus != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found loading PDF input document - '{0}'. Status is '{1}'.", filepath, gdpicturestatus));
+                    logger?.LogError(string.Format(@"Problem found loading PDF input document - '{0}'. Status is '{1}'.", filepath, gdpicturestatus));
                     return gdpicturestatus;
                 }
 
                 //Replace comma delimiter with + delimiter and strip leading/trailing + delimiters.
                 settings.Dictionary = settings.Dictionary.Replace(',', '+').Replace("(^[ \\t]*\\+)|(\\+[ \\t]*$)", string.Empty);
 
-                logger.LogInformation(@"Attempting smart replacement in output target for file: " + filepath);  
+                logger?.LogInformation(@"Attempting smart replacement in output target for file: " + filepath);  
 
                 gdpicturestatus = pdf.SmartRedaction(settings.ToSmartRedactionOptions());
 
                 if (gdpicturestatus != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found performing smart redaction on document. Status is '{0}'.", gdpicturestatus));
+                    logger?.LogError(string.Format(@"Problem found performing smart redaction on document. Status is '{0}'.", gdpicturestatus));
                     pdf.CloseDocument();
                     return gdpicturestatus;
                 }
 
-                logger.LogInformation(@"Input document has been smart redacted. Saving as file to disk.");
+                logger?.LogInformation(@"Input document has been smart redacted. Saving as file to disk.");
 
                 // Save the file to file
                 gdpicturestatus = pdf.SaveToFile(target);
                 if (gdpicturestatus != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found saving output PDF document on disk. Status is '{0}'.", gdpicturestatus));
+                    logger?.LogError(string.Format(@"Problem found saving output PDF document on disk. Status is '{0}'.", gdpicturestatus));
                     pdf.CloseDocument();
                     return gdpicturestatus;
                 }
 
-                logger.LogInformation(@"Smart Redacted PDF document successfully saved on disk.");
+                logger?.LogInformation(@"Smart Redacted PDF document successfully saved on disk.");
                 pdf.CloseDocument();
                 return gdpicturestatus;
 
@@ -1432,7 +1432,7 @@ namespace Welsavex.GdPicture
                 GdPictureStatus gdpicturestatus = pdf.LoadFromFile(source, true);
                 if (gdpicturestatus != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found loading PDF input document - '{0}'. Status is '{1}'.", source, gdpicturestatus));
+                    logger?.LogError(string.Format(@"Problem found loading PDF input document - '{0}'. Status is '{1}'.", source, gdpicturestatus));
                     return gdpicturestatus;
                 }
 
@@ -1442,7 +1442,7 @@ namespace Welsavex.GdPicture
                 var sourceFormat = GdPictureDocumentUtilities.GetDocumentFormat(source);
                 if (sourceFormat != DocumentFormat.DocumentFormatPDF)
                 {
-                    logger.LogError(string.Format(@"Problem found; source parameter is not a pdf '{0}'. Only DOCUMENTTYPE_PDF is supported. Detected format is '{1}'.", source, sourceFormat));
+                    logger?.LogError(string.Format(@"Problem found; source parameter is not a pdf '{0}'. Only DOCUMENTTYPE_PDF is supported. Detected format is '{1}'.", source, sourceFormat));
                     return GdPictureStatus.UnableToDetectDocumentType;
                 }
 
@@ -1452,7 +1452,7 @@ namespace Welsavex.GdPicture
                 gdpicturestatus = pdf.GetStat();
                 if (gdpicturestatus != GdPictureStatus.OK)
                 {
-                    logger.LogError("Could not enumerate document signatures " + gdpicturestatus.ToString());
+                    logger?.LogError("Could not enumerate document signatures " + gdpicturestatus.ToString());
                     return gdpicturestatus;
                 }
 
@@ -1467,7 +1467,7 @@ namespace Welsavex.GdPicture
 
                         if (gdpicturestatus != GdPictureStatus.OK)
                         {
-                            logger.LogError("Could not create Signed Document Path: " + gdpicturestatus.ToString());
+                            logger?.LogError("Could not create Signed Document Path: " + gdpicturestatus.ToString());
                             return gdpicturestatus;
                         }
                     }
@@ -1476,26 +1476,26 @@ namespace Welsavex.GdPicture
                     // handle actions; move or copy
                     if (settings.SignedAction.ToLower() == "move")
                     {
-                        logger.LogInformation(string.Format(@"Found '{0}' signature{1}", signatureCount, signatureCount == 1 ? "." : "s.") + @" Moving Source to Signed Document to: " + settings.SignedFullPath);
+                        logger?.LogInformation(string.Format(@"Found '{0}' signature{1}", signatureCount, signatureCount == 1 ? "." : "s.") + @" Moving Source to Signed Document to: " + settings.SignedFullPath);
 
                         gdpicturestatus = Utilities.Utilities.MoveFile(source, settings.SignedFullPath, settings.OverwriteSigned, logger);
 
                         if (gdpicturestatus != GdPictureStatus.OK)
                         {
-                            logger.LogError(@"Problem found moving file to signed path: " + gdpicturestatus.ToString());
+                            logger?.LogError(@"Problem found moving file to signed path: " + gdpicturestatus.ToString());
                         }
                         // After a move, the method returns without writing the target.
                         return gdpicturestatus;
                     }
                     else
                     {
-                        logger.LogInformation(string.Format(@"Found '{0}' signature{1}", signatureCount, signatureCount == 1 ? "." : "s.") + @" Copying Source to Signed Document to: " + settings.SignedFullPath);
+                        logger?.LogInformation(string.Format(@"Found '{0}' signature{1}", signatureCount, signatureCount == 1 ? "." : "s.") + @" Copying Source to Signed Document to: " + settings.SignedFullPath);
 
                         gdpicturestatus = Utilities.Utilities.CopyFile(source, settings.SignedFullPath, settings.OverwriteSigned, logger);
 
                         if (gdpicturestatus != GdPictureStatus.OK)
                         {
-                            logger.LogError(@"Problem found copying file to signed path: " + gdpicturestatus.ToString());
+                            logger?.LogError(@"Problem found copying file to signed path: " + gdpicturestatus.ToString());
                             return gdpicturestatus;
                         }
                     }
@@ -1514,13 +1514,13 @@ namespace Welsavex.GdPicture
                             pdf.DeleteEmbeddedFile(i);
                         }
 
-                        logger.LogInformation(@"Attempting to add input file as attachment to output: " + target + @".");
+                        logger?.LogInformation(@"Attempting to add input file as attachment to output: " + target + @".");
                         // The source is embedded into the copy already in memory, which was loaded
                         // before the source was copied.
                         gdpicturestatus = pdf.EmbedFile(source, "");
                         if (gdpicturestatus != GdPictureStatus.OK)
                         {
-                            logger.LogError(@"Problem found attaching input doc to output target: " + gdpicturestatus.ToString());
+                            logger?.LogError(@"Problem found attaching input doc to output target: " + gdpicturestatus.ToString());
                             return gdpicturestatus;
                         }
                     }
@@ -1529,16 +1529,16 @@ namespace Welsavex.GdPicture
                 {
                     // An unsigned input is copied to the target unchanged and overwrites any
                     // existing file.
-                    logger.LogInformation("Found no signatures; copying to target.");
+                    logger?.LogInformation("Found no signatures; copying to target.");
                     gdpicturestatus = Utilities.Utilities.CopyFile(source, target, true, logger);
 
                     if (gdpicturestatus != GdPictureStatus.OK)
                     {
-                        logger.LogError(@"Problem found copying file to unsigned path: " + gdpicturestatus.ToString());
+                        logger?.LogError(@"Problem found copying file to unsigned path: " + gdpicturestatus.ToString());
                         return gdpicturestatus;
                     }
 
-                    logger.LogInformation(@"Signed PDF document successfully saved on disk.");
+                    logger?.LogInformation(@"Signed PDF document successfully saved on disk.");
                     pdf.CloseDocument();
                     return gdpicturestatus;
                 }
@@ -1549,13 +1549,13 @@ namespace Welsavex.GdPicture
 
                 if (gdpicturestatus != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found saving output PDF document on disk. Status is '{0}'.", gdpicturestatus));
+                    logger?.LogError(string.Format(@"Problem found saving output PDF document on disk. Status is '{0}'.", gdpicturestatus));
                     pdf.CloseDocument();
                     return gdpicturestatus;
                 }
 
 
-                logger.LogInformation(@"Signed PDF document successfully saved on disk.");
+                logger?.LogInformation(@"Signed PDF document successfully saved on disk.");
                 pdf.CloseDocument();
                 return gdpicturestatus;
             }
@@ -1573,14 +1573,14 @@ namespace Welsavex.GdPicture
             // validate page range
             if (!Utilities.Utilities.IsPageRangeValid(settings.PageRange))
             {
-                logger.LogError("Page range is invalid; ensure page range is comma separated numerics or '-' delimited pair.");
+                logger?.LogError("Page range is invalid; ensure page range is comma separated numerics or '-' delimited pair.");
                 return GdPictureStatus.InvalidParameter;
             }
 
             // validate KVP format
             if (!Utilities.KVPManager.IsKVPFormatValid(settings.KVPFormat))
             {
-                logger.LogError("KVPFormat invalid");
+                logger?.LogError("KVPFormat invalid");
                 return GdPictureStatus.InvalidParameter;
             }
 
@@ -1602,7 +1602,7 @@ namespace Welsavex.GdPicture
                     break;
 
                 default:
-                    logger.LogError(string.Format(@"Input document is an unsupported format: '{0}'.  Only JPEG, PNG, TIFF and PDF are supported", formatDocument));
+                    logger?.LogError(string.Format(@"Input document is an unsupported format: '{0}'.  Only JPEG, PNG, TIFF and PDF are supported", formatDocument));
                     return GdPictureStatus.UnableToDetectDocumentType;
             }
 
@@ -1621,7 +1621,7 @@ namespace Welsavex.GdPicture
             var inputfileformat = GdPictureDocumentUtilities.GetDocumentFormat(source);
             if (inputfileformat != DocumentFormat.DocumentFormatPDF)
             {
-                logger.LogError(string.Format(@"Input file '{0}' must be 'PDF' type. Type '{1}' detected.", source, inputfileformat));
+                logger?.LogError(string.Format(@"Input file '{0}' must be 'PDF' type. Type '{1}' detected.", source, inputfileformat));
 
                 return GdPictureStatus.UnableToDetectDocumentType;
             }
@@ -1634,7 +1634,7 @@ namespace Welsavex.GdPicture
                 status = pdf.LoadFromFile(source, false);
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found loading PDF input document - '{0}'. Status is '{1}'.", source, status));
+                    logger?.LogError(string.Format(@"Problem found loading PDF input document - '{0}'. Status is '{1}'.", source, status));
                     return status;
                 }
 
@@ -1643,18 +1643,18 @@ namespace Welsavex.GdPicture
 
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found parsing Pattern and RedactedTermsPath of RedactASmartPatternSettings configuration - '{0}'.", status));
+                    logger?.LogError(string.Format(@"Problem found parsing Pattern and RedactedTermsPath of RedactASmartPatternSettings configuration - '{0}'.", status));
                     pdf.CloseDocument();
                     return status;
                 }
 
 
                 int cnt = 0;
-                logger.LogInformation(@"Attempting regex redaction of input document: " + source);
+                logger?.LogInformation(@"Attempting regex redaction of input document: " + source);
                 status = pdf.SearchAndAddRedactionRegions(path, settings.CaseSensitive, settings.Red, settings.Green, settings.Blue, settings.Alpha, ref cnt);
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found performing search and redact on document. Status is '{0}'.", status));
+                    logger?.LogError(string.Format(@"Problem found performing search and redact on document. Status is '{0}'.", status));
                     pdf.CloseDocument();
                     return status;
                 }
@@ -1663,34 +1663,34 @@ namespace Welsavex.GdPicture
                 // applied.
                 if (cnt == 0)
                 {
-                    logger.LogInformation(@"Input document contains no user configured patterns match. Copying input to output for TD/CF.Net to Finalise .");
+                    logger?.LogInformation(@"Input document contains no user configured patterns match. Copying input to output for TD/CF.Net to Finalise .");
                     pdf.CloseDocument();
                     return Utilities.Utilities.CopyFile(source, target, true, logger);
                 }
 
-                logger.LogDebug(String.Format("Input document has {0} matching region(s). Applying redaction to output.", cnt));
+                logger?.LogDebug(String.Format("Input document has {0} matching region(s). Applying redaction to output.", cnt));
 
                 // Apply Redaction To Matching Region(s)
                 status = pdf.ApplyRedaction();
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found performing redaction on document. Status is '{0}'.", status));
+                    logger?.LogError(string.Format(@"Problem found performing redaction on document. Status is '{0}'.", status));
                     pdf.CloseDocument();
                     return status;
                 }
 
-                logger.LogInformation(@"Input document has been redacted. Saving as file to disk.");
+                logger?.LogInformation(@"Input document has been redacted. Saving as file to disk.");
 
                 // Save the file to file
                 status = pdf.SaveToFile(target);
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found saving output PDF document on disk. Status is '{0}'.", status));
+                    logger?.LogError(string.Format(@"Problem found saving output PDF document on disk. Status is '{0}'.", status));
                     pdf.CloseDocument();
                     return status;
                 }
 
-                logger.LogInformation(@"Redacted PDF document successfully saved on disk.");
+                logger?.LogInformation(@"Redacted PDF document successfully saved on disk.");
                 pdf.CloseDocument();
                 return status;
             }
@@ -1708,7 +1708,7 @@ namespace Welsavex.GdPicture
             var inputfileformat = GdPictureDocumentUtilities.GetDocumentFormat(source);
             if (inputfileformat != DocumentFormat.DocumentFormatPDF)
             {
-                logger.LogError(string.Format(@"Input file '{0}' must be 'PDF' type. Type '{1}' detected.", source, inputfileformat));
+                logger?.LogError(string.Format(@"Input file '{0}' must be 'PDF' type. Type '{1}' detected.", source, inputfileformat));
                 return GdPictureStatus.UnableToDetectDocumentType;
             }
 
@@ -1721,7 +1721,7 @@ namespace Welsavex.GdPicture
 
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found loading PDF input document - '{0}'. Status is '{1}'.", source, status));
+                    logger?.LogError(string.Format(@"Problem found loading PDF input document - '{0}'. Status is '{1}'.", source, status));
                     return status;
                 }
 
@@ -1730,17 +1730,17 @@ namespace Welsavex.GdPicture
 
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found parsing Pattern and Highlighted Terms Path of RedactASmartPatternSettings configuration - '{0}'.", status));
+                    logger?.LogError(string.Format(@"Problem found parsing Pattern and Highlighted Terms Path of RedactASmartPatternSettings configuration - '{0}'.", status));
                     pdf.CloseDocument();
                     return status;
                 }
 
                 int cnt = 0;
-                logger.LogInformation(@"Attempting regex highlighting of input document: " + source);
+                logger?.LogInformation(@"Attempting regex highlighting of input document: " + source);
                 status = pdf.SearchAndHighlight(path, settings.CaseSensitive, settings.Red, settings.Green, settings.Blue, settings.Alpha, ref cnt);
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found performing search and highlight on document. Status is '{0}'.", status));
+                    logger?.LogError(string.Format(@"Problem found performing search and highlight on document. Status is '{0}'.", status));
                     pdf.CloseDocument();
                     return status;
                 }
@@ -1749,23 +1749,23 @@ namespace Welsavex.GdPicture
                 // unchanged document.
                 if (cnt == 0)
                 {
-                    logger.LogInformation(@"Input document contains no user configured pattern matches. Copying input to output for TD/CF.Net to Finalise .");
+                    logger?.LogInformation(@"Input document contains no user configured pattern matches. Copying input to output for TD/CF.Net to Finalise .");
                     pdf.CloseDocument();
                     return Utilities.Utilities.CopyFile(source, target, true, logger);
                 }
 
-                logger.LogInformation(@"Input document has been highlighted. Saving as file to disk.");
+                logger?.LogInformation(@"Input document has been highlighted. Saving as file to disk.");
 
                 // Save the file to file
                 status = pdf.SaveToFile(target);
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found saving output PDF document on disk. Status is '{0}'.", status));
+                    logger?.LogError(string.Format(@"Problem found saving output PDF document on disk. Status is '{0}'.", status));
                     pdf.CloseDocument();
                     return status;
                 }
 
-                logger.LogInformation(@"Highlighted PDF document successfully saved on disk.");
+                logger?.LogInformation(@"Highlighted PDF document successfully saved on disk.");
                 pdf.CloseDocument();
                 return status;
             }
@@ -1782,7 +1782,7 @@ namespace Welsavex.GdPicture
             var inputfileformat = GdPictureDocumentUtilities.GetDocumentFormat(source);
             if (inputfileformat != DocumentFormat.DocumentFormatPDF)
             {
-                logger.LogError(string.Format(@"Input file '{0}' must be 'PDF' type. Type '{1}' detected.", source, inputfileformat));
+                logger?.LogError(string.Format(@"Input file '{0}' must be 'PDF' type. Type '{1}' detected.", source, inputfileformat));
                 return GdPictureStatus.UnableToDetectDocumentType;
             }
 
@@ -1794,7 +1794,7 @@ namespace Welsavex.GdPicture
                 status = pdf.LoadFromFile(source, false);
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found loading PDF input document - '{0}'. Status is '{1}'.", source, status));
+                    logger?.LogError(string.Format(@"Problem found loading PDF input document - '{0}'. Status is '{1}'.", source, status));
                     return status;
                 }
 
@@ -1802,7 +1802,7 @@ namespace Welsavex.GdPicture
                 if (pdf.IsEncrypted())
                 {
                     status = GdPictureStatus.IncorrectPassword;
-                    logger.LogError(string.Format(@"Problem found: Pdf Document is encrypted incorrect password. Attempting to load - '{0}'. Status is '{1}'.", source, status));
+                    logger?.LogError(string.Format(@"Problem found: Pdf Document is encrypted incorrect password. Attempting to load - '{0}'. Status is '{1}'.", source, status));
                     return status;
                 }
 
@@ -1811,7 +1811,7 @@ namespace Welsavex.GdPicture
 
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found parsing Pattern and EnumeratingTermsPath configuration - '{0}'.", status));
+                    logger?.LogError(string.Format(@"Problem found parsing Pattern and EnumeratingTermsPath configuration - '{0}'.", status));
                     pdf.CloseDocument();
                     return status;
                 }
@@ -1822,13 +1822,13 @@ namespace Welsavex.GdPicture
                 if (!string.IsNullOrWhiteSpace(settings.Pattern))
                 {
                     int num = 0;
-                    logger.LogDebug("Highlighting Pattern for count purposes:" + settings.Pattern);
+                    logger?.LogDebug("Highlighting Pattern for count purposes:" + settings.Pattern);
                     // Colour and alpha are all 0 because only the match count is wanted here.
                     status = pdf.SearchAndHighlight(settings.Pattern, settings.CaseSensitive , 0 , 0 , 0 , 0 , ref num);
 
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format(@"Problem highlighting matches in input pdf for pattern {0}. Status is '{1}'.", settings.Pattern, status));
+                        logger?.LogError(string.Format(@"Problem highlighting matches in input pdf for pattern {0}. Status is '{1}'.", settings.Pattern, status));
                         pdf.CloseDocument();
                         return status;
                     }
@@ -1842,12 +1842,12 @@ namespace Welsavex.GdPicture
                 foreach (string term in terms)
                 {
                     int num = 0;
-                    logger.LogDebug("Highlighting Term:" + term);
+                    logger?.LogDebug("Highlighting Term:" + term);
                     status = pdf.SearchAndHighlight(term, settings.CaseSensitive, 0, 0, 0, 0, ref num);
 
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format(@"Problem highlighting matches in input pdf for term {0}. Status is '{1}'.", term, status));
+                        logger?.LogError(string.Format(@"Problem highlighting matches in input pdf for term {0}. Status is '{1}'.", term, status));
                         pdf.CloseDocument();
                         return status;
                     }  
@@ -1866,14 +1866,14 @@ namespace Welsavex.GdPicture
                     // target; otherwise only the CSV is produced.
                     if (settings.PassThrough)
                     {
-                        logger.LogInformation(@"Copying input to output for TD/CF.Net conversion.");
+                        logger?.LogInformation(@"Copying input to output for TD/CF.Net conversion.");
                         pdf.CloseDocument();
                         return Utilities.Utilities.CopyFile(source, target, true, logger);
                     }
 
                     {
-                        logger.LogInformation(@"Document is discarded. Signed PDF document successfully saved on disk.");
-                        logger.LogInformation(@"Term Data of Search and Replace output successfully processed.");
+                        logger?.LogInformation(@"Document is discarded. Signed PDF document successfully saved on disk.");
+                        logger?.LogInformation(@"Term Data of Search and Replace output successfully processed.");
                         pdf.CloseDocument();
                         return status;
                     }
@@ -1894,7 +1894,7 @@ namespace Welsavex.GdPicture
             var inputfileformat = GdPictureDocumentUtilities.GetDocumentFormat(source);
             if (inputfileformat != DocumentFormat.DocumentFormatPDF)
             {
-                logger.LogError(string.Format(@"Input file '{0}' must be 'PDF' type. Type '{1}' detected.", source, inputfileformat));
+                logger?.LogError(string.Format(@"Input file '{0}' must be 'PDF' type. Type '{1}' detected.", source, inputfileformat));
                 return GdPictureStatus.UnableToDetectDocumentType;
             }
 
@@ -1906,7 +1906,7 @@ namespace Welsavex.GdPicture
                 status = pdf.LoadFromFile(source, false);
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found loading PDF input document - '{0}'. Status is '{1}'.", source, status));
+                    logger?.LogError(string.Format(@"Problem found loading PDF input document - '{0}'. Status is '{1}'.", source, status));
                     return status;
                 }
 
@@ -1914,7 +1914,7 @@ namespace Welsavex.GdPicture
                 if (pdf.IsEncrypted())
                 {
                     status = GdPictureStatus.IncorrectPassword;
-                    logger.LogError(string.Format(@"Problem found: Pdf Document is encrypted incorrect password. Attempting to load - '{0}'. Status is '{1}'.", source, status));
+                    logger?.LogError(string.Format(@"Problem found: Pdf Document is encrypted incorrect password. Attempting to load - '{0}'. Status is '{1}'.", source, status));
                     return status;
                 }
 
@@ -1928,22 +1928,22 @@ namespace Welsavex.GdPicture
 
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(@"Problem found extracting page count from input document.");
+                    logger?.LogError(@"Problem found extracting page count from input document.");
                     return status;
                 }
 
                 int textDocPageCount = 0;
                 int textOnlyPageCount = 0;
 
-                logger.LogInformation(@"Enumerating data on every page.");
+                logger?.LogInformation(@"Enumerating data on every page.");
 
                 for (int i = 1; i <= pageCount; i++)
                 {
-                    logger.LogDebug(string.Format(@"Processing Page {0}.", i));
+                    logger?.LogDebug(string.Format(@"Processing Page {0}.", i));
                     status = pdf.SelectPage(i);
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format(@"Problem selecting page '{0}' of input document when enumerating. Status is '{1}'", i, status));
+                        logger?.LogError(string.Format(@"Problem selecting page '{0}' of input document when enumerating. Status is '{1}'", i, status));
                         return status;
                     }
 
@@ -1957,7 +1957,7 @@ namespace Welsavex.GdPicture
                     status = pdf.GetStat();
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format(@"Problem selecting page '{0}' of input document when performing enumeration. Status is '{1}'", i, status));
+                        logger?.LogError(string.Format(@"Problem selecting page '{0}' of input document when performing enumeration. Status is '{1}'", i, status));
                         return status;
                     }
 
@@ -1970,12 +1970,12 @@ namespace Welsavex.GdPicture
                     status = pdf.GetStat();
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format(@"Problem selecting page '{0}' of input document when performing text enumeration. Status is '{1}'", i, status));
+                        logger?.LogError(string.Format(@"Problem selecting page '{0}' of input document when performing text enumeration. Status is '{1}'", i, status));
                         return status;
                     }
                 }
 
-                logger.LogDebug("Creating output files.");
+                logger?.LogDebug("Creating output files.");
 
                 resultsDictionary.Add("TotalPageCount", pageCount);
                 resultsDictionary.Add("TextDocPageCount", textDocPageCount);
@@ -2012,7 +2012,7 @@ namespace Welsavex.GdPicture
                     // An unknown format returns before PassThrough is considered, so the target is
                     // not written.
                     default:
-                        logger.LogError(@"OutputFormat configuration option '" + settings.OutputFormat.ToLower() + @"' not found.");
+                        logger?.LogError(@"OutputFormat configuration option '" + settings.OutputFormat.ToLower() + @"' not found.");
                         return GdPictureStatus.UnableToDetectDocumentType;
 
                 }
@@ -2020,14 +2020,14 @@ namespace Welsavex.GdPicture
 
                 if (settings.PassThrough)
                 {
-                    logger.LogInformation(@"Copying input to output for TD/CF.Net conversion.");
+                    logger?.LogInformation(@"Copying input to output for TD/CF.Net conversion.");
                     pdf.CloseDocument();
                     // Tell Transformation Designer to copy the input to the output for further processing
                     return Utilities.Utilities.CopyFile(source, target, true, logger);
                 }
                 else
                 {
-                    logger.LogInformation(@"Document is discarded. Document Information output to specified path ('" + settings.OutputFormat + @"') successfully saved on disk.");
+                    logger?.LogInformation(@"Document is discarded. Document Information output to specified path ('" + settings.OutputFormat + @"') successfully saved on disk.");
                     pdf.CloseDocument();
                     return status;
                 }
@@ -2046,7 +2046,7 @@ namespace Welsavex.GdPicture
             var inputfileformat = GdPictureDocumentUtilities.GetDocumentFormat(source);
             if (inputfileformat != DocumentFormat.DocumentFormatPDF)
             {
-                logger.LogError(string.Format(@"Input file '{0}' must be 'PDF' type. Type '{1}' detected.", source, inputfileformat));
+                logger?.LogError(string.Format(@"Input file '{0}' must be 'PDF' type. Type '{1}' detected.", source, inputfileformat));
                 return GdPictureStatus.UnableToDetectDocumentType;
             }
 
@@ -2066,7 +2066,7 @@ namespace Welsavex.GdPicture
                     status = SplitManager.SplitByBookmarks(source, target, settings, logger);
                     break;
                 default:
-                    logger.LogError(string.Format("Invalid split setting: {0}.  Certain splits are not supported for some local wrapper configurations", settings.SplitType, GdPictureStatus.InvalidParameter));
+                    logger?.LogError(string.Format("Invalid split setting: {0}.  Certain splits are not supported for some local wrapper configurations", settings.SplitType, GdPictureStatus.InvalidParameter));
                     return GdPictureStatus.InvalidParameter;
             }
 
@@ -2082,7 +2082,7 @@ namespace Welsavex.GdPicture
             var inputfileformat = GdPictureDocumentUtilities.GetDocumentFormat(source);
             if (inputfileformat != DocumentFormat.DocumentFormatPDF)
             {
-                logger.LogError(string.Format(@"Input file '{0}' must be 'PDF' type. Type '{1}' detected.", source, inputfileformat));
+                logger?.LogError(string.Format(@"Input file '{0}' must be 'PDF' type. Type '{1}' detected.", source, inputfileformat));
                 return GdPictureStatus.UnableToDetectDocumentType;
             }
 
@@ -2090,7 +2090,7 @@ namespace Welsavex.GdPicture
             if (!Utilities.Utilities.IsPageRangeValid(settings.Range))
             {
                 // An empty range is accepted and means the whole document is scanned.
-                logger.LogError("Range is invalid; ensure range is comma separated numerics or '-' delimited pair. If empty entire document with be scanned.");
+                logger?.LogError("Range is invalid; ensure range is comma separated numerics or '-' delimited pair. If empty entire document with be scanned.");
                 return GdPictureStatus.InvalidParameter;
             }
 
@@ -2100,7 +2100,7 @@ namespace Welsavex.GdPicture
             // names, because it is put into the names of the output files.
             if (System.Text.RegularExpressions.Regex.IsMatch(settings.ReplaceInvalidCharactersWith, invalidRegexStr))
             {
-                logger.LogError("ReplaceInvalidCharactersWith setting cannot contain characters \\/:*?\"<>|.");
+                logger?.LogError("ReplaceInvalidCharactersWith setting cannot contain characters \\/:*?\"<>|.");
                 return GdPictureStatus.InvalidParameter;
             }
 
@@ -2118,14 +2118,14 @@ namespace Welsavex.GdPicture
             var inputfileformat = GdPictureDocumentUtilities.GetDocumentFormat(source);
             if (inputfileformat != DocumentFormat.DocumentFormatPDF)
             {
-                logger.LogError(string.Format(@"Input file '{0}' must be 'PDF' type. Type '{1}' detected.", source, inputfileformat));
+                logger?.LogError(string.Format(@"Input file '{0}' must be 'PDF' type. Type '{1}' detected.", source, inputfileformat));
                 return GdPictureStatus.UnableToDetectDocumentType;
             }
 
             // validate page range
             if (!Utilities.Utilities.IsPageRangeValid(settings.Range))
             {
-                logger.LogError("Range is invalid; ensure range is comma separated numerics or '-' delimited pair. If empty entire document with be scanned.");
+                logger?.LogError("Range is invalid; ensure range is comma separated numerics or '-' delimited pair. If empty entire document with be scanned.");
                 return GdPictureStatus.InvalidParameter;
             }
 
@@ -2133,7 +2133,7 @@ namespace Welsavex.GdPicture
             string invalidRegexStr = @"[\\/:*?\""<>|]";
             if (System.Text.RegularExpressions.Regex.IsMatch(settings.ReplaceInvalidCharactersWith, invalidRegexStr))
             {
-                logger.LogError("ReplaceInvalidCharactersWith setting cannot contain characters \\/:*?\"<>|.");
+                logger?.LogError("ReplaceInvalidCharactersWith setting cannot contain characters \\/:*?\"<>|.");
                 return GdPictureStatus.InvalidParameter;
             }
 
@@ -2149,14 +2149,14 @@ namespace Welsavex.GdPicture
             var inputfileformat = GdPictureDocumentUtilities.GetDocumentFormat(source);
             if (inputfileformat != DocumentFormat.DocumentFormatPDF)
             {
-                logger.LogError(string.Format(@"Input file '{0}' must be 'PDF' type. Type '{1}' detected.", source, inputfileformat));
+                logger?.LogError(string.Format(@"Input file '{0}' must be 'PDF' type. Type '{1}' detected.", source, inputfileformat));
                 return GdPictureStatus.UnableToDetectDocumentType;
             }
 
             // validate page range
             if (!Utilities.Utilities.IsPageRangeValid(settings.Range))
             {
-                logger.LogError("Range is invalid; ensure range is comma separated numerics or '-' delimited pair. If empty entire document with be scanned.");
+                logger?.LogError("Range is invalid; ensure range is comma separated numerics or '-' delimited pair. If empty entire document with be scanned.");
                 return GdPictureStatus.InvalidParameter;
             }
 
@@ -2164,7 +2164,7 @@ namespace Welsavex.GdPicture
             string invalidRegexStr = @"[\\/:*?\""<>|]";
             if (System.Text.RegularExpressions.Regex.IsMatch(settings.ReplaceInvalidCharactersWith, invalidRegexStr))
             {
-                logger.LogError("ReplaceInvalidCharactersWith setting cannot contain characters \\/:*?\"<>|.");
+                logger?.LogError("ReplaceInvalidCharactersWith setting cannot contain characters \\/:*?\"<>|.");
                 return GdPictureStatus.InvalidParameter;
             }
 
@@ -2180,14 +2180,14 @@ namespace Welsavex.GdPicture
             var inputfileformat = GdPictureDocumentUtilities.GetDocumentFormat(source);
             if (inputfileformat != DocumentFormat.DocumentFormatPDF)
             {
-                logger.LogError(string.Format(@"Input file '{0}' must be 'PDF' type. Type '{1}' detected.", source, inputfileformat));
+                logger?.LogError(string.Format(@"Input file '{0}' must be 'PDF' type. Type '{1}' detected.", source, inputfileformat));
                 return GdPictureStatus.UnableToDetectDocumentType;
             }
 
             // validate page range
             if (!Utilities.Utilities.IsPageRangeValid(settings.Range))
             {
-                logger.LogError("Range is invalid; ensure range is comma separated numerics or '-' delimited pair. If empty entire document with be scanned.");
+                logger?.LogError("Range is invalid; ensure range is comma separated numerics or '-' delimited pair. If empty entire document with be scanned.");
                 return GdPictureStatus.InvalidParameter;
             }
 
@@ -2195,7 +2195,7 @@ namespace Welsavex.GdPicture
             string invalidRegexStr = @"[\\/:*?\""<>|]";
             if (System.Text.RegularExpressions.Regex.IsMatch(settings.ReplaceInvalidCharactersWith, invalidRegexStr))
             {
-                logger.LogError("ReplaceInvalidCharactersWith setting cannot contain characters \\/:*?\"<>|.");
+                logger?.LogError("ReplaceInvalidCharactersWith setting cannot contain characters \\/:*?\"<>|.");
                 return GdPictureStatus.InvalidParameter;
             }
 
@@ -2211,14 +2211,14 @@ namespace Welsavex.GdPicture
             var inputfileformat = GdPictureDocumentUtilities.GetDocumentFormat(source);
             if (inputfileformat != DocumentFormat.DocumentFormatPDF)
             {
-                logger.LogError(string.Format(@"Input file '{0}' must be 'PDF' type. Type '{1}' detected.", source, inputfileformat));
+                logger?.LogError(string.Format(@"Input file '{0}' must be 'PDF' type. Type '{1}' detected.", source, inputfileformat));
                 return GdPictureStatus.UnableToDetectDocumentType;
             }
 
             // validate page range
             if (!Utilities.Utilities.IsPageRangeValid(settings.Range))
             {
-                logger.LogError("Range is invalid; ensure range is comma separated numerics or '-' delimited pair. If empty entire document with be scanned.");
+                logger?.LogError("Range is invalid; ensure range is comma separated numerics or '-' delimited pair. If empty entire document with be scanned.");
                 return GdPictureStatus.InvalidParameter;
             }
 
@@ -2226,7 +2226,7 @@ namespace Welsavex.GdPicture
             string invalidRegexStr = @"[\\/:*?\""<>|]";
             if (System.Text.RegularExpressions.Regex.IsMatch(settings.ReplaceInvalidCharactersWith, invalidRegexStr))
             {
-                logger.LogError("ReplaceInvalidCharactersWith setting cannot contain characters \\/:*?\"<>|.");
+                logger?.LogError("ReplaceInvalidCharactersWith setting cannot contain characters \\/:*?\"<>|.");
                 return GdPictureStatus.InvalidParameter;
             }
 
@@ -2245,7 +2245,7 @@ namespace Welsavex.GdPicture
             DocumentFormat inputdoctype = GdPictureDocumentUtilities.GetDocumentFormat(source);
             if (inputdoctype != DocumentFormat.DocumentFormatPDF)
             {
-                logger.LogError(string.Format(@"Input file '{0}' must be 'PDF' type. Type '{1}' detected.", source, inputdoctype));
+                logger?.LogError(string.Format(@"Input file '{0}' must be 'PDF' type. Type '{1}' detected.", source, inputdoctype));
                 return GdPictureStatus.UnableToDetectDocumentType;
             }
             else
@@ -2273,21 +2273,21 @@ namespace Welsavex.GdPicture
             // of converted.
             if (Utilities.Utilities.IsOfficeInputOutputMatching(inputdoctype, settings.OutputFileType, null))
             {
-                logger.LogWarning(@"Input File " + source + @" type appears to match output, any conversion will be lossy. Attempting copy.");
+                logger?.LogWarning(@"Input File " + source + @" type appears to match output, any conversion will be lossy. Attempting copy.");
                 return Utilities.Utilities.CopyFile(source, target, true, logger);
             }
 
             // validate page range
             if (!Utilities.Utilities.IsPageRangeValid(settings.PageRange))
             {
-                logger.LogError("Page range is invalid; ensure page range is comma separated numerics or '-' delimited pair.");
+                logger?.LogError("Page range is invalid; ensure page range is comma separated numerics or '-' delimited pair.");
                 return GdPictureStatus.InvalidParameter;
             }
 
             // validate regex if processing attachments.
             if (settings.ConvertEmailAttachmentsToOffice && !Utilities.Utilities.IsRegexValid(settings.EmailAttachmentsFilter))
             {
-                logger.LogError("EmailAttachmentsFilter in settings was deemed invalid.");
+                logger?.LogError("EmailAttachmentsFilter in settings was deemed invalid.");
                 return GdPictureStatus.InvalidParameter;
             }
 
@@ -2296,7 +2296,7 @@ namespace Welsavex.GdPicture
             using (var documentConverter = new GdPictureDocumentConverter())
             {
 
-                logger.LogInformation(@"Attempting to load document: " + source);
+                logger?.LogInformation(@"Attempting to load document: " + source);
 
                 // Loads and opens source Any input file. The opened file is analyzed with GetStat method
                 status = documentConverter.LoadFromFile(source, DocumentFormat.DocumentFormatUNKNOWN);
@@ -2304,7 +2304,7 @@ namespace Welsavex.GdPicture
                 // Problem in loading document
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(@"Problem found loading Any input document - '{0}'. Status is '{1}'.", source, status));
+                    logger?.LogError(string.Format(@"Problem found loading Any input document - '{0}'. Status is '{1}'.", source, status));
                     return status;
                 }
 
@@ -2313,7 +2313,7 @@ namespace Welsavex.GdPicture
 
                 if (Utilities.Utilities.IsDocInPageRange(pageCount, settings.PageRange) == false)
                 {
-                    logger.LogError(string.Format("Input document has '{0}' pages and does not match provided page range '{1}'", pageCount, settings.PageRange));
+                    logger?.LogError(string.Format("Input document has '{0}' pages and does not match provided page range '{1}'", pageCount, settings.PageRange));
                     return GdPictureStatus.InvalidParameter;
                 }
 
@@ -2321,19 +2321,19 @@ namespace Welsavex.GdPicture
                 // for input docs consisting of email + attachments process for email attachments
                 if (settings.ConvertEmailAttachmentsToOffice && (inputdoctype == DocumentFormat.DocumentFormatMSG || inputdoctype == DocumentFormat.DocumentFormatEML))
                 {
-                    logger.LogInformation("Performing email attachment processing for type email source");
+                    logger?.LogInformation("Performing email attachment processing for type email source");
                     // Attachments are written to the target's folder before the parent document is
                     // saved.
                     status = Utilities.Utilities.ConvertAttachmentsToOffice(source, Path.GetDirectoryName(target), settings, logger);
                     if (status == GdPictureStatus.UnableToDetectDocumentType)
                     {
-                        logger.LogError("Unable to process email attachments");
+                        logger?.LogError("Unable to process email attachments");
                         return status;
                     }
 
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError("Could not convert email as email could not be processed.");
+                        logger?.LogError("Could not convert email as email could not be processed.");
                         return status;
                     }
                 }
@@ -2341,7 +2341,7 @@ namespace Welsavex.GdPicture
                 // now just deal with parent document.
                 var outputfiletype = settings.OutputFileType.ToString().ToLower();
 
-                logger.LogInformation(@"Saving input document as " + outputfiletype + " to output location.");
+                logger?.LogInformation(@"Saving input document as " + outputfiletype + " to output location.");
 
                 Utilities.Utilities.SetGdPictureDocumentConverterSettings(settings, documentConverter);
 
@@ -2403,21 +2403,21 @@ namespace Welsavex.GdPicture
                         inputdoctype == DocumentFormat.DocumentFormatHTML) && status == GdPictureStatus.UnableToDetectDocumentType
                         )
                     {
-                        logger.LogError(@"One or more embbeded images might be corrupted, not compatible, or referenced in the email but not attached.");
+                        logger?.LogError(@"One or more embbeded images might be corrupted, not compatible, or referenced in the email but not attached.");
                         return status;
                     }
 
                     if (status == GdPictureStatus.NotImplemented)
                     {
-                        logger.LogError(String.Format("Incompatible conversion from '{0}' to '{1}'", Path.GetExtension(source), settings.OutputFileType, status));
+                        logger?.LogError(String.Format("Incompatible conversion from '{0}' to '{1}'", Path.GetExtension(source), settings.OutputFileType, status));
                     }
                     else if (status == GdPictureStatus.Aborted)
                     {
-                        logger.LogError(String.Format("'{0}' to '{1}' conversion not supported in current module", Path.GetExtension(source), settings.OutputFileType, status));
+                        logger?.LogError(String.Format("'{0}' to '{1}' conversion not supported in current module", Path.GetExtension(source), settings.OutputFileType, status));
                     }
                     else
                     {
-                        logger.LogError(String.Format("Could not convert input file. Status: {0}", status));
+                        logger?.LogError(String.Format("Could not convert input file. Status: {0}", status));
                     }
 
                     // Removes any partial output after a failed conversion.
@@ -2428,7 +2428,7 @@ namespace Welsavex.GdPicture
                 }
                 else
                 {
-                    logger.LogInformation(@"Successfully saved output file: " + target);
+                    logger?.LogInformation(@"Successfully saved output file: " + target);
                 }
 
             }
@@ -2445,7 +2445,7 @@ namespace Welsavex.GdPicture
             string reportDirectory;
             GdPictureStatus status = GdPictureStatus.OK;
 
-            logger.LogInformation(@"Attempting to Zip Folders to Output.");
+            logger?.LogInformation(@"Attempting to Zip Folders to Output.");
 
 
             switch (settings.ZipOption)
@@ -2462,7 +2462,7 @@ namespace Welsavex.GdPicture
                     break;
 
                 default:
-                    logger.LogError(string.Format("ZipOption {0} not recognsied", settings.ZipOption));
+                    logger?.LogError(string.Format("ZipOption {0} not recognsied", settings.ZipOption));
                     return GdPictureStatus.InvalidParameter;
             }
 

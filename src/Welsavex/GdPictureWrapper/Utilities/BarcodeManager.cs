@@ -30,7 +30,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 status = gdPicturePDF.SelectPage(pageNumber);
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(Strings.Resources.Strings.ERROR_1131_FailedToSelectPageNo_pageNumber, pageNumber));
+                    logger?.LogError(string.Format(Strings.Resources.Strings.ERROR_1131_FailedToSelectPageNo_pageNumber, pageNumber));
                     return status;
                 }
                 // Every reader method releases the image it is given before it returns. Each
@@ -40,10 +40,10 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 status = gdPicturePDF.GetStat();
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(Strings.Resources.Strings.ERROR_1131_FailedToRenderPageNo_pageNumber, pageNumber));
+                    logger?.LogError(string.Format(Strings.Resources.Strings.ERROR_1131_FailedToRenderPageNo_pageNumber, pageNumber));
                     return status;
                 }
-                logger.LogInformation(string.Format(Strings.Resources.Strings.Info_1071_CheckPageNoForBarcode_pageNumber, pageNumber));
+                logger?.LogInformation(string.Format(Strings.Resources.Strings.Info_1071_CheckPageNoForBarcode_pageNumber, pageNumber));
                 // The order of the checks sets priority. 1D codes come first, then QR, Micro QR,
                 // Data Matrix, MaxiCode, Aztec and PDF417. The first kind that yields a value
                 // wins, and the page's other barcodes are ignored.
@@ -63,7 +63,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     status = gdPicturePDF.GetStat();
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format(Strings.Resources.Strings.ERROR_1131_FailedToRenderPageNo_pageNumber, pageNumber));
+                        logger?.LogError(string.Format(Strings.Resources.Strings.ERROR_1131_FailedToRenderPageNo_pageNumber, pageNumber));
                         return status;
                     }
                     status = GetQRBarcodeOnPage(imageId, settings, logger, ref barcodeValue);
@@ -80,7 +80,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     status = gdPicturePDF.GetStat();
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format(Strings.Resources.Strings.ERROR_1131_FailedToRenderPageNo_pageNumber, pageNumber));
+                        logger?.LogError(string.Format(Strings.Resources.Strings.ERROR_1131_FailedToRenderPageNo_pageNumber, pageNumber));
                         return status;
                     }
                     status = GetMicroQRBarcodeOnPage(imageId, settings, logger, ref barcodeValue);
@@ -96,7 +96,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     status = gdPicturePDF.GetStat();
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format(Strings.Resources.Strings.ERROR_1131_FailedToRenderPageNo_pageNumber, pageNumber));
+                        logger?.LogError(string.Format(Strings.Resources.Strings.ERROR_1131_FailedToRenderPageNo_pageNumber, pageNumber));
                         return status;
                     }
                     status = GetDataMatrixBarcodeOnPage(imageId, settings, logger, ref barcodeValue);
@@ -112,7 +112,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     status = gdPicturePDF.GetStat();
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format(Strings.Resources.Strings.ERROR_1131_FailedToRenderPageNo_pageNumber, pageNumber));
+                        logger?.LogError(string.Format(Strings.Resources.Strings.ERROR_1131_FailedToRenderPageNo_pageNumber, pageNumber));
                         return status;
                     }
                     status = GetMaxiCodeBarcodeOnPage(imageId, settings, logger, ref barcodeValue);
@@ -128,7 +128,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     status = gdPicturePDF.GetStat();
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format(Strings.Resources.Strings.ERROR_1131_FailedToRenderPageNo_pageNumber, pageNumber));
+                        logger?.LogError(string.Format(Strings.Resources.Strings.ERROR_1131_FailedToRenderPageNo_pageNumber, pageNumber));
                         return status;
                     }
                     status = GetAztecBarcodeOnPage(imageId, settings, logger, ref barcodeValue);
@@ -144,7 +144,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     status = gdPicturePDF.GetStat();
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format(Strings.Resources.Strings.ERROR_1131_FailedToRenderPageNo_pageNumber, pageNumber)); return status;
+                        logger?.LogError(string.Format(Strings.Resources.Strings.ERROR_1131_FailedToRenderPageNo_pageNumber, pageNumber)); return status;
                     }
                     status = GetPDF417BarcodeOnPage(imageId, settings, logger, ref barcodeValue);
                     if (!string.IsNullOrWhiteSpace(barcodeValue))
@@ -155,13 +155,13 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 }
                 // This is reached only when no enabled symbology produced a matching value for
                 // this page. The page is logged and skipped, and it gets no dictionary entry.
-                logger.LogDebug(string.Format(Strings.Resources.Strings.Debug_1020_NoBarcodeOnPageNo_pageNumber, pageNumber));
+                logger?.LogDebug(string.Format(Strings.Resources.Strings.Debug_1020_NoBarcodeOnPageNo_pageNumber, pageNumber));
             }
             // An empty result is treated as a failure rather than an empty success. Callers rely
             // on PropertyNotFound to tell that nothing was found to split or extract.
             if (tempBarcodes.Count == 0)
             {
-                logger.LogError(Strings.Resources.Strings.ERROR_1131_NoBarcodeFound);
+                logger?.LogError(Strings.Resources.Strings.ERROR_1131_NoBarcodeFound);
                 return GdPictureStatus.PropertyNotFound;
             }
             if (isSplit) AddBarcodeForSplit(tempBarcodes, ref barcodeDictionary, pageCount, settings.ReplaceInvalidCharactersWith, logger);
@@ -184,14 +184,14 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 // Any negative value disables it, and the whole page is scanned.
                 if (settings.Left >= 0 && settings.Top >= 0 && settings.Width >= 0 && settings.Height >= 0)
                 {
-                    logger.LogInformation(string.Format(Strings.Resources.Strings.Info_1071_SetROI_left_top_with_width_height, settings.Left, settings.Top, settings.Width, settings.Height));
+                    logger?.LogInformation(string.Format(Strings.Resources.Strings.Info_1071_SetROI_left_top_with_width_height, settings.Left, settings.Top, settings.Width, settings.Height));
                     gdPictureImaging.SetROI(settings.Left, settings.Top, settings.Width, settings.Height);
                 }
-                logger.LogInformation(Strings.Resources.Strings.Info_1071_ScanningBarcode);
+                logger?.LogInformation(Strings.Resources.Strings.Info_1071_ScanningBarcode);
                 // BestSpeed is used for 1D codes, while every 2D reader below uses BestQuality.
                 gdPictureImaging.Barcode1DReaderDoScan(imageId, Barcode1DReaderScanMode.BestSpeed);
                 int count = gdPictureImaging.Barcode1DReaderGetBarcodeCount();
-                logger.LogDebug(string.Format(Strings.Resources.Strings.Debug_1020_Total_count_barcode_found_on_the_page, count));
+                logger?.LogDebug(string.Format(Strings.Resources.Strings.Debug_1020_Total_count_barcode_found_on_the_page, count));
                 // Barcode indexes from the reader are 1-based, so the loop runs from 1 to count
                 // inclusive.
                 for (int barcodeId = 1; barcodeId <= count; barcodeId++)
@@ -217,7 +217,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                             }
                             catch
                             {
-                                logger.LogError(Strings.Resources.Strings.ERROR_1131_InvalidRegularExpressionPattern);
+                                logger?.LogError(Strings.Resources.Strings.ERROR_1131_InvalidRegularExpressionPattern);
                                 gdPictureImaging.Barcode1DReaderClear();
                                 gdPictureImaging.ReleaseGdPictureImage(imageId);
                                 return GdPictureStatus.InvalidParameter;
@@ -307,10 +307,10 @@ namespace Welsavex.GdPictureWrapper.Utilities
             {
                 if (settings.Left >= 0 && settings.Top >= 0 && settings.Width >= 0 && settings.Height >= 0)
                 {
-                    logger.LogInformation(string.Format(Strings.Resources.Strings.Info_1071_SetROI_left_top_with_width_height, settings.Left, settings.Top, settings.Width, settings.Height));
+                    logger?.LogInformation(string.Format(Strings.Resources.Strings.Info_1071_SetROI_left_top_with_width_height, settings.Left, settings.Top, settings.Width, settings.Height));
                     gdPictureImaging.SetROI(settings.Left, settings.Top, settings.Width, settings.Height);
                 }
-                logger.LogInformation(Strings.Resources.Strings.Info_1071_ScanningBarcode);
+                logger?.LogInformation(Strings.Resources.Strings.Info_1071_ScanningBarcode);
                 gdPictureImaging.BarcodeQRReaderDoScan(imageId, BarcodeQRReaderScanMode.BestQuality);
                 int count = gdPictureImaging.BarcodeQRReaderGetBarcodeCount();
                 for (int barcodeId = 1; barcodeId <= count; barcodeId++)
@@ -330,7 +330,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                             }
                             catch
                             {
-                                logger.LogError(Strings.Resources.Strings.ERROR_1131_InvalidRegularExpressionPattern);
+                                logger?.LogError(Strings.Resources.Strings.ERROR_1131_InvalidRegularExpressionPattern);
                                 gdPictureImaging.BarcodeQRReaderClear();
                                 gdPictureImaging.ReleaseGdPictureImage(imageId);
                                 return GdPictureStatus.InvalidParameter;
@@ -357,10 +357,10 @@ namespace Welsavex.GdPictureWrapper.Utilities
             {
                 if (settings.Left >= 0 && settings.Top >= 0 && settings.Width >= 0 && settings.Height >= 0)
                 {
-                    logger.LogInformation(string.Format(Strings.Resources.Strings.Info_1071_SetROI_left_top_with_width_height, settings.Left, settings.Top, settings.Width, settings.Height));
+                    logger?.LogInformation(string.Format(Strings.Resources.Strings.Info_1071_SetROI_left_top_with_width_height, settings.Left, settings.Top, settings.Width, settings.Height));
                     gdPictureImaging.SetROI(settings.Left, settings.Top, settings.Width, settings.Height);
                 }
-                logger.LogInformation(Strings.Resources.Strings.Info_1071_ScanningBarcode);
+                logger?.LogInformation(Strings.Resources.Strings.Info_1071_ScanningBarcode);
                 gdPictureImaging.BarcodeMicroQRReaderDoScan(imageId, BarcodeQRReaderScanMode.BestQuality);
                 int count = gdPictureImaging.BarcodeMicroQRReaderGetBarcodeCount();
                 for (int barcodeId = 1; barcodeId <= count; barcodeId++)
@@ -379,7 +379,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                             }
                             catch
                             {
-                                logger.LogError(Strings.Resources.Strings.ERROR_1131_InvalidRegularExpressionPattern);
+                                logger?.LogError(Strings.Resources.Strings.ERROR_1131_InvalidRegularExpressionPattern);
                                 gdPictureImaging.BarcodeMicroQRReaderClear();
                                 gdPictureImaging.ReleaseGdPictureImage(imageId);
                                 return GdPictureStatus.InvalidParameter;
@@ -406,10 +406,10 @@ namespace Welsavex.GdPictureWrapper.Utilities
             {
                 if (settings.Left >= 0 && settings.Top >= 0 && settings.Width >= 0 && settings.Height >= 0)
                 {
-                    logger.LogInformation(string.Format(Strings.Resources.Strings.Info_1071_SetROI_left_top_with_width_height, settings.Left, settings.Top, settings.Width, settings.Height));
+                    logger?.LogInformation(string.Format(Strings.Resources.Strings.Info_1071_SetROI_left_top_with_width_height, settings.Left, settings.Top, settings.Width, settings.Height));
                     gdPictureImaging.SetROI(settings.Left, settings.Top, settings.Width, settings.Height);
                 }
-                logger.LogInformation(Strings.Resources.Strings.Info_1071_ScanningBarcode);
+                logger?.LogInformation(Strings.Resources.Strings.Info_1071_ScanningBarcode);
                 gdPictureImaging.BarcodeDataMatrixReaderDoScan(imageId, BarcodeDataMatrixReaderScanMode.BestQuality);
                 int count = gdPictureImaging.BarcodeDataMatrixReaderGetBarcodeCount();
                 for (int barcodeId = 1; barcodeId <= count; barcodeId++)
@@ -428,7 +428,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                             }
                             catch
                             {
-                                logger.LogError(Strings.Resources.Strings.ERROR_1131_InvalidRegularExpressionPattern);
+                                logger?.LogError(Strings.Resources.Strings.ERROR_1131_InvalidRegularExpressionPattern);
                                 gdPictureImaging.BarcodeDataMatrixReaderClear();
                                 gdPictureImaging.ReleaseGdPictureImage(imageId);
                                 return GdPictureStatus.InvalidParameter;
@@ -455,10 +455,10 @@ namespace Welsavex.GdPictureWrapper.Utilities
             {
                 if (settings.Left >= 0 && settings.Top >= 0 && settings.Width >= 0 && settings.Height >= 0)
                 {
-                    logger.LogInformation(string.Format(Strings.Resources.Strings.Info_1071_SetROI_left_top_with_width_height, settings.Left, settings.Top, settings.Width, settings.Height));
+                    logger?.LogInformation(string.Format(Strings.Resources.Strings.Info_1071_SetROI_left_top_with_width_height, settings.Left, settings.Top, settings.Width, settings.Height));
                     gdPictureImaging.SetROI(settings.Left, settings.Top, settings.Width, settings.Height);
                 }
-                logger.LogInformation(Strings.Resources.Strings.Info_1071_ScanningBarcode);
+                logger?.LogInformation(Strings.Resources.Strings.Info_1071_ScanningBarcode);
                 gdPictureImaging.BarcodeMaxiCodeReaderDoScan(imageId, BarcodeMaxiCodeReaderScanMode.BestQuality);
                 int count = gdPictureImaging.BarcodeMaxiCodeReaderGetBarcodeCount();
                 for (int barcodeId = 1; barcodeId <= count; barcodeId++)
@@ -477,7 +477,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                             }
                             catch
                             {
-                                logger.LogError(Strings.Resources.Strings.ERROR_1131_InvalidRegularExpressionPattern);
+                                logger?.LogError(Strings.Resources.Strings.ERROR_1131_InvalidRegularExpressionPattern);
                                 gdPictureImaging.BarcodeMaxiCodeReaderClear();
                                 gdPictureImaging.ReleaseGdPictureImage(imageId);
                                 return GdPictureStatus.InvalidParameter;
@@ -504,10 +504,10 @@ namespace Welsavex.GdPictureWrapper.Utilities
             {
                 if (settings.Left >= 0 && settings.Top >= 0 && settings.Width >= 0 && settings.Height >= 0)
                 {
-                    logger.LogInformation(string.Format(Strings.Resources.Strings.Info_1071_SetROI_left_top_with_width_height, settings.Left, settings.Top, settings.Width, settings.Height));
+                    logger?.LogInformation(string.Format(Strings.Resources.Strings.Info_1071_SetROI_left_top_with_width_height, settings.Left, settings.Top, settings.Width, settings.Height));
                     gdPictureImaging.SetROI(settings.Left, settings.Top, settings.Width, settings.Height);
                 }
-                logger.LogInformation(Strings.Resources.Strings.Info_1071_ScanningBarcode);
+                logger?.LogInformation(Strings.Resources.Strings.Info_1071_ScanningBarcode);
                 gdPictureImaging.BarcodeAztecReaderDoScan(imageId, BarcodeAztecReaderScanMode.BestQuality);
                 int count = gdPictureImaging.BarcodeAztecReaderGetBarcodeCount();
                 for (int barcodeId = 1; barcodeId <= count; barcodeId++)
@@ -526,7 +526,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                             }
                             catch
                             {
-                                logger.LogError(Strings.Resources.Strings.ERROR_1131_InvalidRegularExpressionPattern);
+                                logger?.LogError(Strings.Resources.Strings.ERROR_1131_InvalidRegularExpressionPattern);
                                 gdPictureImaging.BarcodeAztecReaderClear();
                                 gdPictureImaging.ReleaseGdPictureImage(imageId);
                                 return GdPictureStatus.InvalidParameter;
@@ -553,10 +553,10 @@ namespace Welsavex.GdPictureWrapper.Utilities
             {
                 if (settings.Left >= 0 && settings.Top >= 0 && settings.Width >= 0 && settings.Height >= 0)
                 {
-                    logger.LogInformation(string.Format(Strings.Resources.Strings.Info_1071_SetROI_left_top_with_width_height, settings.Left, settings.Top, settings.Width, settings.Height));
+                    logger?.LogInformation(string.Format(Strings.Resources.Strings.Info_1071_SetROI_left_top_with_width_height, settings.Left, settings.Top, settings.Width, settings.Height));
                     gdPictureImaging.SetROI(settings.Left, settings.Top, settings.Width, settings.Height);
                 }
-                logger.LogInformation(Strings.Resources.Strings.Info_1071_ScanningBarcode);
+                logger?.LogInformation(Strings.Resources.Strings.Info_1071_ScanningBarcode);
                 gdPictureImaging.BarcodePDF417ReaderDoScan(imageId, BarcodePDF417ReaderScanMode.BestQuality);
                 int count = gdPictureImaging.BarcodePDF417ReaderGetBarcodeCount();
                 for (int barcodeId = 1; barcodeId <= count; barcodeId++)
@@ -575,7 +575,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                             }
                             catch
                             {
-                                logger.LogError(Strings.Resources.Strings.ERROR_1131_InvalidRegularExpressionPattern);
+                                logger?.LogError(Strings.Resources.Strings.ERROR_1131_InvalidRegularExpressionPattern);
                                 gdPictureImaging.BarcodePDF417ReaderClear();
                                 gdPictureImaging.ReleaseGdPictureImage(imageId);
                                 return GdPictureStatus.InvalidParameter;
@@ -663,7 +663,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             // returned as they are, without logging.
             if (isMatched)
             {
-                logger.LogInformation(Strings.Resources.Strings.ReplacingInvalidCharacter + barcode);
+                logger?.LogInformation(Strings.Resources.Strings.ReplacingInvalidCharacter + barcode);
                 return Regex.Replace(barcode, pattern, ReplaceInvalidCharactersWith);
             }
             else

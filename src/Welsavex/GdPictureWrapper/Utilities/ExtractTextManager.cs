@@ -27,7 +27,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 gdPictureStatus = gdPicturePDF.SelectPage(pageIndex);
                 if (gdPictureStatus != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(i.S.A.ai(1478441578), pageIndex));
+                    logger?.LogError(string.Format(i.S.A.ai(1478441578), pageIndex));
                     return gdPictureStatus;
                 }
                 // The render result is not used directly here. Success is judged only through
@@ -36,10 +36,10 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 gdPictureStatus = gdPicturePDF.GetStat();
                 if (gdPictureStatus != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(i.S.A.ai(1478441520), pageIndex));
+                    logger?.LogError(string.Format(i.S.A.ai(1478441520), pageIndex));
                     return gdPictureStatus;
                 }
-                logger.LogInformation(string.Format(i.S.A.ai(1478431656), pageIndex));
+                logger?.LogInformation(string.Format(i.S.A.ai(1478431656), pageIndex));
             }
             // Returns OK when no page falls inside the range.
             return gdPictureStatus;
@@ -47,7 +47,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
         public static GdPictureStatus SplitByTextMulti(string source, string target, SplitByTextSettings settings, IWelsavexLogger logger)
         {
             GdPictureStatus gdPictureStatus = default(GdPictureStatus);
-            logger.LogInformation(string.Concat(new string[]
+            logger?.LogInformation(string.Concat(new string[]
             {
                 i.S.A.ai(1478432380),
                 source,
@@ -63,7 +63,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 bool flag = gdPictureStatus != GdPictureStatus.OK;
                 if (flag)
                 {
-                    logger.LogError(string.Format(i.S.A.ai(1478439348), source, gdPictureStatus));
+                    logger?.LogError(string.Format(i.S.A.ai(1478439348), source, gdPictureStatus));
                     result = gdPictureStatus;
                 }
                 else
@@ -87,7 +87,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             string result;
             if (flag)
             {
-                logger.LogInformation(i.S.A.ai(1478432256) + text);
+                logger?.LogInformation(i.S.A.ai(1478432256) + text);
                 // Every match is replaced with the given string. Passing an empty string removes
                 // the matched characters.
                 result = Regex.Replace(text, text2, ReplaceInvalidCharactersWith);

@@ -28,9 +28,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
       status = GetLanguageList(settings.Dictionary, settings.DictionaryPath, logger, out languageList);
       if (status != GdPicture14.GdPictureStatus.OK)
       {
-        // logger is optional by signature, but every error path calls it without a null check, so
-        // a null logger throws here instead of returning the status.
-        logger.LogError($"[{status}]-Errors During LanguageLookup");
+        logger?.LogError($"[{status}]-Errors During LanguageLookup");
         return status;
       }
 
@@ -40,7 +38,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
         expectedKeysList = KVPManager.GetExpectedKeysList(settings.ExpectedKeys, settings.ExpectedKeysIsPath, logger);
         if (expectedKeysList == null)
         {
-          logger.LogError(AutoStrings.ExpectedKeyListFailed);
+          logger?.LogError(AutoStrings.ExpectedKeyListFailed);
           return GdPicture14.GdPictureStatus.InvalidParameter;
         }
       }
@@ -50,7 +48,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
         status = pdfIn.LoadFromFile(source, false);
         if (status != GdPicture14.GdPictureStatus.OK)
         {
-          logger.LogError($"[{status}]-Errors During Loading PDF");
+          logger?.LogError($"[{status}]-Errors During Loading PDF");
           return status;
         }
 
@@ -58,7 +56,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
         status = pdfIn.GetStat();
         if (status != GdPicture14.GdPictureStatus.OK)
         {
-          logger.LogError($"[{status}]-Errors Determining Page Count");
+          logger?.LogError($"[{status}]-Errors Determining Page Count");
           return status;
         }
 
@@ -66,7 +64,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
         // pages than exist is rejected before any page is processed.
         if (!Utilities.IsDocInPageRange(pageCount, settings.PageRange))
         {
-          logger.LogError($"Doc[{pageCount}] not in Requested Page Range[{settings.PageRange}]");
+          logger?.LogError($"Doc[{pageCount}] not in Requested Page Range[{settings.PageRange}]");
           return GdPicture14.GdPictureStatus.InvalidParameter;
         }
 
@@ -91,7 +89,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 status = ocrCore.AddLanguage(language);
                 if (status != GdPicture14.GdPictureStatus.OK)
                 {
-                  logger.LogError($"[{language}]-Implementation Error: Adding Language[{status}]");
+                  logger?.LogError($"[{language}]-Implementation Error: Adding Language[{status}]");
                   return status;
                 }
               }
@@ -104,7 +102,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
               status = pdfIn.GetStat();
               if (status != GdPicture14.GdPictureStatus.OK)
               {
-                logger.LogError($"[{status}]-Implementation Error: Render to Image");
+                logger?.LogError($"[{status}]-Implementation Error: Render to Image");
                 return status;
               }
 
@@ -115,7 +113,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
               status = ocrCore.GetStat();
               if (status != GdPicture14.GdPictureStatus.OK)
               {
-                logger.LogError($"[{status}]-Implementation Error: Running OCR");
+                logger?.LogError($"[{status}]-Implementation Error: Running OCR");
                 return status;
               }
 
@@ -133,7 +131,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 // becomes empty after TrimSymbols is still kept.
                 if (string.IsNullOrWhiteSpace(pairKeyString) || string.IsNullOrWhiteSpace(value))
                 {
-                  logger.LogDebug($"[{pairKeyString}]-Value[{value}][InVALID-CONTINUE]");
+                  logger?.LogDebug($"[{pairKeyString}]-Value[{value}][InVALID-CONTINUE]");
                   continue;
                 }
 
@@ -177,7 +175,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
       // fall below the threshold returns this status and writes no file.
       if (kvpDataList.Count == 0)
       {
-        logger.LogError(AutoStrings.KVP_NoKVPsFound);
+        logger?.LogError(AutoStrings.KVP_NoKVPsFound);
         return (GdPicture14.GdPictureStatus) 28;
       }
 
@@ -201,7 +199,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
       gdPictureStatus = GetLanguageList(settings.Dictionary, settings.DictionaryPath, logger, out languageList);
       if (gdPictureStatus != GdPicture14.GdPictureStatus.OK)
       {
-        logger.LogError($"[{gdPictureStatus}]-Errors During LanguageLookup");
+        logger?.LogError($"[{gdPictureStatus}]-Errors During LanguageLookup");
         return gdPictureStatus;
       }
 
@@ -211,7 +209,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
         expectedKeysList = KVPManager.GetExpectedKeysList(settings.ExpectedKeys, settings.ExpectedKeysIsPath, logger);
         if (expectedKeysList == null)
         {
-          logger.LogError(AutoStrings.ExpectedKeyListFailed);
+          logger?.LogError(AutoStrings.ExpectedKeyListFailed);
           return GdPicture14.GdPictureStatus.InvalidParameter;
         }
       }
@@ -227,7 +225,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
           gdPictureStatus = ocrCore.AddLanguage(language);
           if (gdPictureStatus != GdPicture14.GdPictureStatus.OK)
           {
-            logger.LogError($"[{language}]-Implementation Error: Adding Language[{gdPictureStatus}]");
+            logger?.LogError($"[{language}]-Implementation Error: Adding Language[{gdPictureStatus}]");
             return gdPictureStatus;
           }
         }
@@ -238,7 +236,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
           gdPictureStatus = imaging.GetStat();
           if (gdPictureStatus != GdPicture14.GdPictureStatus.OK)
           {
-            logger.LogError($"[{gdPictureStatus}]-Implementation Error: Create IMG from File");
+            logger?.LogError($"[{gdPictureStatus}]-Implementation Error: Create IMG from File");
             return gdPictureStatus;
           }
 
@@ -246,13 +244,13 @@ namespace Welsavex.GdPictureWrapper.Utilities
           gdPictureStatus = imaging.GetStat();
           if (gdPictureStatus != GdPicture14.GdPictureStatus.OK)
           {
-            logger.LogError($"[{gdPictureStatus}]-Errors Determining Page Count");
+            logger?.LogError($"[{gdPictureStatus}]-Errors Determining Page Count");
             return gdPictureStatus;
           }
 
           if (!Utilities.IsDocInPageRange(pageCount, settings.PageRange))
           {
-            logger.LogError($"Doc[{pageCount}] not in Requested Page Range[{settings.PageRange}]");
+            logger?.LogError($"Doc[{pageCount}] not in Requested Page Range[{settings.PageRange}]");
             return GdPicture14.GdPictureStatus.InvalidParameter;
           }
 
@@ -269,7 +267,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             gdPictureStatus = ocrCore.GetStat();
             if (gdPictureStatus != GdPicture14.GdPictureStatus.OK)
             {
-              logger.LogError($"[{gdPictureStatus}]-Implementation Error: Running OCR");
+              logger?.LogError($"[{gdPictureStatus}]-Implementation Error: Running OCR");
               return gdPictureStatus;
             }
 
@@ -321,7 +319,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
       if (kvpDataList.Count == 0)
       {
-        logger.LogError(AutoStrings.KVP_NoKVPsFound);
+        logger?.LogError(AutoStrings.KVP_NoKVPsFound);
         return (GdPicture14.GdPictureStatus) 28;
       }
 
@@ -338,11 +336,11 @@ namespace Welsavex.GdPictureWrapper.Utilities
     /// <returns>GdPictureStatus value relating to any issues encountered</returns>
     private static GdPicture14.GdPictureStatus GetLanguageList(string Dictionaries, string DictionaryPath, IWelsavexLogger logger, out List<GdPicture14.OCRLanguage> LanguageList)
     {
-      logger.LogDebug(AutoStrings.KVP_FindDictionaries);
+      logger?.LogDebug(AutoStrings.KVP_FindDictionaries);
       LanguageList = new List<GdPicture14.OCRLanguage>();
       if (string.IsNullOrWhiteSpace(Dictionaries))
       {
-        logger.LogError(AutoStrings.KVP_NoDictionaryProvided);
+        logger?.LogError(AutoStrings.KVP_NoDictionaryProvided);
         return GdPicture14.GdPictureStatus.InvalidParameter;
       }
       // Languages are joined with '+', for example "eng+fra". Each part must have a matching
@@ -355,7 +353,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
         string path = System.IO.Path.Combine(DictionaryPath, language + ".res");
         if (!System.IO.File.Exists(path))
         {
-          logger.LogError("Dictionary File[" + path + "] Not Found");
+          logger?.LogError("Dictionary File[" + path + "] Not Found");
           return (GdPicture14.GdPictureStatus) 801;
         }
         LanguageList.Add(LanguageLookUp.GetOCRLanguage(language));
@@ -391,7 +389,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             gdPictureStatus = Utilities.Delete(str, logger);
             if (gdPictureStatus != GdPicture14.GdPictureStatus.OK)
             {
-              logger.LogError($"Failed to delete file[{str}][{gdPictureStatus}]");
+              logger?.LogError($"Failed to delete file[{str}][{gdPictureStatus}]");
               return gdPictureStatus;
             }
             Utilities.OutputJSON(str, KVPDataList, logger);
@@ -401,7 +399,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             gdPictureStatus = Utilities.Delete(xmlFilepath, logger);
             if (gdPictureStatus != GdPicture14.GdPictureStatus.OK)
             {
-              logger.LogError($"Failed to delete file[{xmlFilepath}][{gdPictureStatus}]");
+              logger?.LogError($"Failed to delete file[{xmlFilepath}][{gdPictureStatus}]");
               return gdPictureStatus;
             }
             Utilities.OutputXML(xmlFilepath, KVPDataList, logger);
@@ -411,19 +409,19 @@ namespace Welsavex.GdPictureWrapper.Utilities
             gdPictureStatus = Utilities.Delete(csvFilepath, logger);
             if (gdPictureStatus != GdPicture14.GdPictureStatus.OK)
             {
-              logger.LogError($"Failed to delete file[{csvFilepath}][{gdPictureStatus}]");
+              logger?.LogError($"Failed to delete file[{csvFilepath}][{gdPictureStatus}]");
               return gdPictureStatus;
             }
             Utilities.OutputCsv(csvFilepath, KVPDataList, logger);
             break;
           default:
-            logger.LogError($"KVPFormat[{fileType}] is not supported");
+            logger?.LogError($"KVPFormat[{fileType}] is not supported");
             return GdPicture14.GdPictureStatus.InvalidParameter;
         }
       }
       catch (System.Exception ex)
       {
-        logger.LogError("Failed to output KVPs Caught Exception:" + ex.Message);
+        logger?.LogError("Failed to output KVPs Caught Exception:" + ex.Message);
         return (GdPicture14.GdPictureStatus) 41;
       }
       return GdPicture14.GdPictureStatus.OK;
@@ -448,7 +446,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
     private static GdPicture14.GdPictureStatus ProcessExpectedKeys(string outputFileName,
       GdPicture.KVPSettings settings, List<KVPData> list, List<ExpectedKey> expectedKeys, IWelsavexLogger logger)
     {
-      logger.LogInformation(AutoStrings.KVP_ProcessingExpectedKeys);
+      logger?.LogInformation(AutoStrings.KVP_ProcessingExpectedKeys);
       if (expectedKeys == null)
         return GdPicture14.GdPictureStatus.InvalidParameter;
       List<KVPData> resultList = new List<KVPData>();
@@ -459,7 +457,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
         List<KVPData> matches = SortExpectedKeys(settings.IncludeConfidence, expectedKey, list, logger);
         if (matches.Count < 1)
         {
-          logger.LogDebug(AutoStrings.KVP_NoKeysMatchedExpectedKeyKeyValueCreated(expectedKey.Key));
+          logger?.LogDebug(AutoStrings.KVP_NoKeysMatchedExpectedKeyKeyValueCreated(expectedKey.Key));
           resultList.Add(new KVPData()
           {
             Key = expectedKey.Key,
@@ -533,7 +531,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
       }
       if (string.IsNullOrWhiteSpace(input))
       {
-        logger.LogError(AutoStrings.KVP_NoExpectedKeysProvided);
+        logger?.LogError(AutoStrings.KVP_NoExpectedKeysProvided);
         return null;
       }
       try
@@ -544,7 +542,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
       }
       catch (System.Exception ex)
       {
-        logger.LogError(AutoStrings.FailedToParseExpectedKeysListException + ex.Message);
+        logger?.LogError(AutoStrings.FailedToParseExpectedKeysListException + ex.Message);
         return null;
       }
     }

@@ -39,7 +39,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             // is skipped in that case.
             if (barcodeSearchSettingsList == null)
             {
-                logger.LogError("Specified barcode list is invalid");
+                logger?.LogError("Specified barcode list is invalid");
                 return GdPictureStatus.InvalidParameter;
             }
 
@@ -60,7 +60,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 gdPictureStatus = gdPicturePDF.SelectPage(currentPageNo);
                 if (gdPictureStatus != GdPictureStatus.OK)
                 {
-                    logger.LogError($"Failed to select page {currentPageNo}");
+                    logger?.LogError($"Failed to select page {currentPageNo}");
                     return gdPictureStatus;
                 }
 
@@ -70,12 +70,12 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 gdPictureStatus = gdPicturePDF.GetStat();
                 if (gdPictureStatus != GdPictureStatus.OK)
                 {
-                    logger.LogError($"Failed to render page {currentPageNo} to gdPictureImage");
+                    logger?.LogError($"Failed to render page {currentPageNo} to gdPictureImage");
                     return gdPictureStatus;
                 }
 
 
-                logger.LogInformation($"Searching for QR Barcodes on page {currentPageNo}");
+                logger?.LogInformation($"Searching for QR Barcodes on page {currentPageNo}");
 
                 // 1D
                 gdPictureStatus = MultiBarcodeManager.GetMulti1DBarcodeOnPage(imageId, barcodeSearchSettingsList, logger, ref foundBarcodeValues);
@@ -94,7 +94,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 gdPictureStatus = gdPicturePDF.GetStat();
                 if (gdPictureStatus != GdPictureStatus.OK)
                 {
-                    logger.LogError($"Failed to render page {currentPageNo} to gdPictureImage");
+                    logger?.LogError($"Failed to render page {currentPageNo} to gdPictureImage");
                     return gdPictureStatus;
                 }
 
@@ -113,7 +113,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 gdPictureStatus = gdPicturePDF.GetStat();
                 if (gdPictureStatus != GdPictureStatus.OK)
                 {
-                    logger.LogError($"Failed to render page {currentPageNo} to gdPictureImage");
+                    logger?.LogError($"Failed to render page {currentPageNo} to gdPictureImage");
                     return gdPictureStatus;
                 }
 
@@ -132,7 +132,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 gdPictureStatus = gdPicturePDF.GetStat();
                 if (gdPictureStatus != GdPictureStatus.OK)
                 {
-                    logger.LogError($"Failed to render page {currentPageNo} to gdPictureImage");
+                    logger?.LogError($"Failed to render page {currentPageNo} to gdPictureImage");
                     return gdPictureStatus;
                 }
 
@@ -151,7 +151,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 gdPictureStatus = gdPicturePDF.GetStat();
                 if (gdPictureStatus != GdPictureStatus.OK)
                 {
-                    logger.LogError($"Failed to render page {currentPageNo} to gdPictureImage");
+                    logger?.LogError($"Failed to render page {currentPageNo} to gdPictureImage");
                     return gdPictureStatus;
                 }
 
@@ -170,7 +170,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 gdPictureStatus = gdPicturePDF.GetStat();
                 if (gdPictureStatus != GdPictureStatus.OK)
                 {
-                    logger.LogError($"Failed to render page {currentPageNo} to gdPictureImage");
+                    logger?.LogError($"Failed to render page {currentPageNo} to gdPictureImage");
                     return gdPictureStatus;
                 }
 
@@ -189,7 +189,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 gdPictureStatus = gdPicturePDF.GetStat();
                 if (gdPictureStatus != GdPictureStatus.OK)
                 {
-                    logger.LogError($"Failed to render page {currentPageNo} to gdPictureImage");
+                    logger?.LogError($"Failed to render page {currentPageNo} to gdPictureImage");
                     return gdPictureStatus;
                 }
 
@@ -208,7 +208,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 if (foundBarcodeValues.All(x => x == null))
                 {
                     //No barcodes found on page
-                    logger.LogDebug($"No barcodes found on page {currentPageNo}");
+                    logger?.LogDebug($"No barcodes found on page {currentPageNo}");
                     continue;
                 }
 
@@ -225,7 +225,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             // when every render succeeded.
             if (barcodeDictionaries.Count == 0)
             {
-                logger.LogError("No barcodes were not found in any page");
+                logger?.LogError("No barcodes were not found in any page");
                 return GdPictureStatus.PropertyNotFound;
             }
 
@@ -257,18 +257,18 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                     if (isSearchRegion)
                     {
-                        logger.LogInformation($"Setting search region to Left: {barcodeSearchSetting.Left}, Top: {barcodeSearchSetting.Top}" +
+                        logger?.LogInformation($"Setting search region to Left: {barcodeSearchSetting.Left}, Top: {barcodeSearchSetting.Top}" +
                             $", Width: {barcodeSearchSetting.Width}, Height: {barcodeSearchSetting.Height}");
                         ImageProcessing.SetROI(barcodeSearchSetting.Left, barcodeSearchSetting.Top, barcodeSearchSetting.Width, barcodeSearchSetting.Height);
                     }
 
-                    logger.LogInformation("Searching for Barcodes");
+                    logger?.LogInformation("Searching for Barcodes");
                     // BarcodeType1DBitwise is cast directly to the library's reader type flags.
                     // Its bits must match Barcode1DReaderType.
                     ImageProcessing.Barcode1DReaderDoScan(imageId, Barcode1DReaderScanMode.BestSpeed, (Barcode1DReaderType)barcodeSearchSetting.BarcodeType1DBitwise);
 
                     int numberOfFoundBarcodes = ImageProcessing.Barcode1DReaderGetBarcodeCount();
-                    logger.LogDebug($"{numberOfFoundBarcodes} Barcodes found");
+                    logger?.LogDebug($"{numberOfFoundBarcodes} Barcodes found");
 
                     // Barcode indexes are 1-based. Each matching barcode overwrites the last, so
                     // the final match on the page wins for this setting.
@@ -292,7 +292,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                             }
                             catch
                             {
-                                logger.LogError($"Barcode search pattern is invalid.");
+                                logger?.LogError($"Barcode search pattern is invalid.");
                                 ImageProcessing.Barcode1DReaderClear();
                                 ImageProcessing.ReleaseGdPictureImage(imageId);
                                 return GdPictureStatus.InvalidParameter;
@@ -342,12 +342,12 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                     if (isSearchRegion)
                     {
-                        logger.LogInformation($"Setting search region to Left: {barcodeSearchSetting.Left}, Top: {barcodeSearchSetting.Top}" +
+                        logger?.LogInformation($"Setting search region to Left: {barcodeSearchSetting.Left}, Top: {barcodeSearchSetting.Top}" +
                             $", Width: {barcodeSearchSetting.Width}, Height: {barcodeSearchSetting.Height}");
                         ImageProcessing.SetROI(barcodeSearchSetting.Left, barcodeSearchSetting.Top, barcodeSearchSetting.Width, barcodeSearchSetting.Height);
                     }
 
-                    logger.LogInformation("Searching for QR Barcodes");
+                    logger?.LogInformation("Searching for QR Barcodes");
                     ImageProcessing.BarcodeQRReaderDoScan(imageId, BarcodeQRReaderScanMode.BestQuality);
 
                     int numberOfFoundBarcodes = ImageProcessing.BarcodeQRReaderGetBarcodeCount();
@@ -369,7 +369,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                             }
                             catch
                             {
-                                logger.LogError($"Barcode search pattern is invalid.");
+                                logger?.LogError($"Barcode search pattern is invalid.");
                                 ImageProcessing.BarcodeQRReaderClear();
                                 ImageProcessing.ReleaseGdPictureImage(imageId);
                                 return GdPictureStatus.InvalidParameter;
@@ -418,12 +418,12 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                     if (isSearchRegion)
                     {
-                        logger.LogInformation($"Setting search region to Left: {barcodeSearchSetting.Left}, Top: {barcodeSearchSetting.Top}" +
+                        logger?.LogInformation($"Setting search region to Left: {barcodeSearchSetting.Left}, Top: {barcodeSearchSetting.Top}" +
                             $", Width: {barcodeSearchSetting.Width}, Height: {barcodeSearchSetting.Height}");
                         ImageProcessing.SetROI(barcodeSearchSetting.Left, barcodeSearchSetting.Top, barcodeSearchSetting.Width, barcodeSearchSetting.Height);
                     }
 
-                    logger.LogInformation("Searching for MicroQR Barcodes");
+                    logger?.LogInformation("Searching for MicroQR Barcodes");
                     ImageProcessing.BarcodeMicroQRReaderDoScan(imageId, BarcodeQRReaderScanMode.BestQuality);
 
                     int numberOfFoundBarcodes = ImageProcessing.BarcodeMicroQRReaderGetBarcodeCount();
@@ -445,7 +445,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                             }
                             catch
                             {
-                                logger.LogError($"Barcode search pattern is invalid.");
+                                logger?.LogError($"Barcode search pattern is invalid.");
                                 ImageProcessing.BarcodeMicroQRReaderClear();
                                 ImageProcessing.ReleaseGdPictureImage(imageId);
                                 return GdPictureStatus.InvalidParameter;
@@ -493,12 +493,12 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                     if (isSearchRegion)
                     {
-                        logger.LogInformation($"Setting search region to Left: {barcodeSearchSetting.Left}, Top: {barcodeSearchSetting.Top}" +
+                        logger?.LogInformation($"Setting search region to Left: {barcodeSearchSetting.Left}, Top: {barcodeSearchSetting.Top}" +
                             $", Width: {barcodeSearchSetting.Width}, Height: {barcodeSearchSetting.Height}");
                         ImageProcessing.SetROI(barcodeSearchSetting.Left, barcodeSearchSetting.Top, barcodeSearchSetting.Width, barcodeSearchSetting.Height);
                     }
 
-                    logger.LogInformation("Searching for DataMatrix Barcodes");
+                    logger?.LogInformation("Searching for DataMatrix Barcodes");
                     ImageProcessing.BarcodeDataMatrixReaderDoScan(imageId, BarcodeDataMatrixReaderScanMode.BestQuality);
 
                     int numberOfFoundBarcodes = ImageProcessing.BarcodeDataMatrixReaderGetBarcodeCount();
@@ -520,7 +520,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                             }
                             catch
                             {
-                                logger.LogError($"Barcode search pattern is invalid.");
+                                logger?.LogError($"Barcode search pattern is invalid.");
                                 ImageProcessing.BarcodeDataMatrixReaderClear();
                                 ImageProcessing.ReleaseGdPictureImage(imageId);
                                 return GdPictureStatus.InvalidParameter;
@@ -567,12 +567,12 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                     if (isSearchRegion)
                     {
-                        logger.LogInformation($"Setting search region to Left: {barcodeSearchSetting.Left}, Top: {barcodeSearchSetting.Top}" +
+                        logger?.LogInformation($"Setting search region to Left: {barcodeSearchSetting.Left}, Top: {barcodeSearchSetting.Top}" +
                             $", Width: {barcodeSearchSetting.Width}, Height: {barcodeSearchSetting.Height}");
                         ImageProcessing.SetROI(barcodeSearchSetting.Left, barcodeSearchSetting.Top, barcodeSearchSetting.Width, barcodeSearchSetting.Height);
                     }
 
-                    logger.LogInformation("Searching for MaxiCode Barcodes");
+                    logger?.LogInformation("Searching for MaxiCode Barcodes");
                     ImageProcessing.BarcodeMaxiCodeReaderDoScan(imageId, BarcodeMaxiCodeReaderScanMode.BestQuality);
 
                     int numberOfFoundBarcodes = ImageProcessing.BarcodeMaxiCodeReaderGetBarcodeCount();
@@ -594,7 +594,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                             }
                             catch
                             {
-                                logger.LogError($"Barcode search pattern is invalid.");
+                                logger?.LogError($"Barcode search pattern is invalid.");
                                 ImageProcessing.BarcodeMaxiCodeReaderClear();
                                 ImageProcessing.ReleaseGdPictureImage(imageId);
                                 return GdPictureStatus.InvalidParameter;
@@ -642,12 +642,12 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                     if (isSearchRegion)
                     {
-                        logger.LogInformation($"Setting search region to Left: {barcodeSearchSetting.Left}, Top: {barcodeSearchSetting.Top}" +
+                        logger?.LogInformation($"Setting search region to Left: {barcodeSearchSetting.Left}, Top: {barcodeSearchSetting.Top}" +
                             $", Width: {barcodeSearchSetting.Width}, Height: {barcodeSearchSetting.Height}");
                         ImageProcessing.SetROI(barcodeSearchSetting.Left, barcodeSearchSetting.Top, barcodeSearchSetting.Width, barcodeSearchSetting.Height);
                     }
 
-                    logger.LogInformation("Searching for Aztec Barcodes");
+                    logger?.LogInformation("Searching for Aztec Barcodes");
                     ImageProcessing.BarcodeAztecReaderDoScan(imageId, BarcodeAztecReaderScanMode.BestQuality);
 
                     int numberOfFoundBarcodes = ImageProcessing.BarcodeAztecReaderGetBarcodeCount();
@@ -669,7 +669,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                             }
                             catch
                             {
-                                logger.LogError($"Barcode search pattern is invalid.");
+                                logger?.LogError($"Barcode search pattern is invalid.");
                                 ImageProcessing.BarcodeAztecReaderClear();
                                 ImageProcessing.ReleaseGdPictureImage(imageId);
                                 return GdPictureStatus.InvalidParameter;
@@ -717,12 +717,12 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                     if (isSearchRegion)
                     {
-                        logger.LogInformation($"Setting search region to Left: {barcodeSearchSetting.Left}, Top: {barcodeSearchSetting.Top}" +
+                        logger?.LogInformation($"Setting search region to Left: {barcodeSearchSetting.Left}, Top: {barcodeSearchSetting.Top}" +
                             $", Width: {barcodeSearchSetting.Width}, Height: {barcodeSearchSetting.Height}");
                         ImageProcessing.SetROI(barcodeSearchSetting.Left, barcodeSearchSetting.Top, barcodeSearchSetting.Width, barcodeSearchSetting.Height);
                     }
 
-                    logger.LogInformation("Searching for PDF417 Barcodes");
+                    logger?.LogInformation("Searching for PDF417 Barcodes");
                     ImageProcessing.BarcodePDF417ReaderDoScan(imageId, BarcodePDF417ReaderScanMode.BestQuality);
 
                     int numberOfFoundBarcodes = ImageProcessing.BarcodePDF417ReaderGetBarcodeCount();
@@ -744,7 +744,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                             }
                             catch
                             {
-                                logger.LogError($"Barcode search pattern is invalid.");
+                                logger?.LogError($"Barcode search pattern is invalid.");
                                 ImageProcessing.BarcodePDF417ReaderClear();
                                 ImageProcessing.ReleaseGdPictureImage(imageId);
                                 return GdPictureStatus.InvalidParameter;
@@ -956,7 +956,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             // Null or blank JSON returns null. The caller treats this as InvalidParameter.
             if (string.IsNullOrWhiteSpace(barcodeList))
             {
-                logger.LogError("Invalid settings structure");
+                logger?.LogError("Invalid settings structure");
                 return null;
             }
 
@@ -967,7 +967,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             }
             catch (Exception exception)
             {
-                logger.LogError("Failed to parse settings struct: " + exception.Message);
+                logger?.LogError("Failed to parse settings struct: " + exception.Message);
                 return null;
             }
         }
@@ -1014,9 +1014,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             // unchanged.
             if (isSearchValid)
             {
-                // The logger is dereferenced here. Callers that rely on the optional null default
-                // fail if a value needs replacing.
-                logger.LogInformation("Barcode value contains invalid characters - " + barcode);
+                logger?.LogInformation("Barcode value contains invalid characters - " + barcode);
                 return Regex.Replace(barcode, searchBarcodemRegexPattern, ReplaceInvalidCharactersWith);
             }
 

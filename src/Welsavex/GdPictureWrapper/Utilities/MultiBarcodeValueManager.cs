@@ -27,7 +27,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             BarcodeSearchSettings[] barcodeSearchSettings = GetBarcodeSearchSettingsList(settings.BarcodeSearchSettingsJson, logger);
             if (barcodeSearchSettings == null)
             {
-                logger.LogError("Mssing Barcode List");
+                logger?.LogError("Mssing Barcode List");
                 return GdPictureStatus.InvalidParameter;
             }
 
@@ -56,7 +56,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     status = gdPicturePDF.SelectPage(JJ);
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format("Error while select page {0} in BarcodeProcessor", JJ));
+                        logger?.LogError(string.Format("Error while select page {0} in BarcodeProcessor", JJ));
                         return status;
                     }
 
@@ -69,25 +69,25 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     status = gdPicturePDF.GetStat();
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format("Error while rendering the PDF to image on page {0} in BarcodeProcessor", JJ));
+                        logger?.LogError(string.Format("Error while rendering the PDF to image on page {0} in BarcodeProcessor", JJ));
                         return status;
                     }
 
-                    logger.LogInformation(string.Format("Process barcode in Page {0}", JJ));
+                    logger?.LogInformation(string.Format("Process barcode in Page {0}", JJ));
                     // The passes run in a fixed order, 1D, QR, Micro QR, Data Matrix, MaxiCode,
                     // Aztec, PDF417, and values are appended in that order, which is the order
                     // they keep in the page's list.
                     status = GetMulti1DBarcodeOnPage(imageId, gdpictureImaging, barcodeSearchSettings, logger, ref pageBarcodeValues);
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format("Error while reading get multi1DBarcodeOnPage {0} in BarcodeProcessor", JJ));
+                        logger?.LogError(string.Format("Error while reading get multi1DBarcodeOnPage {0} in BarcodeProcessor", JJ));
                         return status;
                     }
 
                     status = GetQRBarcodeOnPage(imageId, gdpictureImaging, barcodeSearchSettings, logger, ref pageBarcodeValues);
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format("Error while getQRBarcodeOnPage {0} in BarcodeProcessor", JJ));
+                        logger?.LogError(string.Format("Error while getQRBarcodeOnPage {0} in BarcodeProcessor", JJ));
                         return status;
                     }
 
@@ -95,35 +95,35 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     status = GetMicroQRBarcodeOnPage(imageId, gdpictureImaging, barcodeSearchSettings, logger, ref pageBarcodeValues);
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format("Error while getMicroQRBarcodeOnPage {0} in BarcodeProcessor", JJ));
+                        logger?.LogError(string.Format("Error while getMicroQRBarcodeOnPage {0} in BarcodeProcessor", JJ));
                         return status;
                     }
 
                     status = GetDataMatrixBarcodeOnPage(imageId, gdpictureImaging, barcodeSearchSettings, logger, ref pageBarcodeValues);
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format("Error while getDataMatrixBarcodeOnPage {0} in BarcodeProcessor", JJ));
+                        logger?.LogError(string.Format("Error while getDataMatrixBarcodeOnPage {0} in BarcodeProcessor", JJ));
                         return status;
                     }
 
                     status = GetMaxiCodeBarcodeOnPage(imageId, gdpictureImaging, barcodeSearchSettings, logger, ref pageBarcodeValues);
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format("Error while getMaxiCodeBarcodeOnPage {0} in BarcodeProcessor", JJ));
+                        logger?.LogError(string.Format("Error while getMaxiCodeBarcodeOnPage {0} in BarcodeProcessor", JJ));
                         return status;
                     }
 
                     status = GetAztecBarcodeOnPage(imageId, gdpictureImaging, barcodeSearchSettings, logger, ref pageBarcodeValues);
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format("Error while getAztecBarcodeOnPage {0} in BarcodeProcessor", JJ));
+                        logger?.LogError(string.Format("Error while getAztecBarcodeOnPage {0} in BarcodeProcessor", JJ));
                         return status;
                     }
 
                     status = GetPDF417BarcodeOnPage(imageId, gdpictureImaging, barcodeSearchSettings, logger, ref pageBarcodeValues);
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format("Error while getAztecBarcodeOnPage {0} in BarcodeProcessor", JJ));
+                        logger?.LogError(string.Format("Error while getAztecBarcodeOnPage {0} in BarcodeProcessor", JJ));
                         return status;
 
                     }
@@ -134,7 +134,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     bool isBarCodeEmpty = pageBarcodeValues.All(x => x == null);
                     if (isBarCodeEmpty)
                     {
-                        logger.LogDebug(string.Format("Skip Dictionary for page {0}:The list contains only empty values.", JJ));
+                        logger?.LogDebug(string.Format("Skip Dictionary for page {0}:The list contains only empty values.", JJ));
                         gdpictureImaging.ReleaseGdPictureImage(imageId);
                         continue;
                     }
@@ -154,7 +154,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             // even though every page was read without error.
             if (barcodeDictionaries.Count == 0)
             {
-                logger.LogError("The barcode Json no barcode found in the Page");
+                logger?.LogError("The barcode Json no barcode found in the Page");
                 return GdPictureStatus.PropertyNotFound;
             }
 
@@ -176,18 +176,18 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 // object in place; nothing here resets it between entries.
                 if (search.Left >= 0 && search.Top >= 0 && search.Width >= 0 && search.Height >= 0)
                 {
-                    logger.LogInformation(string.Format("SetROI({0},{1},{2},{3})", search.Left, search.Top, search.Width, search.Height));
+                    logger?.LogInformation(string.Format("SetROI({0},{1},{2},{3})", search.Left, search.Top, search.Width, search.Height));
                     gdpictureImaging.SetROI(search.Left, search.Top, search.Width, search.Height);
                 }
 
 
-                logger.LogInformation("Scanning Barcode1DReaderDoScan");
+                logger?.LogInformation("Scanning Barcode1DReaderDoScan");
                 // The 1D pass runs for every search entry and casts BarcodeType1DBitwise straight
                 // to the reader type, unlike the 2D passes, which skip entries whose bit is not
                 // set.
                 gdpictureImaging.Barcode1DReaderDoScan(imageId, Barcode1DReaderScanMode.BestQuality, (Barcode1DReaderType)search.BarcodeType1DBitwise, false, 0, true);
                 int barcodeCount = gdpictureImaging.Barcode1DReaderGetBarcodeCount();
-                logger.LogDebug(string.Format("Total object count {0}",barcodeCount));
+                logger?.LogDebug(string.Format("Total object count {0}",barcodeCount));
 
                 for (int i = 1; i <= barcodeCount; i++)
                 {
@@ -215,7 +215,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         }
                         catch
                         {
-                            logger.LogError("Invalid Regular expression Pattern");
+                            logger?.LogError("Invalid Regular expression Pattern");
                             // The image is released here before returning, so the caller's error
                             // path must not release it again.
                             gdpictureImaging.Barcode1DReaderClear();
@@ -255,11 +255,11 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 if (search.Left >= 0 && search.Top >= 0 && search.Width >= 0 && search.Height >= 0)
                 {
-                    logger.LogInformation(string.Format("SetROI({0},{1},{2},{3})", search.Left, search.Top, search.Width, search.Height));
+                    logger?.LogInformation(string.Format("SetROI({0},{1},{2},{3})", search.Left, search.Top, search.Width, search.Height));
                     gdpictureImaging.SetROI(search.Left, search.Top, search.Width, search.Height);
                 }
 
-                logger.LogInformation("Scanning BarcodeQRReaderDoScan");
+                logger?.LogInformation("Scanning BarcodeQRReaderDoScan");
                 int barcodeCount;
                 gdpictureImaging.BarcodeQRReaderDoScan(imageId, BarcodeQRReaderScanMode.BestSpeed);
                 barcodeCount = gdpictureImaging.BarcodeQRReaderGetBarcodeCount();
@@ -284,7 +284,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         }
                         catch
                         {
-                            logger.LogError("Invalid Regular expression Pattern");
+                            logger?.LogError("Invalid Regular expression Pattern");
                             gdpictureImaging.BarcodeQRReaderClear();
                             gdpictureImaging.ReleaseGdPictureImage(imageId);
                             return GdPictureStatus.InvalidParameter;
@@ -314,12 +314,12 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 if (search.Left >= 0 && search.Top >= 0 && search.Width >= 0 && search.Height >= 0)
                 {
-                    logger.LogInformation(string.Format("SetROI({0},{1},{2},{3})", search.Left, search.Top, search.Width, search.Height));
+                    logger?.LogInformation(string.Format("SetROI({0},{1},{2},{3})", search.Left, search.Top, search.Width, search.Height));
                     gdpictureImaging.SetROI(search.Left, search.Top, search.Width, search.Height);
                 }
 
 
-                logger.LogInformation("Scanning BarcodeMicroQRReaderDoScan");
+                logger?.LogInformation("Scanning BarcodeMicroQRReaderDoScan");
                 int barcodeCount;
                 gdpictureImaging.BarcodeMicroQRReaderDoScan(imageId, BarcodeQRReaderScanMode.BestSpeed);
                 barcodeCount = gdpictureImaging.BarcodeMicroQRReaderGetBarcodeCount();
@@ -344,7 +344,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         }
                         catch
                         {
-                            logger.LogError("Invalid Regular expression Pattern");
+                            logger?.LogError("Invalid Regular expression Pattern");
                             gdpictureImaging.BarcodeMicroQRReaderClear();
                             gdpictureImaging.ReleaseGdPictureImage(imageId);
                             return GdPictureStatus.InvalidParameter;
@@ -374,11 +374,11 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 if (search.Left >= 0 && search.Top >= 0 && search.Width >= 0 && search.Height >= 0)
                 {
-                    logger.LogInformation(string.Format("SetROI({0},{1},{2},{3})", search.Left, search.Top, search.Width, search.Height));
+                    logger?.LogInformation(string.Format("SetROI({0},{1},{2},{3})", search.Left, search.Top, search.Width, search.Height));
                     gdpictureImaging.SetROI(search.Left, search.Top, search.Width, search.Height);
                 }
 
-                logger.LogInformation("Scanning BarcodeDataMatrixReaderDoScan");
+                logger?.LogInformation("Scanning BarcodeDataMatrixReaderDoScan");
                 int barcodeCount;
                 gdpictureImaging.BarcodeDataMatrixReaderDoScan(imageId, BarcodeDataMatrixReaderScanMode.BestSpeed);
                 barcodeCount = gdpictureImaging.BarcodeDataMatrixReaderGetBarcodeCount();
@@ -404,7 +404,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         }
                         catch
                         {
-                            logger.LogError("Invalid Regular expression Pattern");
+                            logger?.LogError("Invalid Regular expression Pattern");
                             gdpictureImaging.BarcodeDataMatrixReaderClear();
                             gdpictureImaging.ReleaseGdPictureImage(imageId);
                             return GdPictureStatus.InvalidParameter;
@@ -438,11 +438,11 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 if (search.Left >= 0 && search.Top >= 0 && search.Width >= 0 && search.Height >= 0)
                 {
-                    logger.LogInformation(string.Format("SetROI({0},{1},{2},{3})", search.Left, search.Top, search.Width, search.Height));
+                    logger?.LogInformation(string.Format("SetROI({0},{1},{2},{3})", search.Left, search.Top, search.Width, search.Height));
                     gdpictureImaging.SetROI(search.Left, search.Top, search.Width, search.Height);
                 }
 
-                logger.LogInformation("Scanning BarcodeDataMatrixReaderDoScan");
+                logger?.LogInformation("Scanning BarcodeDataMatrixReaderDoScan");
                 int barcodeCount;
                 gdpictureImaging.BarcodeMaxiCodeReaderDoScan(imageId, BarcodeMaxiCodeReaderScanMode.BestSpeed);
                 barcodeCount = gdpictureImaging.BarcodeMaxiCodeReaderGetBarcodeCount();
@@ -467,7 +467,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         }
                         catch
                         {
-                            logger.LogError("Invalid Regular expression Pattern");
+                            logger?.LogError("Invalid Regular expression Pattern");
                             gdpictureImaging.BarcodeMaxiCodeReaderClear();
                             gdpictureImaging.ReleaseGdPictureImage(imageId);
                             return GdPictureStatus.InvalidParameter;
@@ -500,11 +500,11 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 if (search.Left >= 0 && search.Top >= 0 && search.Width >= 0 && search.Height >= 0)
                 {
-                    logger.LogInformation(string.Format("SetROI({0},{1},{2},{3})", search.Left, search.Top, search.Width, search.Height));
+                    logger?.LogInformation(string.Format("SetROI({0},{1},{2},{3})", search.Left, search.Top, search.Width, search.Height));
                     gdpictureImaging.SetROI(search.Left, search.Top, search.Width, search.Height);
                 }
 
-                logger.LogInformation("Scanning BarcodeDataMatrixReaderDoScan");
+                logger?.LogInformation("Scanning BarcodeDataMatrixReaderDoScan");
                 int barcodeCount;
                 gdpictureImaging.BarcodeAztecReaderDoScan(imageId, BarcodeAztecReaderScanMode.BestSpeed);
                 barcodeCount = gdpictureImaging.BarcodeAztecReaderGetBarcodeCount();
@@ -529,7 +529,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         }
                         catch
                         {
-                            logger.LogError("Invalid Regular expression Pattern");
+                            logger?.LogError("Invalid Regular expression Pattern");
                             gdpictureImaging.BarcodeAztecReaderClear();
                             gdpictureImaging.ReleaseGdPictureImage(imageId);
                             return GdPictureStatus.InvalidParameter;
@@ -562,11 +562,11 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 if (search.Left >= 0 && search.Top >= 0 && search.Width >= 0 && search.Height >= 0)
                 {
-                    logger.LogInformation(string.Format("SetROI({0},{1},{2},{3})", search.Left, search.Top, search.Width, search.Height));
+                    logger?.LogInformation(string.Format("SetROI({0},{1},{2},{3})", search.Left, search.Top, search.Width, search.Height));
                     gdpictureImaging.SetROI(search.Left, search.Top, search.Width, search.Height);
                 }
 
-                logger.LogInformation("Scanning BarcodePDF417ReaderDoScan");
+                logger?.LogInformation("Scanning BarcodePDF417ReaderDoScan");
                 int barcodeCount;
                 gdpictureImaging.BarcodePDF417ReaderDoScan(imageId, BarcodePDF417ReaderScanMode.BestSpeed);
                 barcodeCount = gdpictureImaging.BarcodePDF417ReaderGetBarcodeCount();
@@ -591,7 +591,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         }
                         catch
                         {
-                            logger.LogError("Invalid Regular expression Pattern");
+                            logger?.LogError("Invalid Regular expression Pattern");
                             gdpictureImaging.BarcodePDF417ReaderClear();
                             gdpictureImaging.ReleaseGdPictureImage(imageId);
                             return GdPictureStatus.InvalidParameter;
@@ -616,7 +616,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
         {
             if (string.IsNullOrWhiteSpace(barcodeList))
             {
-                logger.LogError("Missing Barcode Searching List.");
+                logger?.LogError("Missing Barcode Searching List.");
                 return null;
             }
 
@@ -627,7 +627,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             }
             catch (Exception ex)
             {
-                logger.LogError("Invalid Barcode List Json. Error: " + ex.Message);
+                logger?.LogError("Invalid Barcode List Json. Error: " + ex.Message);
                 return null;
             }
         }
@@ -666,7 +666,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             bool isRegxMatch = Regex.IsMatch(barcode, regx);
             if (isRegxMatch)
             {
-                logger.LogInformation("Barcode with invalid Character:" + barcode);
+                logger?.LogInformation("Barcode with invalid Character:" + barcode);
                 // ReplaceInvalidCharactersWith is used as a replacement string, so a "$" in it is
                 // read as a substitution token and not as plain text.
                 string newBarCode = Regex.Replace(barcode, regx, ReplaceInvalidCharactersWith);

@@ -23,7 +23,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
         /// <returns>A GdPictureStatus result as the status of the split</returns>
         public static GdPictureStatus SplitIntoSinglePages(string source, string target, SplitPdfSettings settings, IWelsavexLogger logger)
         {
-            logger.LogInformation(StringsUtil.StartSplitIntoSingles + source + StringsUtil.SplittingPDFstring);
+            logger?.LogInformation(StringsUtil.StartSplitIntoSingles + source + StringsUtil.SplittingPDFstring);
             
             // One-page splitting is the repeating split with a step of 1, starting from the
             // default singles range.
@@ -43,14 +43,14 @@ namespace Welsavex.GdPictureWrapper.Utilities
         /// <returns>PDF status result of splitting process</returns>
         public static GdPictureStatus SplitByPageRange(string source, string target, SplitPdfSettings settings, IWelsavexLogger logger)
         {
-            logger.LogInformation(StringsUtil.SplitIntoPageRanges + source + StringsUtil.SplittingPDFstring);
+            logger?.LogInformation(StringsUtil.SplitIntoPageRanges + source + StringsUtil.SplittingPDFstring);
 
             GdPictureStatus status = GdPictureStatus.OK;
 
             // Warn if the no range is set
             if (settings.Range == StringsUtil.ParameterNotSet || !Utilities.IsPageRangeValid(settings.Range))
             {
-                logger.LogError(StringsUtil.PageRangeNotSet);
+                logger?.LogError(StringsUtil.PageRangeNotSet);
                 return GdPictureStatus.InvalidParameter;
             }
 
@@ -64,7 +64,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 // Files written for earlier ranges are left in place when a later range fails.
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(
+                    logger?.LogError(
                         string.Format(StringsUtil.UnableToExtractPageRange, ranges[rangeIndex], status));
                     return status;
                 }
@@ -84,11 +84,11 @@ namespace Welsavex.GdPictureWrapper.Utilities
         /// <returns>PDF status result of splitting process</returns>
         public static GdPictureStatus SplitByRepeatingRanges(string source, string target, SplitPdfSettings settings, IWelsavexLogger logger)
         {
-            logger.LogInformation(StringsUtil.StartSpliByRepeatingRanges + source + StringsUtil.SplittingPDFstring);   
+            logger?.LogInformation(StringsUtil.StartSpliByRepeatingRanges + source + StringsUtil.SplittingPDFstring);   
             // Warn if the no range is set
             if (settings.Range == StringsUtil.ParameterNotSet || !Utilities.IsPageRangeValid(settings.Range))
             {
-                logger.LogError(StringsUtil.PageRangeNotSet);
+                logger?.LogError(StringsUtil.PageRangeNotSet);
                 return GdPictureStatus.InvalidParameter;
             }
             
@@ -96,7 +96,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             // move past the first range.
             if (settings.RepeatEvery <= 0)
             {
-                logger.LogError(StringsUtil.RepeatByNotValid);
+                logger?.LogError(StringsUtil.RepeatByNotValid);
                 return GdPictureStatus.InvalidParameter;
             }
             
@@ -117,7 +117,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
         /// <returns>PDF status result of splitting process</returns>
         public static GdPictureStatus SplitByBookmarks(string source, string target, SplitPdfSettings settings, IWelsavexLogger logger)
         {            
-            logger.LogInformation(StringsUtil.StartSplitIntoBookmarks + source + StringsUtil.SplittingPDFstring);
+            logger?.LogInformation(StringsUtil.StartSplitIntoBookmarks + source + StringsUtil.SplittingPDFstring);
             
             GdPictureStatus status;
             using (GdPicturePDF sourcePdf = new GdPicturePDF())
@@ -125,7 +125,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 status = sourcePdf.LoadFromFile(source, false);
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(StringsUtil.FailedToOpenPDF, source, status));
+                    logger?.LogError(string.Format(StringsUtil.FailedToOpenPDF, source, status));
                     return status;
                 }
 
@@ -135,7 +135,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 status = sourcePdf.GetStat();
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(StringsUtil.FailedToGetTheSourcePageCount, status));
+                    logger?.LogError(string.Format(StringsUtil.FailedToGetTheSourcePageCount, status));
                     return status;
                 }                
                 
@@ -148,13 +148,13 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     // failure.
                     if (status == GdPictureStatus.PropertyNotFound)
                     {
-                        logger.LogError(string.Format(StringsUtil.NoBookmarksFound, status));
+                        logger?.LogError(string.Format(StringsUtil.NoBookmarksFound, status));
                         return status;
                     }
                     
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format(StringsUtil.UnableToGetTheBookmarkCount, status));
+                        logger?.LogError(string.Format(StringsUtil.UnableToGetTheBookmarkCount, status));
                         return status;
                     }
 
@@ -170,7 +170,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         status = ExtractPageRange(source, bookmarkName, bookmark.Key, settings.RemoveUnusedResources, settings.RetainMetadata, uniqueId, logger);
                         if (status != GdPictureStatus.OK)
                         {
-                            logger.LogError(string.Format(StringsUtil.UnableToExtractPageRange, bookmarkName, status));
+                            logger?.LogError(string.Format(StringsUtil.UnableToExtractPageRange, bookmarkName, status));
                             return status;
                         }
                         uniqueId++;
@@ -192,7 +192,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
         /// <returns>PDF status result of splitting process</returns>
         public static GdPictureStatus SplitByBarcode(string source, string target, SplitByBarcodeSettings settings, IWelsavexLogger logger)
         {
-            logger.LogInformation(StringsUtil.SplitPDFbyBarcodeText + source + StringsUtil.SplittingPDFstring);
+            logger?.LogInformation(StringsUtil.SplitPDFbyBarcodeText + source + StringsUtil.SplittingPDFstring);
 
             GdPictureStatus status;
 
@@ -202,7 +202,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 status = sourcePdf.LoadFromFile(source, false);
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(StringsUtil.FailedToOpenPDF, source, status));
+                    logger?.LogError(string.Format(StringsUtil.FailedToOpenPDF, source, status));
                     return status;
                 }
 
@@ -212,7 +212,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 status = sourcePdf.GetStat();
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(StringsUtil.FailedToGetTheSourcePageCount, status));
+                    logger?.LogError(string.Format(StringsUtil.FailedToGetTheSourcePageCount, status));
                     return status;
                 }
                 else
@@ -220,7 +220,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     // The configured range must fit the document before any barcode is read.
                     if (!Utilities.IsDocInPageRange(docPageCount, settings.Range))
                     {
-                        logger.LogError(string.Format(StringsUtil.DocmentIsInvalidLength, docPageCount, settings.Range));
+                        logger?.LogError(string.Format(StringsUtil.DocmentIsInvalidLength, docPageCount, settings.Range));
                         return GdPictureStatus.InvalidParameter;
                     }
 
@@ -237,13 +237,13 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     
                     if (status == GdPictureStatus.PropertyNotFound)
                     {
-                        logger.LogError(string.Format(StringsUtil.NoBarcodesFound, status));
+                        logger?.LogError(string.Format(StringsUtil.NoBarcodesFound, status));
                         return status;
                     }
                     
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format(StringsUtil.UnableToGetTheBarcodeCount, status));
+                        logger?.LogError(string.Format(StringsUtil.UnableToGetTheBarcodeCount, status));
                         return status;
                     }
 
@@ -252,7 +252,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     // split.
                     if (splitData.Count <= 0)
                     {
-                        logger.LogError(StringsUtil.BarcodeSplitModeIsInvalid);
+                        logger?.LogError(StringsUtil.BarcodeSplitModeIsInvalid);
                         return GdPictureStatus.PropertyNotFound;
                     }
                     
@@ -269,7 +269,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         status = ExtractPageRange(source, splitTitle, split.Key, settings.RemoveUnusedResources, settings.RetainMetadata, uniqueId, logger);
                         if (status != GdPictureStatus.OK)
                         {
-                            logger.LogError(
+                            logger?.LogError(
                                 string.Format(StringsUtil.UnableToExtractPageRange, splitTitle, status));
                             return status;
                         }
@@ -294,7 +294,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
         public static GdPictureStatus SplitByBarcodeMulti(string source, string target,
             SplitByMultiBarcodeSettings settings, IWelsavexLogger logger)
         {
-            logger.LogInformation(StringsUtil.SplitPDFbyBarcodeText + source + StringsUtil.SplittingPDFstring);
+            logger?.LogInformation(StringsUtil.SplitPDFbyBarcodeText + source + StringsUtil.SplittingPDFstring);
 
             GdPictureStatus status;
 
@@ -304,7 +304,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 status = sourcePdf.LoadFromFile(source, false);
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(StringsUtil.FailedToOpenPDF, source, status));
+                    logger?.LogError(string.Format(StringsUtil.FailedToOpenPDF, source, status));
                     return status;
                 }
 
@@ -314,13 +314,13 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(StringsUtil.FailedToGetTheSourcePageCount, status));
+                    logger?.LogError(string.Format(StringsUtil.FailedToGetTheSourcePageCount, status));
                     return status;
                 }
 
                 if (!Utilities.IsDocInPageRange(docPageCount, settings.Range))
                 {
-                    logger.LogError(string.Format(StringsUtil.DocmentIsInvalidLength, docPageCount, settings.Range));
+                    logger?.LogError(string.Format(StringsUtil.DocmentIsInvalidLength, docPageCount, settings.Range));
                     return GdPictureStatus.InvalidParameter;
                 }
 
@@ -333,19 +333,19 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 if (status == GdPictureStatus.PropertyNotFound)
                 {
-                    logger.LogError(string.Format(StringsUtil.NoBarcodesFound, status));
+                    logger?.LogError(string.Format(StringsUtil.NoBarcodesFound, status));
                     return status;
                 }
 
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(StringsUtil.UnableToGetTheBarcodeCount, status));
+                    logger?.LogError(string.Format(StringsUtil.UnableToGetTheBarcodeCount, status));
                     return status;
                 }
 
                 if (splitData.Count == 0)
                 {
-                    logger.LogError(StringsUtil.BarcodeSplitModeIsInvalid);
+                    logger?.LogError(StringsUtil.BarcodeSplitModeIsInvalid);
                     return GdPictureStatus.PropertyNotFound;
                 }
 
@@ -391,7 +391,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         status = ExtractSplitPageRange(source, splitTitle, key, settings, uniqueId, logger);
                         if (status != GdPictureStatus.OK)
                         {
-                            logger.LogError(
+                            logger?.LogError(
                                 string.Format(StringsUtil.UnableToExtractPageRange, splitTitle, status));
                             return status;
                         }
@@ -417,7 +417,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
         public static GdPictureStatus ExtractByBarcodeMulti(string source, string target,
             ExtractByMultiBarcodeSettings settings, IWelsavexLogger logger)
         {
-            logger.LogInformation(StringsUtil.SplitPDFbyBarcodeText + source + StringsUtil.SplittingPDFstring);
+            logger?.LogInformation(StringsUtil.SplitPDFbyBarcodeText + source + StringsUtil.SplittingPDFstring);
 
             GdPictureStatus status;
 
@@ -428,7 +428,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(StringsUtil.FailedToOpenPDF, source, status));
+                    logger?.LogError(string.Format(StringsUtil.FailedToOpenPDF, source, status));
                     return status;
                 }
 
@@ -438,13 +438,13 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(StringsUtil.FailedToGetTheSourcePageCount, status));
+                    logger?.LogError(string.Format(StringsUtil.FailedToGetTheSourcePageCount, status));
                     return status;
                 }
 
                 if (!Utilities.IsDocInPageRange(docPageCount, settings.Range))
                 {
-                    logger.LogError(string.Format(StringsUtil.DocmentIsInvalidLength, docPageCount, settings.Range));
+                    logger?.LogError(string.Format(StringsUtil.DocmentIsInvalidLength, docPageCount, settings.Range));
                     return GdPictureStatus.InvalidParameter;
                 }
 
@@ -457,19 +457,19 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 if (status == GdPictureStatus.PropertyNotFound)
                 {
-                    logger.LogError(string.Format(StringsUtil.NoBarcodesFound, status));
+                    logger?.LogError(string.Format(StringsUtil.NoBarcodesFound, status));
                     return status;
                 }
 
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(StringsUtil.UnableToGetTheBarcodeCount, status));
+                    logger?.LogError(string.Format(StringsUtil.UnableToGetTheBarcodeCount, status));
                     return status;
                 }
 
                 if (splitData.Count == 0)
                 {
-                    logger.LogError(StringsUtil.BarcodeSplitModeIsInvalid);
+                    logger?.LogError(StringsUtil.BarcodeSplitModeIsInvalid);
                     return GdPictureStatus.PropertyNotFound;
                 }
 
@@ -494,7 +494,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                             settings.RemoveUnusedResources, settings.RetainMetadata, uniqueId, logger);
                         if (status != GdPictureStatus.OK)
                         {
-                            logger.LogError(
+                            logger?.LogError(
                                 string.Format(StringsUtil.UnableToExtractPageRange, splitTitle, status));
                             return status;
                         }
@@ -518,7 +518,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
         public static GdPictureStatus ExtractBarcodeValueMulti(string source, string target,
             ExtractMultiBarcodeValueSettings settings, IWelsavexLogger logger)
         {
-            logger.LogInformation(StringsUtil.ExtractPDFbyBarcodeText + source);
+            logger?.LogInformation(StringsUtil.ExtractPDFbyBarcodeText + source);
 
             GdPictureStatus status;
 
@@ -528,7 +528,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 status = sourcePdf.LoadFromFile(source, false);
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(StringsUtil.FailedToOpenPDF, source, status));
+                    logger?.LogError(string.Format(StringsUtil.FailedToOpenPDF, source, status));
                     return status;
                 }
 
@@ -538,13 +538,13 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(StringsUtil.FailedToGetTheSourcePageCount, status));
+                    logger?.LogError(string.Format(StringsUtil.FailedToGetTheSourcePageCount, status));
                     return status;
                 }
 
                 if (!Utilities.IsDocInPageRange(docPageCount, settings.Range))
                 {
-                    logger.LogError(string.Format(StringsUtil.DocmentIsInvalidLength, docPageCount, settings.Range));
+                    logger?.LogError(string.Format(StringsUtil.DocmentIsInvalidLength, docPageCount, settings.Range));
                     return GdPictureStatus.InvalidParameter;
                 }
 
@@ -557,19 +557,19 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 if (status == GdPictureStatus.PropertyNotFound)
                 {
-                    logger.LogError(string.Format(StringsUtil.NoBarcodesFound, status));
+                    logger?.LogError(string.Format(StringsUtil.NoBarcodesFound, status));
                     return status;
                 }
 
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(StringsUtil.UnableToGetTheBarcodeCount, status));
+                    logger?.LogError(string.Format(StringsUtil.UnableToGetTheBarcodeCount, status));
                     return status;
                 }
 
                 if (splitData.Count <= 0)
                 {
-                    logger.LogError(StringsUtil.BarcodeSplitModeIsInvalid);
+                    logger?.LogError(StringsUtil.BarcodeSplitModeIsInvalid);
                     return GdPictureStatus.PropertyNotFound;
                 }
 
@@ -597,7 +597,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         Utilities.OutputTextForBarcodeList(outputFilePath, splitData, logger);
                         break;
                     default:
-                        logger.LogError(StringsUtil.UnsupportedFileType + settings.OutputFormat.ToLower() +
+                        logger?.LogError(StringsUtil.UnsupportedFileType + settings.OutputFormat.ToLower() +
                                         StringsUtil.SupportedFileTypes);
                         return GdPictureStatus.FormatException;
                 }
@@ -633,7 +633,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(StringsUtil.FailedToOpenPDF, source, status));
+                    logger?.LogError(string.Format(StringsUtil.FailedToOpenPDF, source, status));
                     return status;
                 }
 
@@ -643,7 +643,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(StringsUtil.FailedToGetTheSourcePageCount, status));
+                    logger?.LogError(string.Format(StringsUtil.FailedToGetTheSourcePageCount, status));
                     return status;
                 }
             }
@@ -652,7 +652,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             // short for it produces no files at all.
             if (!Utilities.IsDocInPageRange(docPageCount, pageRange))
             {
-                logger.LogError(string.Format(StringsUtil.DocmentIsInvalidLength, docPageCount, pageRange));
+                logger?.LogError(string.Format(StringsUtil.DocmentIsInvalidLength, docPageCount, pageRange));
                 return GdPictureStatus.InvalidParameter;
             }
             else
@@ -678,7 +678,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         status = ExtractPageRange(source, target, range, settings.RemoveUnusedResources, settings.RetainMetadata, splitId, logger);
                         if (status != GdPictureStatus.OK)
                         {
-                            logger.LogError(string.Format(StringsUtil.UnableToExtractPageRangeFromPDF, range, status));
+                            logger?.LogError(string.Format(StringsUtil.UnableToExtractPageRangeFromPDF, range, status));
                             return status;
                         }
                         else
@@ -724,7 +724,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(StringsUtil.FailedToOpenPDF, source, status));
+                    logger?.LogError(string.Format(StringsUtil.FailedToOpenPDF, source, status));
                     return status;
                 }
                 else
@@ -734,12 +734,12 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format(StringsUtil.FailedToGetTheSourcePageCount, status));
+                        logger?.LogError(string.Format(StringsUtil.FailedToGetTheSourcePageCount, status));
                         return status;
                     }
                     else if (!Utilities.IsDocInPageRange(pagesInDoc, pageRange))
                     {
-                        logger.LogError(string.Format(StringsUtil.DocmentIsInvalidLength, pagesInDoc, pageRange));
+                        logger?.LogError(string.Format(StringsUtil.DocmentIsInvalidLength, pagesInDoc, pageRange));
                         return GdPictureStatus.InvalidParameter;
                     }
                     else
@@ -749,7 +749,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         int pageTo;
                         if (!int.TryParse(pageRanges[0], out int pageFrom))
                         {
-                            logger.LogError(string.Format(StringsUtil.UnableToParserTheInitialRange, pageRange, GdPictureStatus.InvalidParameter));
+                            logger?.LogError(string.Format(StringsUtil.UnableToParserTheInitialRange, pageRange, GdPictureStatus.InvalidParameter));
                             return GdPictureStatus.InvalidParameter;
                         }
 
@@ -757,7 +757,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         {
                             if (!int.TryParse(pageRanges[1], out pageTo))
                             {
-                                logger.LogError(string.Format(StringsUtil.UnableToParserTheEndRange, pageRange, GdPictureStatus.InvalidParameter));
+                                logger?.LogError(string.Format(StringsUtil.UnableToParserTheEndRange, pageRange, GdPictureStatus.InvalidParameter));
                                 return GdPictureStatus.InvalidParameter;
                             }
 
@@ -778,7 +778,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                             if (status != GdPictureStatus.OK)
                             {
-                                logger.LogError(string.Format(StringsUtil.FailedtoCreateANewTargetPDFPage, status));
+                                logger?.LogError(string.Format(StringsUtil.FailedtoCreateANewTargetPDFPage, status));
                                 return status;
                             }
 
@@ -789,7 +789,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                                 if (status != GdPictureStatus.OK)
                                 {
-                                    logger.LogError(string.Format(StringsUtil.FailedtoCopyPageToTargetPDF, status));
+                                    logger?.LogError(string.Format(StringsUtil.FailedtoCopyPageToTargetPDF, status));
                                     return status;
                                 }                                
                             }
@@ -803,7 +803,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                                 status = targetPdf.RemoveUnusedResources();
                                 if (status != GdPictureStatus.OK)
                                 {
-                                    logger.LogError(string.Format(StringsUtil.FailtoRemoveReources, status));
+                                    logger?.LogError(string.Format(StringsUtil.FailtoRemoveReources, status));
                                     return status;
                                 }
                             }
@@ -816,14 +816,14 @@ namespace Welsavex.GdPictureWrapper.Utilities
                                 status = sourcePdf.GetStat();
                                 if (status != GdPictureStatus.OK)
                                 {
-                                    logger.LogError(string.Format(StringsUtil.FailedToGetSourcePDFMetadata, status));
+                                    logger?.LogError(string.Format(StringsUtil.FailedToGetSourcePDFMetadata, status));
                                     return status;
                                 }
                                 targetPdf.SetMetadata(metadata);
                                 status = targetPdf.GetStat();
                                 if (status != GdPictureStatus.OK)
                                 {
-                                    logger.LogError(string.Format(StringsUtil.FailedToSetTargetMetadata, status));
+                                    logger?.LogError(string.Format(StringsUtil.FailedToSetTargetMetadata, status));
                                     return status;
                                 }
                             }
@@ -834,11 +834,11 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                             if (status != GdPictureStatus.OK)
                             {
-                                logger.LogError(string.Format(StringsUtil.FailedToSaveSplitFile, filename, status));
+                                logger?.LogError(string.Format(StringsUtil.FailedToSaveSplitFile, filename, status));
                                 return status;
                             }
 
-                            logger.LogInformation(StringsUtil.FileString + filename + StringsUtil.HasBeenCreated);
+                            logger?.LogInformation(StringsUtil.FileString + filename + StringsUtil.HasBeenCreated);
                         }
                     }
                 }
@@ -869,7 +869,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 if (status != GdPictureStatus.OK)
                 {
-                    logger.LogError(string.Format(StringsUtil.FailedToOpenPDF, source, status));
+                    logger?.LogError(string.Format(StringsUtil.FailedToOpenPDF, source, status));
                     return status;
                 }
                 else
@@ -878,12 +878,12 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     status = sourcePdf.GetStat();
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError(string.Format(StringsUtil.FailedToGetTheSourcePageCount, status));
+                        logger?.LogError(string.Format(StringsUtil.FailedToGetTheSourcePageCount, status));
                         return status;
                     }
                     else if (!Utilities.IsDocInPageRange(pagesInDoc, pageRange))
                     {
-                        logger.LogError(string.Format(StringsUtil.DocmentIsInvalidLength, pagesInDoc, pageRange));
+                        logger?.LogError(string.Format(StringsUtil.DocmentIsInvalidLength, pagesInDoc, pageRange));
                         return GdPictureStatus.InvalidParameter;
                     }
                     else
@@ -895,7 +895,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                         if (!int.TryParse(pageRanges[0], out pageFrom))
                         {
-                            logger.LogError(string.Format(StringsUtil.UnableToParserTheInitialRange, pageRange, GdPictureStatus.InvalidParameter));
+                            logger?.LogError(string.Format(StringsUtil.UnableToParserTheInitialRange, pageRange, GdPictureStatus.InvalidParameter));
                             return GdPictureStatus.InvalidParameter;
                         }
 
@@ -903,7 +903,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         {
                             if (!int.TryParse(pageRanges[1], out pageTo))
                             {
-                                logger.LogError(string.Format(StringsUtil.UnableToParserTheEndRange, pageRange, GdPictureStatus.InvalidParameter));
+                                logger?.LogError(string.Format(StringsUtil.UnableToParserTheEndRange, pageRange, GdPictureStatus.InvalidParameter));
                                 return GdPictureStatus.InvalidParameter;
                             }
 
@@ -922,7 +922,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                             if (status != GdPictureStatus.OK)
                             {
-                                logger.LogError(string.Format(StringsUtil.FailedtoCreateANewTargetPDFPage, status));
+                                logger?.LogError(string.Format(StringsUtil.FailedtoCreateANewTargetPDFPage, status));
                                 return status;
                             }
 
@@ -935,7 +935,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                                 if (status != GdPictureStatus.OK)
                                 {
-                                    logger.LogError(string.Format(StringsUtil.FailedtoCopyPageToTargetPDF, status));
+                                    logger?.LogError(string.Format(StringsUtil.FailedtoCopyPageToTargetPDF, status));
                                     return status;
                                 }
 
@@ -950,7 +950,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                                 if (status != GdPictureStatus.OK)
                                 {
-                                    logger.LogError(string.Format(StringsUtil.FailtoRemoveReources, status));
+                                    logger?.LogError(string.Format(StringsUtil.FailtoRemoveReources, status));
                                     return status;
                                 }
 
@@ -962,14 +962,14 @@ namespace Welsavex.GdPictureWrapper.Utilities
                                 status = sourcePdf.GetStat();
                                 if (status != GdPictureStatus.OK)
                                 {
-                                    logger.LogError(string.Format(StringsUtil.FailedToGetSourcePDFMetadata, status));
+                                    logger?.LogError(string.Format(StringsUtil.FailedToGetSourcePDFMetadata, status));
                                     return status;
                                 }               
                                 targetPdf.SetMetadata(metadata);
                                 status = targetPdf.GetStat();
                                 if (status != GdPictureStatus.OK)
                                 {
-                                    logger.LogError(string.Format(StringsUtil.FailedToSetTargetMetadata, status));
+                                    logger?.LogError(string.Format(StringsUtil.FailedToSetTargetMetadata, status));
                                     return status;
                                 }
                             }
@@ -978,11 +978,11 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                             if (status != GdPictureStatus.OK)
                             {
-                                logger.LogError(string.Format(StringsUtil.FailedToSaveSplitFile, filename, status));
+                                logger?.LogError(string.Format(StringsUtil.FailedToSaveSplitFile, filename, status));
                                 return status;
                             }
 
-                            logger.LogInformation(StringsUtil.FileString + filename + StringsUtil.HasBeenCreated);
+                            logger?.LogInformation(StringsUtil.FileString + filename + StringsUtil.HasBeenCreated);
                         }
                     }
                 }

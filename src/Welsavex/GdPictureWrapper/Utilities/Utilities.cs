@@ -39,7 +39,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             GdPictureStatus ret = ConvertToPDF(source, targetFileName, settings, sourceDocumentFormat, logger);
             if (ret != GdPictureStatus.OK)
             {
-                logger.LogError($"Failed to convert source file '{source}' to image-based PDF with error '{ret}'. Source document format is '{GdPictureDocumentUtilities.GetDocumentFormat(source)}'.");
+                logger?.LogError($"Failed to convert source file '{source}' to image-based PDF with error '{ret}'. Source document format is '{GdPictureDocumentUtilities.GetDocumentFormat(source)}'.");
                 return ret;
             }
 
@@ -50,35 +50,35 @@ namespace Welsavex.GdPictureWrapper.Utilities
             {
                 if (settings.AttachEmailAttachmentsToPdf)
                 {
-                    logger.LogDebug("Attaching email attachments (as file embeds) to the document.");
+                    logger?.LogDebug("Attaching email attachments (as file embeds) to the document.");
                     ret = AttachAttachmentsAsPdf(targetFileName, target, settings, logger);
                 }
                 else
                 {
-                    logger.LogDebug("Merging email attachments (converted to PDF) at the end of the document.");
+                    logger?.LogDebug("Merging email attachments (converted to PDF) at the end of the document.");
                     ret = MergeAttachmentsAsPdf(targetFileName, target, settings, logger);
                 }
 
                 if (ret != GdPictureStatus.OK)
                 {
-                    logger.LogError($"Failed to process email attachments and produce email PDF with error '{ret}'.");
+                    logger?.LogError($"Failed to process email attachments and produce email PDF with error '{ret}'.");
                 }
                 else
                 {
-                    logger.LogDebug("Successfully processed email attachments.");
+                    logger?.LogDebug("Successfully processed email attachments.");
                 }
             }
             else
             {
-                logger.LogDebug("Removing email attachments.");
+                logger?.LogDebug("Removing email attachments.");
                 ret = RemoveAttachments(targetFileName, target, logger);
                 if (ret != GdPictureStatus.OK)
                 {
-                    logger.LogError($"Failed to remove email attachments with error '{ret}'.");
+                    logger?.LogError($"Failed to remove email attachments with error '{ret}'.");
                 }
                 else
                 {
-                    logger.LogDebug("Successfully removed email attachments.");
+                    logger?.LogDebug("Successfully removed email attachments.");
                 }
             }
 
@@ -113,13 +113,13 @@ namespace Welsavex.GdPictureWrapper.Utilities
             GdPictureStatus status = doc.GetStat();
             if (status != GdPictureStatus.OK)
             {
-                logger.LogError($"Failed to process email attachments. Failed to load email with error '{status}'.");
+                logger?.LogError($"Failed to process email attachments. Failed to load email with error '{status}'.");
                 return status;
             }
 
             if (attachmentCount == 0)
             {
-                logger.LogInformation("No attachments found.");
+                logger?.LogInformation("No attachments found.");
                 return GdPictureStatus.OK;
             }
 
@@ -138,7 +138,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             }
             catch (System.Exception e)
             {
-                logger.LogInformation($"Failed to create email attachment processing folders with error '{e.Message}'.");
+                logger?.LogInformation($"Failed to create email attachment processing folders with error '{e.Message}'.");
                 return GdPictureStatus.FileError;
             }
 
@@ -158,7 +158,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     status = doc.GetStat();
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError($"Failed to process email attachments. Failed to read attachment '{fileName}' with error '{status}'.");
+                        logger?.LogError($"Failed to process email attachments. Failed to read attachment '{fileName}' with error '{status}'.");
                         return status;
                     }
 
@@ -166,7 +166,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     status = doc.GetStat();
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError($"Failed to process email attachments. Failed to read attachment '{fileName}' size with error '{status}'.");
+                        logger?.LogError($"Failed to process email attachments. Failed to read attachment '{fileName}' size with error '{status}'.");
                         return status;
                     }
 
@@ -175,7 +175,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     status = doc.ExtractEmbeddedFile(i, ref data);
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError($"Failed to process email attachments. Failed to extract email attachment '{fileName}' with error '{status}'.");
+                        logger?.LogError($"Failed to process email attachments. Failed to extract email attachment '{fileName}' with error '{status}'.");
                         return status;
                     }
 
@@ -188,7 +188,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         continue;
                     }
 
-                    logger.LogDebug($"Saving email attachment '{fileName}'.");
+                    logger?.LogDebug($"Saving email attachment '{fileName}'.");
                     FileStream stream = null;
                     stream = new FileStream(sourcePath, FileMode.Create);
                     stream.Write(data, 0, data.Length);
@@ -210,14 +210,14 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         logger);
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError($"Failed to process email attachments. Failed to convert email attachment '{Path.GetFileName(sourcePath)}' with error '{status}'.");
+                        logger?.LogError($"Failed to process email attachments. Failed to convert email attachment '{Path.GetFileName(sourcePath)}' with error '{status}'.");
                         return status;
                     }
 
                     logger?.LogDebug($"Generated email attachment '{targetPath}' of type '{settings.OutputFileType.ToString().ToLower()}'.");
 
-                    logger.LogDebug($"Deleting original email attachment '{sourcePath}'.");
-                    logger.LogInformation($"Successfully processed email attachment '{fileName}'.");
+                    logger?.LogDebug($"Deleting original email attachment '{sourcePath}'.");
+                    logger?.LogInformation($"Successfully processed email attachment '{fileName}'.");
                 }
 
                 // Files are moved to targetDirectory only after every attachment has converted. A
@@ -227,33 +227,33 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 foreach (var file in files)
                 {
                     var targetFilePath = Path.Combine(targetDirectory, Path.GetFileName(file));
-                    logger.LogDebug($"Moving generated file '{file}' to target path '{targetFilePath}'.");
+                    logger?.LogDebug($"Moving generated file '{file}' to target path '{targetFilePath}'.");
                     status = MoveFile(file, targetFilePath, true, logger);
                     if (status != GdPictureStatus.OK)
                     {
-                        logger.LogError($"Failed to process email attachments. Failed to move generated file with error '{status}'.");
+                        logger?.LogError($"Failed to process email attachments. Failed to move generated file with error '{status}'.");
                         return status;
                     }
-                    logger.LogDebug("Moved generated file.");
+                    logger?.LogDebug("Moved generated file.");
                 }
             }
             catch (Exception e)
             {
-                logger.LogError("Failed to process email attachments with error: " + e.Message);
+                logger?.LogError("Failed to process email attachments with error: " + e.Message);
                 return GdPictureStatus.FileError;
             }
             finally
             {
-                logger.LogDebug("Deleting processing temp folder.");
+                logger?.LogDebug("Deleting processing temp folder.");
                 // The finally block removes the GUID folder on every exit: success, a failed
                 // status returned from inside the loop, or an exception. Both the extracted
                 // originals and any converted files that were not yet moved are removed with it.
                 Directory.Delete(tempFolder, true);
-                logger.LogDebug("Deleted processing temp folder.");
+                logger?.LogDebug("Deleted processing temp folder.");
             }
 
             doc.Dispose();
-            logger.LogInformation("Successfully processed email attachments.");
+            logger?.LogInformation("Successfully processed email attachments.");
 
             return status;
         }
@@ -282,7 +282,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         using (var converter = new GdPictureDocumentConverter())
                         {
                             SetGdPictureDocumentConverterSettings(settings, converter);
-                            logger.LogDebug($"Converting source {source} to PDF.");
+                            logger?.LogDebug($"Converting source {source} to PDF.");
                             ret = converter.ConvertToPDF(
                                 sourceStream,
                                 sourceDocumentFormat,
@@ -292,7 +292,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     }
                     catch (System.Exception e)
                     {
-                        logger.LogError("Failed to convert document to PDF: " + e.Message);
+                        logger?.LogError("Failed to convert document to PDF: " + e.Message);
                         ret = GdPictureStatus.FileError;
                     }
                     finally
@@ -302,12 +302,12 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         // half-converted file at target when the status is not OK.
                         if (ret != GdPictureStatus.OK)
                         {
-                            logger.LogError($"Failed to convert '{source}' to PDF with error '{ret}'");
+                            logger?.LogError($"Failed to convert '{source}' to PDF with error '{ret}'");
                             Delete(target);
                         }
                         else
                         {
-                            logger.LogInformation($"Successfully converted '{source}' to PDF");
+                            logger?.LogInformation($"Successfully converted '{source}' to PDF");
                         }
                     }
 
@@ -316,7 +316,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             }
             catch (System.Exception ex)
             {
-                logger.LogError("Failed to read source document: " + ex.Message);
+                logger?.LogError("Failed to read source document: " + ex.Message);
                 return (GdPictureStatus)504;
             }
         }
@@ -383,7 +383,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             }
             catch (System.Exception e)
             {
-                logger.LogError("Failed to process attachments: " + e.Message);
+                logger?.LogError("Failed to process attachments: " + e.Message);
                 if (ret == GdPictureStatus.OK)
                 {
                     ret = GdPictureStatus.GenericError;
@@ -441,7 +441,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             }
             catch (System.Exception e)
             {
-                logger.LogError("Failed to process attachments: " + e.Message);
+                logger?.LogError("Failed to process attachments: " + e.Message);
                 if (ret == GdPictureStatus.OK)
                 {
                     ret = GdPictureStatus.GenericError;
@@ -475,7 +475,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             {
                 if (embedCount == 0)
                 {
-                    logger.LogInformation("No attachments found.");
+                    logger?.LogInformation("No attachments found.");
                 }
                 else
                 {
@@ -495,12 +495,12 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                                 if (status == GdPictureStatus.OK)
                                 {
-                                    logger.LogInformation("Found attachment.");
+                                    logger?.LogInformation("Found attachment.");
                                     FileStream stream = null;
                                     string sourcePath = Path.Combine(targetDirectory, fileName);
                                     if (!IsPathInsideFolder(targetDirectory, sourcePath))
                                     {
-                                        logger.LogInformation($"Skipping attachment '{fileName}'. File name does not resolve inside the target directory.");
+                                        logger?.LogInformation($"Skipping attachment '{fileName}'. File name does not resolve inside the target directory.");
                                         continue;
                                     }
                                     stream = new FileStream(sourcePath, FileMode.Create);
@@ -524,16 +524,16 @@ namespace Welsavex.GdPictureWrapper.Utilities
                                             settings,
                                             logger);
 
-                                        logger.LogDebug($"Generated PDF version of attachment '{sourcePath}'.");
+                                        logger?.LogDebug($"Generated PDF version of attachment '{sourcePath}'.");
                                         result.Add(targetPath);
                                     }
 
-                                    logger.LogDebug($"Deleting original email attachment '{sourcePath}'.");
-                                    logger.LogInformation("Processed attachment.");
+                                    logger?.LogDebug($"Deleting original email attachment '{sourcePath}'.");
+                                    logger?.LogInformation("Processed attachment.");
                                 }
                                 else
                                 {
-                                    logger.LogInformation("Failed to extract attachment with error " + status.ToString());
+                                    logger?.LogInformation("Failed to extract attachment with error " + status.ToString());
                                 }
                             }
                         }
@@ -563,7 +563,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             {
                 if (embedCount == 0)
                 {
-                    logger.LogInformation("No attachments found.");
+                    logger?.LogInformation("No attachments found.");
                 }
                 else
                 {
@@ -573,11 +573,11 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     for (int i = embedCount; i > 0; i--)
                     {
                         string fileName = doc.GetEmbeddedFileName(i - 1);
-                        logger.LogDebug($"Removing attachment '{fileName}'.");
+                        logger?.LogDebug($"Removing attachment '{fileName}'.");
                         status = doc.DeleteEmbeddedFile(i - 1);
                         if (status != GdPictureStatus.OK)
                         {
-                            logger.LogError($"Attachment '{fileName}' removal failed.");
+                            logger?.LogError($"Attachment '{fileName}' removal failed.");
                             Delete(source);
                             return status;
                         }
@@ -586,7 +586,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 if (status == GdPictureStatus.OK)
                 {
-                    logger.LogDebug("Saving document.");
+                    logger?.LogDebug("Saving document.");
                     status = doc.SaveToFile(target);
                 }
             }
@@ -608,12 +608,12 @@ namespace Welsavex.GdPictureWrapper.Utilities
             try
             {
                 File.Copy(source, target, overwrite);
-                logger.LogDebug($"Copied file '{source}' to '{target}'.");
+                logger?.LogDebug($"Copied file '{source}' to '{target}'.");
                 return GdPictureStatus.OK;
             }
             catch (System.Exception e)
             {
-                logger.LogError($"Failed to copy file to path '{target}' with error: " + e.Message);
+                logger?.LogError($"Failed to copy file to path '{target}' with error: " + e.Message);
                 return GdPictureStatus.FileError;
             }
         }
@@ -653,17 +653,17 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 bool deleteFile = File.Exists(target) && overwrite;
                 if (deleteFile)
                 {
-                    logger.LogDebug($"Deleting existing '{target}'");
+                    logger?.LogDebug($"Deleting existing '{target}'");
                     File.Delete(target);
                 }
 
                 File.Move(source, target);
-                logger.LogDebug($"Moved file '{source}' to '{target}'.");
+                logger?.LogDebug($"Moved file '{source}' to '{target}'.");
                 return GdPictureStatus.OK;
             }
             catch (System.Exception e)
             {
-                logger.LogError($"Failed to move file to path '{target}' with error: " + e.Message);
+                logger?.LogError($"Failed to move file to path '{target}' with error: " + e.Message);
                 return GdPictureStatus.FileError;
             }
         }
@@ -683,12 +683,12 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     return null;
                 }
 
-                logger.LogDebug($"Retrieving text from input file '{source}'");
+                logger?.LogDebug($"Retrieving text from input file '{source}'");
                 text = File.ReadAllText(source);
             }
             catch (System.Exception e)
             {
-                logger.LogError($"Failed to read text from '{source}' with error: " + e.Message);
+                logger?.LogError($"Failed to read text from '{source}' with error: " + e.Message);
                 return null;
             }
             return text;
@@ -1026,7 +1026,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
             if (string.IsNullOrWhiteSpace(dictionaries))
             {
-                logger.LogError($"Failed to check spelling. No dictionaries supplied.");
+                logger?.LogError($"Failed to check spelling. No dictionaries supplied.");
                 return GdPictureStatus.NoDictionary;
             }
 
@@ -1039,7 +1039,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 if (!File.Exists(dictionaryPath))
                 {
-                    logger.LogError($"Failed to check spelling. Dictionary '{dictionaryPath}' not found.");
+                    logger?.LogError($"Failed to check spelling. Dictionary '{dictionaryPath}' not found.");
                     return GdPictureStatus.NoDictionary;
                 }
             }
@@ -1255,7 +1255,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
         #region CheckRedact methods
         public static void OutputText<T>(string outputPath, IEnumerable<T> list, IWelsavexLogger logger)
         {
-            logger.LogInformation("Generating text file: " + outputPath);
+            logger?.LogInformation("Generating text file: " + outputPath);
             var sb = new StringBuilder();
             foreach (var item in list)
             {
@@ -1263,7 +1263,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 sb.Append(item).AppendLine();
             }
             File.WriteAllText(outputPath, sb.ToString());
-            logger.LogInformation("Done generating text file.");
+            logger?.LogInformation("Done generating text file.");
         }
 
         public static void OutputTextForBarcodeList(
@@ -1271,7 +1271,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             Dictionary<string, List<string>> list,
             IWelsavexLogger logger)
         {
-            logger.LogInformation("Generating text file: " + outputPath);
+            logger?.LogInformation("Generating text file: " + outputPath);
             var sb = new StringBuilder();
             foreach (var item in list)
             {
@@ -1279,24 +1279,24 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 sb.Append("[" + item.Key + "] [" + string.Join(",", item.Value) + "]").AppendLine();
             }
             File.WriteAllText(outputPath, sb.ToString());
-            logger.LogInformation("Done generating text file.");
+            logger?.LogInformation("Done generating text file.");
         }
 
         public static void OutputJSON<T>(string outputPath, IEnumerable<T> list, IWelsavexLogger logger)
         {
-            logger.LogInformation("Generating JSON file: " + outputPath);
+            logger?.LogInformation("Generating JSON file: " + outputPath);
             // StringEnumConverter writes enum values by name instead of by number.
             string json = JsonConvert.SerializeObject(
                 list,
                 Newtonsoft.Json.Formatting.Indented,
                 new StringEnumConverter());
             File.WriteAllText(outputPath, json);
-            logger.LogInformation("Done generating JSON file.");
+            logger?.LogInformation("Done generating JSON file.");
         }
 
         public static void OutputXML<T>(string outputPath, IEnumerable<T> list, IWelsavexLogger logger)
         {
-            logger.LogInformation("Generating XML file: " + outputPath);
+            logger?.LogInformation("Generating XML file: " + outputPath);
 
             // The serializer is built for List<T>, so the argument must be a List<T> at run time.
             // Any other IEnumerable<T> fails when Serialize is called.
@@ -1306,7 +1306,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 serializer.Serialize(textWriter, list);
             }
 
-            logger.LogInformation("Done generating XML file.");
+            logger?.LogInformation("Done generating XML file.");
         }
 
         public static void OutputXMLForDictionary(
@@ -1330,7 +1330,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 ImagePages = imagePages
             };
 
-            logger.LogInformation("Generating XML file: " + outputPath);
+            logger?.LogInformation("Generating XML file: " + outputPath);
 
             var serializer = new XmlSerializer(typeof(DocInformation));
             using (TextWriter textWriter = new StreamWriter(outputPath))
@@ -1338,7 +1338,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 serializer.Serialize(textWriter, l);
             }
 
-            logger.LogInformation("Done generating XML file.");
+            logger?.LogInformation("Done generating XML file.");
         }
 
         /// <summary>
@@ -1378,7 +1378,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             }
 
             doc.Save(outputPath);
-            logger.LogInformation("Done generating XML file.");
+            logger?.LogInformation("Done generating XML file.");
         }
 
         private static XmlNode AddElement(XmlDocument xmlDoc, XmlNode node, string name, string value, IWelsavexLogger logger)
@@ -1405,7 +1405,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
         public static void OutputCsv<T>(string outputPath, IEnumerable<T> list, IWelsavexLogger logger)
         {
-            logger.LogInformation("Generating CSV file: " + outputPath);
+            logger?.LogInformation("Generating CSV file: " + outputPath);
             var lines = ToCsv(list);
             using (var csvFinal = new StreamWriter(outputPath, false, Encoding.UTF8))
             {
@@ -1417,7 +1417,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 }
             }
 
-            logger.LogInformation("Done generating CSV file.");
+            logger?.LogInformation("Done generating CSV file.");
         }
 
         public static void OutputCsvForBarcodeList(
@@ -1425,7 +1425,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             Dictionary<string, List<string>> list,
             IWelsavexLogger logger)
         {
-            logger.LogInformation("Generating CSV file: " + outputPath);
+            logger?.LogInformation("Generating CSV file: " + outputPath);
             // Each barcode entry becomes a KeyValuePair, so the columns are the pair's Key and
             // Value. A value such as "[a,b]" contains a comma and is quoted.
             var lines = ToCsv(list.Select(x =>
@@ -1439,7 +1439,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 }
             }
 
-            logger.LogInformation("Done generating CSV file.");
+            logger?.LogInformation("Done generating CSV file.");
         }
 
         public static IEnumerable<string> ToCsv<T>(IEnumerable<T> objectlist, string separator = ",", bool header = true)
@@ -1550,7 +1550,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
             if (string.IsNullOrWhiteSpace(Pattern) && string.IsNullOrWhiteSpace(RedactedTermsPath))
             {
-                logger.LogError("Check failed: No operations set.");
+                logger?.LogError("Check failed: No operations set.");
                 return GdPictureStatus.InvalidParameter;
             }
 
@@ -1560,20 +1560,20 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 // which the Regex constructor reports as ArgumentException.
                 if (!IsRegexValid(finalRegex))
                 {
-                    logger.LogError($"Check failed: Invalid Regex string supplied.");
+                    logger?.LogError($"Check failed: Invalid Regex string supplied.");
                     return GdPictureStatus.InvalidParameter;
                 }
             }
 
             if (string.IsNullOrWhiteSpace(RedactedTermsPath))
             {
-                logger.LogDebug($"Check contains no list.");
+                logger?.LogDebug($"Check contains no list.");
                 return GdPictureStatus.OK;
             }
 
             if (GdPictureDocumentUtilities.GetDocumentFormat(RedactedTermsPath) != DocumentFormat.DocumentFormatTXT)
             {
-                logger.LogError("Check failed: Redacted Terms newline-delimited list must be in a text file.");
+                logger?.LogError("Check failed: Redacted Terms newline-delimited list must be in a text file.");
                 return GdPictureStatus.InvalidParameter;
             }
 
@@ -1582,13 +1582,13 @@ namespace Welsavex.GdPictureWrapper.Utilities
             // result) is an error.
             if (string.IsNullOrWhiteSpace(Pattern) && string.IsNullOrWhiteSpace(newRedactedTerms))
             {
-                logger.LogError("Check failed: Redacted terms list found nothing to search for.");
+                logger?.LogError("Check failed: Redacted terms list found nothing to search for.");
                 return GdPictureStatus.InvalidParameter;
             }
 
             if (string.IsNullOrWhiteSpace(newRedactedTerms))
             {
-                logger.LogDebug($"No items in redact terms list.");
+                logger?.LogDebug($"No items in redact terms list.");
                 return GdPictureStatus.OK;
             }
 
@@ -1612,7 +1612,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             }
             catch (System.Exception e)
             {
-                logger.LogError("Failed to get check items with error: " + e.Message);
+                logger?.LogError("Failed to get check items with error: " + e.Message);
                 return GdPictureStatus.InvalidParameter;
             }
 
@@ -1635,7 +1635,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             {
                 if (GdPictureDocumentUtilities.GetDocumentFormat(EnumeratingTermsPath) != DocumentFormat.DocumentFormatTXT)
                 {
-                    logger.LogError("Check failed: Redacted Terms newline-delimited list must be in a text file.");
+                    logger?.LogError("Check failed: Redacted Terms newline-delimited list must be in a text file.");
                     return GdPictureStatus.InvalidParameter;
                 }
 
@@ -1647,7 +1647,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             if (string.IsNullOrWhiteSpace(Pattern) && (string.IsNullOrWhiteSpace(EnumeratingTermsPath) ||
                 string.IsNullOrWhiteSpace(newRedactedTerms)))
             {
-                logger.LogError($"Count search failed: No text to match - no Regex string or Redacted Terms found.");
+                logger?.LogError($"Count search failed: No text to match - no Regex string or Redacted Terms found.");
                 return GdPictureStatus.InvalidParameter;
             }
 
@@ -1683,14 +1683,14 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 }
                 catch (System.Exception e)
                 {
-                    logger.LogError("Failed to get count results with error: " + e.Message);
+                    logger?.LogError("Failed to get count results with error: " + e.Message);
                     return GdPictureStatus.InvalidParameter;
                 }
             }
 
             if (finalRegexList.Count == 0)
             {
-                logger.LogError($"Count search failed: Regex search and redacted terms list yielded nothing to search for.");
+                logger?.LogError($"Count search failed: Regex search and redacted terms list yielded nothing to search for.");
                 return GdPictureStatus.InvalidParameter;
             }
 

@@ -36,15 +36,13 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 string destinationZipFilePath = Path.Combine(outputFolder, zipFilename + ".zip");
 
                 ZipFile.CreateFromDirectory(sourceFolder, destinationZipFilePath);
-                // The logger parameter defaults to null but is dereferenced here, so callers must
-                // pass one.
-                logger.LogInformation("The Zip File was created: " + zipFilename + ".zip");
+                logger?.LogInformation("The Zip File was created: " + zipFilename + ".zip");
 
             }
             catch (Exception ex)
             {
                 status = GdPictureStatus.Aborted;
-                logger.LogError("A problem occurred while creating the Zip file: " + ex.Message);
+                logger?.LogError("A problem occurred while creating the Zip file: " + ex.Message);
             }
 
             return status;
@@ -65,7 +63,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             //#RDw# should be included in the template. If not, log a warning and add it.
             if (!settings.ZipOutputTemplate.Contains("#RDw#"))
             {
-                logger.LogWarning("The #RDw# is missing in the file naming convention. This will decrease performance.");
+                logger?.LogWarning("The #RDw# is missing in the file naming convention. This will decrease performance.");
                 // This changes the caller's settings object, so the appended suffix stays for
                 // every recursive call and any later use of those settings.
                 settings.ZipOutputTemplate = settings.ZipOutputTemplate + "_#RDw#";
@@ -114,12 +112,12 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     string ZipFilePath = Path.Combine(outputFolder, new DirectoryInfo(uniqueZipName).Name + ".zip");
 
                     ZipFile.CreateFromDirectory(sourceFolder, ZipFilePath);
-                    logger.LogInformation("The Zip File was created: " + ZipFilePath);
+                    logger?.LogInformation("The Zip File was created: " + ZipFilePath);
                 }
                 catch (Exception ex)
                 {
                     status = GdPictureStatus.Aborted;
-                    logger.LogError("A problem occurred while creating the Zip file: " + ex.Message);
+                    logger?.LogError("A problem occurred while creating the Zip file: " + ex.Message);
                     return status;
                 }
                 return status;
@@ -164,13 +162,13 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     string destinationZipFilePath = Path.Combine(outputFolder, new DirectoryInfo(uniqueZipName).Name + ".zip");
 
                     ZipFile.CreateFromDirectory(targetFolder, destinationZipFilePath);
-                    logger.LogInformation("The Zip File was created: " + destinationZipFilePath);
+                    logger?.LogInformation("The Zip File was created: " + destinationZipFilePath);
 
                 }
                 catch (Exception ex)
                 {
                     status = GdPictureStatus.Aborted;
-                    logger.LogError("A problem occurred while creating the Zip file: " + ex.Message);
+                    logger?.LogError("A problem occurred while creating the Zip file: " + ex.Message);
                     return status;
                 }
                 finally
@@ -224,11 +222,11 @@ namespace Welsavex.GdPictureWrapper.Utilities
             string directoryPath = Path.GetDirectoryName(reportLocation);
             if (!Directory.Exists(directoryPath))
             {
-                logger.LogDebug("Reports directory " + directoryPath + " does not exist. It will be created.");
+                logger?.LogDebug("Reports directory " + directoryPath + " does not exist. It will be created.");
                 GdPictureStatus btest = Utilities.CreateDirectory(directoryPath, null);
                 if (btest != GdPictureStatus.OK)
                 {
-                    logger.LogError("A problem occurred while creating the Zip Report directory.");
+                    logger?.LogError("A problem occurred while creating the Zip Report directory.");
                     return btest;
                 }
             }
@@ -237,14 +235,14 @@ namespace Welsavex.GdPictureWrapper.Utilities
             //There are no zip files to analyze.
             if (files.Length == 0)
             {
-                logger.LogError("There are no zip files to analyze. Zip Report will not be created.");
+                logger?.LogError("There are no zip files to analyze. Zip Report will not be created.");
                 // The report directory may already have been created even though no report is
                 // written.
                 status = GdPictureStatus.FileNotFound;
             }
             else
             {
-                logger.LogInformation("Analyzing the contents of the Zip File(s)...");
+                logger?.LogInformation("Analyzing the contents of the Zip File(s)...");
                 foreach (string zipFile in files)
                 {
                     // The list is passed by ref but only has items added; each archive adds one
@@ -255,12 +253,12 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 //Output contents as a csv file.
                 try
                 {
-                    logger.LogInformation("Writing Report...");
+                    logger?.LogInformation("Writing Report...");
                     OutputCsv<ZipReportFile>(reportLocation + ".csv", report, logger);
                 }
                 catch (Exception e)
                 {
-                    logger.LogError("A problem occurred while creating the Zip Report: " + e.Message);
+                    logger?.LogError("A problem occurred while creating the Zip Report: " + e.Message);
                     // Any failure while writing the CSV is reported as status code 41.
                     return (GdPictureStatus)41;
                 }
@@ -299,7 +297,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                     ZipReportFile item = new ZipReportFile(entry.Name, topLevelDir, entry.Length, entry.CompressedLength, finalRatio, Path.GetFileName(zipPath));
                     zipReport.Add(item);
-                    logger.LogDebug(String.Format("{0} was compressed at {1}%", entry.Name, finalRatio));
+                    logger?.LogDebug(String.Format("{0} was compressed at {1}%", entry.Name, finalRatio));
                 }
             }
         }
@@ -313,7 +311,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
         /// <param name="logger">The logger.</param>
         public static void OutputCsv<T>(string outputPath, IEnumerable<T> list, IWelsavexLogger logger)
         {
-            logger.LogInformation("Writing contents to " + outputPath);
+            logger?.LogInformation("Writing contents to " + outputPath);
 
             // Rows come from the ToCsv helper; passing true presumably emits a header row first.
             IEnumerable<string> seperatedValues = Utilities.ToCsv<T>(list, ",", true);
@@ -330,7 +328,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 }
             }
 
-            logger.LogInformation("Contents written.");
+            logger?.LogInformation("Contents written.");
         }
 
         /// <summary>
@@ -362,7 +360,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             }
             else
             {
-                logger.LogWarning($"The filename {filename} is not unique. Adjusting filename to {filename} ({result + 1}).");
+                logger?.LogWarning($"The filename {filename} is not unique. Adjusting filename to {filename} ({result + 1}).");
                 // The suffix is the match count plus one, e.g. "abc" and "abc (2)" present give
                 // "abc (3)"; it is not based on the highest index found.
                 outputFolder = $"{filename} ({result + 1})";
@@ -419,7 +417,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
             if (result != GdPictureStatus.OK)
             {
-                logger.LogError($"A problem occurred while creating the directory. GdPictureStatus.{result}.");
+                logger?.LogError($"A problem occurred while creating the directory. GdPictureStatus.{result}.");
                 return result;
             }
 
