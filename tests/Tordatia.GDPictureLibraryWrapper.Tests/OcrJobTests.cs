@@ -129,6 +129,13 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
         }
 
         [Fact]
+        public void DictionaryCodesMapToTheirOcrLanguages()
+        {
+            Assert.Equal(GdPicture14.OCRLanguage.Swedish, Welsavex.GdPictureWrapper.Utilities.LanguageLookUp.GetOCRLanguage("swe"));
+            Assert.Equal("mon", Welsavex.GdPictureWrapper.Utilities.LanguageLookUp.GetFilePrefix(GdPicture14.OCRLanguage.Mongolian));
+        }
+
+        [Fact]
         public void PdfToTxtWithOcrReadsPagesWithoutText()
         {
             Jobs jobs = new Jobs();
