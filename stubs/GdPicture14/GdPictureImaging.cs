@@ -369,5 +369,11 @@ namespace GdPicture14
             roiHeight = height;
             Status(GdPictureStatus.OK);
         }
+
+        /// <summary>Barcode scans look in the whole image again.</summary>
+        public void ResetROI()
+        {
+            SetROI(0, 0, 0, 0);
+        }
     }
 }

@@ -70,6 +70,16 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
             Assert.Equal(0, jobs.Run("-Operation=splitpdf", "-SplitType=SplitByBookmark", "-Source=" + source, "-Target=" + jobs.Path("<bookmark>.pdf")));
             Assert.Equal(new[] { "p1", "p2" }, Jobs.PageTexts(jobs.Path("Intro.pdf")));
             Assert.Equal(new[] { "p3", "p4" }, Jobs.PageTexts(jobs.Path("Body.pdf")));
+
+            // Three bookmarks on one page: the first keeps the page.
+            string same = jobs.Pdf("same.pdf", (document, page, graphics, index) =>
+            {
+                if (index == 0) { document.Outlines.Add("A", page); document.Outlines.Add("B", page); document.Outlines.Add("C", page); }
+                if (index == 2) document.Outlines.Add("D", page);
+            }, "p1", "p2", "p3", "p4");
+            Assert.Equal(0, jobs.Run("-Operation=splitpdf", "-SplitType=SplitByBookmark", "-Source=" + same, "-Target=" + jobs.Path("<bookmark>.pdf")));
+            Assert.Equal(new[] { "p1" }, Jobs.PageTexts(jobs.Path("A.pdf")));
+            Assert.Equal(new[] { "p3", "p4" }, Jobs.PageTexts(jobs.Path("D.pdf")));
         }
 
         [Fact]

@@ -48,6 +48,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 // Data Matrix, MaxiCode, Aztec and PDF417. The first kind that yields a value
                 // wins, and the page's other barcodes are ignored.
                 status = Get1DBarcodeOnPage(imageId, settings, logger, ref barcodeValue);
+                if (status != GdPictureStatus.OK) return status;
                 // The reader methods write the ref value only on a hit. A blank value means
                 // nothing matched, so the next enabled symbology is tried.
                 if (!string.IsNullOrWhiteSpace(barcodeValue))
@@ -67,6 +68,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         return status;
                     }
                     status = GetQRBarcodeOnPage(imageId, settings, logger, ref barcodeValue);
+                    if (status != GdPictureStatus.OK) return status;
                     if (!string.IsNullOrWhiteSpace(barcodeValue))
                     {
                         tempBarcodes.Add(new System.Tuple<int, string>(pageNumber, barcodeValue));
@@ -84,6 +86,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         return status;
                     }
                     status = GetMicroQRBarcodeOnPage(imageId, settings, logger, ref barcodeValue);
+                    if (status != GdPictureStatus.OK) return status;
                     if (!string.IsNullOrWhiteSpace(barcodeValue))
                     {
                         tempBarcodes.Add(new System.Tuple<int, string>(pageNumber, barcodeValue));
@@ -100,6 +103,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         return status;
                     }
                     status = GetDataMatrixBarcodeOnPage(imageId, settings, logger, ref barcodeValue);
+                    if (status != GdPictureStatus.OK) return status;
                     if (!string.IsNullOrWhiteSpace(barcodeValue))
                     {
                         tempBarcodes.Add(new System.Tuple<int, string>(pageNumber, barcodeValue));
@@ -116,6 +120,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         return status;
                     }
                     status = GetMaxiCodeBarcodeOnPage(imageId, settings, logger, ref barcodeValue);
+                    if (status != GdPictureStatus.OK) return status;
                     if (!string.IsNullOrWhiteSpace(barcodeValue))
                     {
                         tempBarcodes.Add(new System.Tuple<int, string>(pageNumber, barcodeValue));
@@ -132,6 +137,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         return status;
                     }
                     status = GetAztecBarcodeOnPage(imageId, settings, logger, ref barcodeValue);
+                    if (status != GdPictureStatus.OK) return status;
                     if (!string.IsNullOrWhiteSpace(barcodeValue))
                     {
                         tempBarcodes.Add(new System.Tuple<int, string>(pageNumber, barcodeValue));
@@ -147,6 +153,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         logger?.LogError(string.Format(Strings.Resources.Strings.ERROR_1131_FailedToRenderPageNo_pageNumber, pageNumber)); return status;
                     }
                     status = GetPDF417BarcodeOnPage(imageId, settings, logger, ref barcodeValue);
+                    if (status != GdPictureStatus.OK) return status;
                     if (!string.IsNullOrWhiteSpace(barcodeValue))
                     {
                         tempBarcodes.Add(new System.Tuple<int, string>(pageNumber, barcodeValue));

@@ -30,15 +30,16 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     logger?.LogError(string.Format(i.S.A.ai(1478441578), pageIndex));
                     return gdPictureStatus;
                 }
-                // The render result is not used directly here. Success is judged only through
-                // GetStat() on the next line.
-                gdPicturePDF.RenderPageToGdPictureImageEx((float)settings.DPI, true, 0d);
+                // Success is judged through GetStat() on the next line; the page image is then
+                // released.
+                int imageId = gdPicturePDF.RenderPageToGdPictureImageEx((float)settings.DPI, true, 0d);
                 gdPictureStatus = gdPicturePDF.GetStat();
                 if (gdPictureStatus != GdPictureStatus.OK)
                 {
                     logger?.LogError(string.Format(i.S.A.ai(1478441520), pageIndex));
                     return gdPictureStatus;
                 }
+                using (var imaging = new GdPictureImaging()) imaging.ReleaseGdPictureImage(imageId);
                 logger?.LogInformation(string.Format(i.S.A.ai(1478431656), pageIndex));
             }
             // Returns OK when no page falls inside the range.

@@ -114,6 +114,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
               if (status != GdPicture14.GdPictureStatus.OK)
               {
                 logger?.LogError($"[{status}]-Implementation Error: Running OCR");
+                imaging.ReleaseGdPictureImage(imageID);
                 return status;
               }
 
@@ -163,8 +164,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 kvpDataList.Add(kvpData);
               }
 
-              // The rendered page image is released only on the success path. An early return
-              // above leaves it allocated in this imaging instance.
+              // The rendered page image is released here, or before an OCR failure returns.
               imaging.ReleaseGdPictureImage(imageID);
             }
           }
@@ -245,12 +245,14 @@ namespace Welsavex.GdPictureWrapper.Utilities
           if (gdPictureStatus != GdPicture14.GdPictureStatus.OK)
           {
             logger?.LogError($"[{gdPictureStatus}]-Errors Determining Page Count");
+            imaging.ReleaseGdPictureImage(image);
             return gdPictureStatus;
           }
 
           if (!Utilities.IsDocInPageRange(pageCount, settings.PageRange))
           {
             logger?.LogError($"Doc[{pageCount}] not in Requested Page Range[{settings.PageRange}]");
+            imaging.ReleaseGdPictureImage(image);
             return GdPicture14.GdPictureStatus.InvalidParameter;
           }
 
@@ -268,6 +270,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             if (gdPictureStatus != GdPicture14.GdPictureStatus.OK)
             {
               logger?.LogError($"[{gdPictureStatus}]-Implementation Error: Running OCR");
+              imaging.ReleaseGdPictureImage(image);
               return gdPictureStatus;
             }
 
@@ -312,7 +315,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             }
           }
 
-          // The single image is released after all pages, but only if no earlier step returned.
+          // The single image is released after all pages, or before an earlier step returns.
           imaging.ReleaseGdPictureImage(image);
         }
       }
@@ -466,12 +469,10 @@ namespace Welsavex.GdPictureWrapper.Utilities
         }
         else
         {
-          // The best match is the same object held in the OCR list, and its key is renamed in
-          // place. If two expected keys match the same pair, the same object is added twice and
-          // carries the last key written.
+          // The best match is copied under the expected key, so the OCR list keeps its own keys
+          // and two expected keys that match the same pair each get their own entry.
           KVPData first = matches.First<KVPData>();
-          first.Key = expectedKey.Key;
-          resultList.Add(first);
+          resultList.Add(new KVPData(expectedKey.Key, first.Value) { KeyBoundingBox = first.KeyBoundingBox, ValueBoundingBox = first.ValueBoundingBox, PageNumber = first.PageNumber, Confidence = first.Confidence, Type = first.Type });
         }
       }
       return OutputKVP(outputFileName, settings.KVPFormat, resultList, logger);

@@ -30,8 +30,8 @@ namespace Welsavex.GdPictureWrapper.Utilities
             MultiBarcodeSettings settings, ref Dictionary<string, List<string>> barcodeDictionaries,
             IWelsavexLogger logger, bool isSplit = false)
         {
-            // This holds the last scanner or render status. After the loop it is returned as the
-            // overall result, unless no page matched at all.
+            // This holds the last scanner or render status; a failure returns at once. After the
+            // loop it is returned as the overall result, unless no page matched at all.
             var gdPictureStatus = GdPictureStatus.OK;
 
             var barcodeSearchSettingsList = MultiBarcodeManager.GetBarcodeSearchSettingsList(settings.BarcodeSearchSettingsJson, logger);
@@ -79,6 +79,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 // 1D
                 gdPictureStatus = MultiBarcodeManager.GetMulti1DBarcodeOnPage(imageId, barcodeSearchSettingsList, logger, ref foundBarcodeValues);
+                if (gdPictureStatus != GdPictureStatus.OK) return gdPictureStatus;
 
                 // All slots are filled, so the later scanners are not run. Slots already filled
                 // can be overwritten by later 2D scanners, since they do not check for null.
@@ -100,6 +101,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 //QR Code
                 gdPictureStatus = MultiBarcodeManager.GetQRBarcodeOnPage(imageId, barcodeSearchSettingsList, logger, ref foundBarcodeValues);
+                if (gdPictureStatus != GdPictureStatus.OK) return gdPictureStatus;
 
                 if (!foundBarcodeValues.Any(x => x == null))
                 {
@@ -120,6 +122,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 //MicroQR
                 gdPictureStatus = GetMicroQRBarcodeOnPage(imageId, barcodeSearchSettingsList, logger, ref foundBarcodeValues);
+                if (gdPictureStatus != GdPictureStatus.OK) return gdPictureStatus;
                 if (!foundBarcodeValues.Any(x => x == null))
                 {
                     AddBarcodeValuesToDictionary(currentPageNo, foundBarcodeValues,
@@ -138,6 +141,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 //DataMatrix
                 gdPictureStatus = GetDataMatrixBarcodeOnPage(imageId, barcodeSearchSettingsList, logger, ref foundBarcodeValues);
+                if (gdPictureStatus != GdPictureStatus.OK) return gdPictureStatus;
 
                 if (!foundBarcodeValues.Any(x => x == null))
                 {
@@ -157,6 +161,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 //MaxiCode
                 gdPictureStatus = GetMaxiCodeBarcodeOnPage(imageId, barcodeSearchSettingsList, logger, ref foundBarcodeValues);
+                if (gdPictureStatus != GdPictureStatus.OK) return gdPictureStatus;
 
                 if (!foundBarcodeValues.Any(x => x == null))
                 {
@@ -176,6 +181,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 //Aztec
                 gdPictureStatus = GetAztecBarcodeOnPage(imageId, barcodeSearchSettingsList, logger, ref foundBarcodeValues);
+                if (gdPictureStatus != GdPictureStatus.OK) return gdPictureStatus;
 
                 if (!foundBarcodeValues.Any(x => x == null))
                 {
@@ -195,6 +201,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 //PDF417
                 gdPictureStatus = GetPDF417BarcodeOnPage(imageId, barcodeSearchSettingsList, logger, ref foundBarcodeValues);
+                if (gdPictureStatus != GdPictureStatus.OK) return gdPictureStatus;
 
                 if (!foundBarcodeValues.Any(x => x == null))
                 {
@@ -242,8 +249,8 @@ namespace Welsavex.GdPictureWrapper.Utilities
         private static GdPictureStatus GetMulti1DBarcodeOnPage(int imageId, BarcodeSearchSettings[] settings, IWelsavexLogger logger,
             ref string[] validBarcodeValues)
         {
-            // One imaging instance serves all settings. The ROI is only set when a region is
-            // given, so a region set for an earlier setting remains for later ones that give none.
+            // One imaging instance serves all settings. A setting with no region resets the ROI
+            // that an earlier setting set.
             using (var ImageProcessing = new GdPictureImaging())
             {
                 for (int searchSettingsCount = 0; searchSettingsCount < validBarcodeValues.Length; searchSettingsCount++)
@@ -261,6 +268,8 @@ namespace Welsavex.GdPictureWrapper.Utilities
                             $", Width: {barcodeSearchSetting.Width}, Height: {barcodeSearchSetting.Height}");
                         ImageProcessing.SetROI(barcodeSearchSetting.Left, barcodeSearchSetting.Top, barcodeSearchSetting.Width, barcodeSearchSetting.Height);
                     }
+                    else
+                        ImageProcessing.ResetROI();
 
                     logger?.LogInformation("Searching for Barcodes");
                     // BarcodeType1DBitwise is cast directly to the library's reader type flags.
@@ -376,12 +385,10 @@ namespace Welsavex.GdPictureWrapper.Utilities
                             }
                         }
 
-                        // The first match ends the whole method. Later settings are not scanned
-                        // with this reader for this page.
+                        // The first match ends this setting's search; later settings are still
+                        // scanned with this reader.
                         validBarcodeValues[searchSettingsCount] = barcodeValue;
-                        ImageProcessing.BarcodeQRReaderClear();
-                        ImageProcessing.ReleaseGdPictureImage(imageId);
-                        return GdPictureStatus.OK;
+                        break;
                     }
 
                     ImageProcessing.BarcodeQRReaderClear();
@@ -453,10 +460,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         }
 
                         validBarcodeValues[searchSettingsCount] = barcodeValue;
-
-                        ImageProcessing.BarcodeMicroQRReaderClear();
-                        ImageProcessing.ReleaseGdPictureImage(imageId);
-                        return GdPictureStatus.OK;
+                        break;
                     }
 
                     ImageProcessing.BarcodeMicroQRReaderClear();
@@ -528,9 +532,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         }
 
                         validBarcodeValues[searchSettingsCount] = barcodeValue;
-                        ImageProcessing.BarcodeDataMatrixReaderClear();
-                        ImageProcessing.ReleaseGdPictureImage(imageId);
-                        return GdPictureStatus.OK;
+                        break;
                     }
 
                     ImageProcessing.BarcodeDataMatrixReaderClear();
@@ -602,10 +604,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         }
 
                         validBarcodeValues[searchSettingsCount] = barcodeValue;
-
-                        ImageProcessing.BarcodeMaxiCodeReaderClear();
-                        ImageProcessing.ReleaseGdPictureImage(imageId);
-                        return GdPictureStatus.OK;
+                        break;
                     }
 
                     ImageProcessing.BarcodeMaxiCodeReaderClear();
@@ -677,10 +676,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         }
 
                         validBarcodeValues[searchSettingsCount] = barcodeValue;
-
-                        ImageProcessing.BarcodeAztecReaderClear();
-                        ImageProcessing.ReleaseGdPictureImage(imageId);
-                        return GdPictureStatus.OK;
+                        break;
                     }
 
                     ImageProcessing.BarcodeAztecReaderClear();
@@ -752,9 +748,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         }
 
                         validBarcodeValues[searchSettingsCount] = barcodeValue;
-                        ImageProcessing.BarcodePDF417ReaderClear();
-                        ImageProcessing.ReleaseGdPictureImage(imageId);
-                        return GdPictureStatus.OK;
+                        break;
                     }
 
                     ImageProcessing.BarcodePDF417ReaderClear();

@@ -171,14 +171,15 @@ namespace Welsavex.GdPictureWrapper.Utilities
         {
             foreach (BarcodeSearchSettings search in settings)
             {
-                // The region is applied only when all four values are zero or more, so any
-                // negative value leaves whatever region a previous entry set on this imaging
-                // object in place; nothing here resets it between entries.
+                // The region is applied only when all four values are zero or more; any negative
+                // value resets the region that a previous entry set on this imaging object.
                 if (search.Left >= 0 && search.Top >= 0 && search.Width >= 0 && search.Height >= 0)
                 {
                     logger?.LogInformation(string.Format("SetROI({0},{1},{2},{3})", search.Left, search.Top, search.Width, search.Height));
                     gdpictureImaging.SetROI(search.Left, search.Top, search.Width, search.Height);
                 }
+                else
+                    gdpictureImaging.ResetROI();
 
 
                 logger?.LogInformation("Scanning Barcode1DReaderDoScan");
@@ -258,6 +259,8 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     logger?.LogInformation(string.Format("SetROI({0},{1},{2},{3})", search.Left, search.Top, search.Width, search.Height));
                     gdpictureImaging.SetROI(search.Left, search.Top, search.Width, search.Height);
                 }
+                else
+                    gdpictureImaging.ResetROI();
 
                 logger?.LogInformation("Scanning BarcodeQRReaderDoScan");
                 int barcodeCount;
@@ -317,6 +320,8 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     logger?.LogInformation(string.Format("SetROI({0},{1},{2},{3})", search.Left, search.Top, search.Width, search.Height));
                     gdpictureImaging.SetROI(search.Left, search.Top, search.Width, search.Height);
                 }
+                else
+                    gdpictureImaging.ResetROI();
 
 
                 logger?.LogInformation("Scanning BarcodeMicroQRReaderDoScan");
@@ -377,6 +382,8 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     logger?.LogInformation(string.Format("SetROI({0},{1},{2},{3})", search.Left, search.Top, search.Width, search.Height));
                     gdpictureImaging.SetROI(search.Left, search.Top, search.Width, search.Height);
                 }
+                else
+                    gdpictureImaging.ResetROI();
 
                 logger?.LogInformation("Scanning BarcodeDataMatrixReaderDoScan");
                 int barcodeCount;
@@ -441,6 +448,8 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     logger?.LogInformation(string.Format("SetROI({0},{1},{2},{3})", search.Left, search.Top, search.Width, search.Height));
                     gdpictureImaging.SetROI(search.Left, search.Top, search.Width, search.Height);
                 }
+                else
+                    gdpictureImaging.ResetROI();
 
                 logger?.LogInformation("Scanning BarcodeDataMatrixReaderDoScan");
                 int barcodeCount;
@@ -503,6 +512,8 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     logger?.LogInformation(string.Format("SetROI({0},{1},{2},{3})", search.Left, search.Top, search.Width, search.Height));
                     gdpictureImaging.SetROI(search.Left, search.Top, search.Width, search.Height);
                 }
+                else
+                    gdpictureImaging.ResetROI();
 
                 logger?.LogInformation("Scanning BarcodeDataMatrixReaderDoScan");
                 int barcodeCount;
@@ -565,6 +576,8 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     logger?.LogInformation(string.Format("SetROI({0},{1},{2},{3})", search.Left, search.Top, search.Width, search.Height));
                     gdpictureImaging.SetROI(search.Left, search.Top, search.Width, search.Height);
                 }
+                else
+                    gdpictureImaging.ResetROI();
 
                 logger?.LogInformation("Scanning BarcodePDF417ReaderDoScan");
                 int barcodeCount;
@@ -601,6 +614,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                     validBarcodeValues.Add(barcodeValue);
                 }
+                gdpictureImaging.BarcodePDF417ReaderClear();
             }
             
           

@@ -366,12 +366,11 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         break;
                 }
 
-                // Sort the splits by their range key before writing files, so uniqueId, and with
-                // it each file name, follows the key order rather than the order in which the
-                // helpers added entries. The sort compares strings, not page numbers: "10-12"
-                // comes before "2-3".
+                // Sort the splits by the first page of their range key before writing files, so
+                // uniqueId, and with it each file name, follows the page order rather than the
+                // order in which the helpers added entries: "2-3" comes before "10-12".
                 int uniqueId = 0;
-                splitData = splitData.OrderBy(pair => pair.Key).ToDictionary(pair => pair.Key, pair => pair.Value);
+                splitData = splitData.OrderBy(pair => int.Parse(pair.Key.Split('-')[0])).ToDictionary(pair => pair.Key, pair => pair.Value);
                 // Loop through splits and create seperate pdfs for each barcode
                 foreach (var split in splitData)
                 {
@@ -1080,7 +1079,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     // Add the last bookmarks page to the end of the doc
                     if (pageTo == totalPageCount)
                     {
-                        bookmarks.Add(string.Format(StringsUtil.BookmarksDictionaryAdd1, totalPageCount), title);
+                        bookmarks.TryAdd(string.Format(StringsUtil.BookmarksDictionaryAdd1, totalPageCount), title);
                     }
                     else
                     {
@@ -1110,10 +1109,10 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 // This range runs from the previous bookmark's page (pageTo) to the page before
                 // the current bookmark's page (pageFrom). Example: bookmarks on pages 1 and 4 give
                 // the range 1 to 3 for the first bookmark's title.
-                // Dictionary.Add throws if two bookmarks produce the same key string.
+                // A page that an earlier bookmark already holds alone keeps that bookmark's title.
                 if (pageFrom - 1 <= pageTo)
                 {
-                    bookmarks.Add(string.Format(StringsUtil.BookmarksDictionaryAdd1, pageTo), title);
+                    bookmarks.TryAdd(string.Format(StringsUtil.BookmarksDictionaryAdd1, pageTo), title);
                 }
                 else
                 {
