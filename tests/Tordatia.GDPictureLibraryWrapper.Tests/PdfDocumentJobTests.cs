@@ -55,6 +55,9 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
             Assert.Equal(0, jobs.Run("-Operation=splitpdf", "-SplitType=splitbypagerange", "-SplitRange=1-2,3", "-Source=" + source, "-Target=" + jobs.Path("range_<uniqueid>.pdf")));
             Assert.Equal(new[] { "page one", "page two" }, Jobs.PageTexts(jobs.Path("range_1.pdf")));
             Assert.Equal(new[] { "page three" }, Jobs.PageTexts(jobs.Path("range_2.pdf")));
+
+            Assert.Equal(0, jobs.Run("-Operation=splitpdf", "-SplitType=splitbypagerange", "-SplitRange=1-2,3", "-Source=" + source, "-Target=" + jobs.Path("part_##<uniqueid>_p<pagenumber>.pdf")));
+            Assert.Equal(new[] { "page three" }, Jobs.PageTexts(jobs.Path("part_02_p3.pdf")));
         }
 
         [Fact]

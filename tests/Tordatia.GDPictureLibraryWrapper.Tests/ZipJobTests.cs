@@ -41,6 +41,8 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
             Assert.All(cells, cell => Assert.False(string.IsNullOrEmpty(cell)));
             Assert.Contains("root.zip", cells);
             Assert.Contains("1000", cells);
+
+            Assert.Equal(1, jobs.Run("-Operation=ziponpremise", "-ZipOutputTemplate=#RDw#", "-Source=" + root, "-Target=" + jobs.Path("missing")));
         }
 
         [Fact]
@@ -59,6 +61,19 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
             Assert.Equal(0, jobs.Run("-Operation=ziponpremise", "-ZipOption=zip_recursivewithlimit", "-SubfolderDepth=2", "-ZipOutputTemplate=#RDw#", "-Source=" + root, "-Target=" + limited));
             Assert.DoesNotContain("sub1.zip", Directory.GetFiles(limited, "*.zip").Select(Path.GetFileName));
             Assert.Contains("sub1/c.txt", Entries(Path.Combine(limited, "sub.zip")));
+
+            // A level with no files of its own keeps its empty folder, its full subfolder gets its
+            // own zip, and a name already taken gets the next free number.
+            string bare = Directory.CreateDirectory(jobs.Path("bare")).FullName;
+            Directory.CreateDirectory(Path.Combine(bare, "none"));
+            Directory.CreateDirectory(Path.Combine(bare, "full"));
+            File.WriteAllText(Path.Combine(bare, "full", "f.txt"), "ffff");
+            string taken = Directory.CreateDirectory(jobs.Path("taken")).FullName;
+            File.WriteAllText(Path.Combine(taken, "full.zip"), "");
+            File.WriteAllText(Path.Combine(taken, "full (3).zip"), "");
+            Assert.Equal(0, jobs.Run("-Operation=ziponpremise", "-ZipOption=zip_recursive", "-ZipOutputTemplate=#RDw#", "-Source=" + bare, "-Target=" + taken));
+            Assert.Equal(new[] { "f.txt" }, Entries(Path.Combine(taken, "full (4).zip")));
+            Assert.Equal(new[] { "none/" }, Entries(Path.Combine(taken, "bare.zip")));
         }
     }
 }

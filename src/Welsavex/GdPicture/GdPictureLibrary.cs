@@ -2451,14 +2451,14 @@ namespace Welsavex.GdPicture
             switch (settings.ZipOption)
             {
                 case Utilities.Enums.ZipOption.TopLevelZip:
-                    ZipReportManager.ZipTopLevel(sourceFolder, targetFolder, settings, logger);
+                    status = ZipReportManager.ZipTopLevel(sourceFolder, targetFolder, settings, logger);
                     break;
 
 
                 // ZipRecursive and ZipRecursiveWithLimit share the same subfolder zipping call.
                 case Utilities.Enums.ZipOption.ZipRecursive:
                 case Utilities.Enums.ZipOption.ZipRecursiveWithLimit:
-                    ZipReportManager.ZipSubfolders(sourceFolder, targetFolder, settings, 1, logger);
+                    status = ZipReportManager.ZipSubfolders(sourceFolder, targetFolder, settings, 1, logger);
                     break;
 
                 default:
@@ -2492,9 +2492,9 @@ namespace Welsavex.GdPicture
                 }
 
 
-                // The report status becomes the return value. The status of the zip step above is
-                // never checked.
-                status = ZipReportManager.CreateZipReport(sourceFolder, targetFolder, reportDirectory, logger);
+                // The report is written even after a failed zip step, whose status is kept.
+                GdPictureStatus reportStatus = ZipReportManager.CreateZipReport(sourceFolder, targetFolder, reportDirectory, logger);
+                if (status == GdPictureStatus.OK) status = reportStatus;
             }
             return status;
         } 

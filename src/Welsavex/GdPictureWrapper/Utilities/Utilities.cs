@@ -368,7 +368,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 GdPicturePDF mergedDocument = new GdPicturePDF();
                 mergedDocument = documents[0].MergeDocuments(documents);
-                mergedDocument.SaveToFile(target);
+                ret = mergedDocument.SaveToFile(target);
 
                 mergedDocument.CloseDocument();
 
@@ -392,7 +392,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             finally
             {
                 // The source, meaning the temporary body PDF, is deleted on both success and
-                // failure. ret becomes GenericError only when an exception occurs.
+                // failure. ret holds the save's status, or GenericError when an exception occurs.
                 Delete(source, logger);
             }
 
@@ -431,11 +431,12 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 {
                     // Embed the converted attachments in the source document
                     ret = sourceDocument.EmbedFile(attachment, String.Empty);
+                    if (ret != GdPictureStatus.OK) break;
                 }
 
                 Directory.Delete(tempFolder, true);
 
-                sourceDocument.SaveToFile(target);
+                if (ret == GdPictureStatus.OK) ret = sourceDocument.SaveToFile(target);
 
                 sourceDocument.Dispose();
             }
@@ -518,11 +519,16 @@ namespace Welsavex.GdPictureWrapper.Utilities
                                         // Convert the attachment as PDF
                                         string targetPath = Path.ChangeExtension(sourcePath, ".pdf");
                                         GdPictureLibrary library = new GdPictureLibrary("AnyfileToPdfLibrary");
-                                        library.AnyfileToPdf(
+                                        status = library.AnyfileToPdf(
                                             sourcePath,
                                             targetPath,
                                             settings,
                                             logger);
+                                        if (status != GdPictureStatus.OK)
+                                        {
+                                            logger?.LogInformation("Failed to convert attachment with error " + status.ToString());
+                                            continue;
+                                        }
 
                                         logger?.LogDebug($"Generated PDF version of attachment '{sourcePath}'.");
                                         result.Add(targetPath);
@@ -578,6 +584,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         if (status != GdPictureStatus.OK)
                         {
                             logger?.LogError($"Attachment '{fileName}' removal failed.");
+                            doc.Dispose();
                             Delete(source);
                             return status;
                         }
@@ -749,14 +756,14 @@ namespace Welsavex.GdPictureWrapper.Utilities
             // that was split isn't the same as the pagenumber. We are splitting
             // documents as a whole, so they will be uneven. 
             
-            foreach (Match m in Regex.Matches(s, @"#*<uniqueid>|<uniqueid",
+            foreach (Match m in Regex.Matches(s, @"(?<Tag>#*)(?<uniqueid><uniqueid>|<pagenumber>)",
                 RegexOptions.IgnoreCase))
             {
                 var val = (m.Groups["uniqueid"].Value
                           .ToLowerInvariant().StartsWith("<pagenumber") ? specifiedPageNumber : uniqueID);
 
                 int width;
-                if (int.TryParse(m.Groups["Tag"].Value, out width)) s = ReplaceIgnoreCase(s, m.Value, ToLZ(val, width));
+                if ((width = m.Groups["Tag"].Length) > 0) s = ReplaceIgnoreCase(s, m.Value, ToLZ(val, width));
                 else s = ReplaceIgnoreCase(s, m.Value, Convert.ToString(val));
             }
 
@@ -788,7 +795,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
         /// <returns>A string.</returns>
         public static string ReplaceIgnoreCase(string original, string oldValue, string newValue)
         {
-            newValue = newValue.Replace(@"\", @"\\");
+            newValue = newValue.Replace("$", "$$");
             // oldValue is used as a regex pattern, so any metacharacters in it act as regex
             // syntax. All occurrences are replaced regardless of case.
             return Regex.Replace(original, oldValue, newValue, RegexOptions.IgnoreCase);
@@ -843,7 +850,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     string pageToParse = array[i];
                     array2 = pageToParse.Split("-".ToCharArray());
 
-                    if (array2.Length == 2 && int.Parse(array2[0]) >= int.Parse(array2[1]))
+                    if (array2.Length == 2 && (array2[0] == "" || array2[1] == "" || int.Parse(array2[0]) >= int.Parse(array2[1])))
                     {
                         flag2 = false;
                     }
@@ -1006,9 +1013,8 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     }
                 }
 
-                // ToDictionary throws ArgumentException when a page appears twice. For example,
-                // "1-3,2" adds page 2 twice.
-                pageDictionary = pageList.ToDictionary(x => x, y => true);
+                // A page that appears twice, as page 2 in "1-3,2", is kept once.
+                pageDictionary = pageList.Distinct().ToDictionary(x => x, y => true);
             }
 
             return pageDictionary;
@@ -1675,10 +1681,9 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     foreach (string item in newlineItems)
                     {
                         // Keys are the raw terms, not escaped ones. A term whose escaped form
-                        // equals Pattern is skipped to avoid a duplicate key. Any other repeated
-                        // term makes Add throw, which the catch below turns into InvalidParameter.
+                        // equals Pattern is skipped, and a term already in the list is counted once.
                         if (string.IsNullOrWhiteSpace(item) || Regex.Escape(item) == Pattern) continue;
-                        finalRegexList.Add(item, 0);
+                        finalRegexList.TryAdd(item, 0);
                     }
                 }
                 catch (System.Exception e)

@@ -100,7 +100,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             // Because && binds tighter than ||, this reads as (limit reached in
             // ZipRecursiveWithLimit) or (no files here and only empty subfolders); either way the
             // folder is zipped as-is and recursion stops.
-            if ((level >= settings.SubfolderDepth && settings.ZipOption == Enums.ZipOption.ZipRecursiveWithLimit) || files.Length == 0 && emptyFolders.Count > 0)
+            if ((level >= settings.SubfolderDepth && settings.ZipOption == Enums.ZipOption.ZipRecursiveWithLimit) || files.Length == 0 && emptyFolders.Count > 0 && emptyFolders.Count == Directory.GetDirectories(sourceFolder).Length)
             {
                 try
                 {
@@ -124,7 +124,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             }
             // Files are staged in a GUID-named temp folder so the archive holds only this level's
             // files plus empty folders, not the non-empty subfolders that get their own archives.
-            if (files.Length != 0 && (level < settings.SubfolderDepth || settings.ZipOption == Enums.ZipOption.ZipRecursive))
+            if ((files.Length != 0 || emptyFolders.Count > 0) && (level < settings.SubfolderDepth || settings.ZipOption == Enums.ZipOption.ZipRecursive))
             {
                 // Create a temporary folder and copy all the files we want to zip there.
                 string tempPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString());
@@ -182,9 +182,10 @@ namespace Welsavex.GdPictureWrapper.Utilities
             IEnumerable<string> subfolders = System.IO.Directory.GetDirectories(sourceFolder).Except(emptyFolders);
             foreach (var folder in subfolders)
             {
-                // Each non-empty subfolder is handled one level deeper; a child's status is
-                // ignored, so a failed child does not change this method's result.
-                ZipSubfolders(folder, outputFolder, settings, level + 1, logger);
+                // Each non-empty subfolder is handled one level deeper; a failed child's status
+                // becomes this method's result, and the other subfolders are still zipped.
+                GdPictureStatus childStatus = ZipSubfolders(folder, outputFolder, settings, level + 1, logger);
+                if (childStatus != GdPictureStatus.OK) status = childStatus;
             }
 
             return status;
@@ -243,23 +244,24 @@ namespace Welsavex.GdPictureWrapper.Utilities
             else
             {
                 logger?.LogInformation("Analyzing the contents of the Zip File(s)...");
-                foreach (string zipFile in files)
-                {
-                    // The list is passed by ref but only has items added; each archive adds one
-                    // row per file entry.
-                    UpdateZipReport(zipFile, ref report, logger);
-                }
-
-                //Output contents as a csv file.
                 try
                 {
+                    foreach (string zipFile in files)
+                    {
+                        // The list is passed by ref but only has items added; each archive adds
+                        // one row per file entry.
+                        UpdateZipReport(zipFile, ref report, logger);
+                    }
+
+                    //Output contents as a csv file.
                     logger?.LogInformation("Writing Report...");
                     OutputCsv<ZipReportFile>(reportLocation + ".csv", report, logger);
                 }
                 catch (Exception e)
                 {
                     logger?.LogError("A problem occurred while creating the Zip Report: " + e.Message);
-                    // Any failure while writing the CSV is reported as status code 41.
+                    // Any failure while reading the archives or writing the CSV is reported as
+                    // status code 41.
                     return (GdPictureStatus)41;
                 }
                 status = GdPictureStatus.OK;
@@ -283,8 +285,8 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 foreach (ZipArchiveEntry entry in archive.Entries.Where(x => !String.IsNullOrEmpty(x.Name)))
                 {
                     float finalRatio;
-                    // For a zero-length entry this is 0/0, giving NaN as the ratio.
-                    float ratio = ((float)entry.CompressedLength / (float)entry.Length);
+                    // A zero-length entry counts as not compressed, instead of 0/0.
+                    float ratio = entry.Length == 0 ? 1f : ((float)entry.CompressedLength / (float)entry.Length);
                     finalRatio = 100 - (ratio * 100);
                     var topLevelDir = Path.GetDirectoryName(entry.FullName);
 
@@ -348,9 +350,10 @@ namespace Welsavex.GdPictureWrapper.Utilities
             Regex r = new Regex("^" + Regex.Escape(filename) + @"( \((?'index'[0-9]+)\))?$");
             foreach (string file in files)
             {
-                if (r.IsMatch(Path.GetFileNameWithoutExtension(file)))
+                Match m = r.Match(Path.GetFileNameWithoutExtension(file));
+                if (m.Success)
                 {
-                    ++result;
+                    result = Math.Max(result, m.Groups["index"].Success ? int.Parse(m.Groups["index"].Value) : 1);
                 }
             }
 
@@ -361,8 +364,8 @@ namespace Welsavex.GdPictureWrapper.Utilities
             else
             {
                 logger?.LogWarning($"The filename {filename} is not unique. Adjusting filename to {filename} ({result + 1}).");
-                // The suffix is the match count plus one, e.g. "abc" and "abc (2)" present give
-                // "abc (3)"; it is not based on the highest index found.
+                // The suffix is the highest index found plus one, e.g. "abc" and "abc (3)" present
+                // give "abc (4)".
                 outputFolder = $"{filename} ({result + 1})";
             }
 
