@@ -42,9 +42,14 @@ namespace GdPicture14
         public float JBIG2PMSThreshold { get; set; }
     }
 
-    public class GdPicturePDFReducer
+    public class GdPicturePDFReducer : IDisposable
     {
         public PDFReducerConfiguration PDFReducerConfiguration { get; } = new PDFReducerConfiguration();
+
+        /// <summary>Holds nothing between calls: each ProcessDocument reads and writes its own files.</summary>
+        public void Dispose()
+        {
+        }
 
         public GdPictureStatus ProcessDocument(string inputPath, string outputPath)
         {

@@ -37,6 +37,11 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
                 Assert.Equal(1754u, image.Height);
                 Assert.InRange(FirstDarkRow(image, 300), (100 + 250 * (page - 1)) * 150 / 72 - 3, (100 + 250 * (page - 1)) * 150 / 72 + 3);
             }
+
+            // Page 1 cannot be written (no such folder) while the later pages can: the job fails.
+            Directory.CreateDirectory(jobs.Path("dir_2"));
+            Directory.CreateDirectory(jobs.Path("dir_3"));
+            Assert.Equal(1, jobs.Run("-Operation=pdftopng", "-Source=" + source, "-Target=" + jobs.Path("dir_<uniqueid>/page.png")));
         }
 
         [Fact]

@@ -91,7 +91,7 @@ namespace Welsavex.GdPicture
         {
             GdPictureStatus status = GdPictureStatus.OK;
 
-            GdPicturePDFReducer reducer = new GdPicturePDFReducer();
+            using GdPicturePDFReducer reducer = new GdPicturePDFReducer();
 
             // validate that input is a PDF
             DocumentFormat inputfileformat = GdPictureDocumentUtilities.GetDocumentFormat(source);
@@ -232,7 +232,7 @@ namespace Welsavex.GdPicture
             else
             {
                 //Open input document.
-                GdPicturePDF pdf = new GdPicturePDF();
+                using GdPicturePDF pdf = new GdPicturePDF();
                 logger?.LogInformation(@"Attempting to load PDF document: " + source + @" for Linearization.");
                 gdpicturestatus = pdf.LoadFromFile(source, false);
                 if (gdpicturestatus != GdPictureStatus.OK)
@@ -386,7 +386,7 @@ namespace Welsavex.GdPicture
 
                 if (inputDocs.Count > 0)
                 {
-                    GdPicturePDF outpdf = new GdPicturePDF();
+                    GdPicturePDF outpdf;
                     logger?.LogInformation(@"All input documents loaded successfully. Merging into output document: " + target);
 
                     // Insert the conversion PDF document at the end of input document (append)
@@ -526,8 +526,8 @@ namespace Welsavex.GdPicture
                     return status;
                 }
 
-                // Create a wrapper around the main GdPicturePDF object, used for the merge
-                GdPicturePDF outpdf = new GdPicturePDF();
+                // The merge result is the output document
+                GdPicturePDF outpdf;
                 logger?.LogInformation(@"All input documents loaded successfully. Merging into output document: " + target);
 
 
@@ -631,6 +631,7 @@ namespace Welsavex.GdPicture
                         if (gdpicturestatus != GdPictureStatus.OK)
                         {
                             logger?.LogError(string.Format(@"Problem found selecting current page '{0}' on input document. Status is '{1}'.", page, gdpicturestatus));
+                            if (mutlipagetifffile != 0) img.ReleaseGdPictureImage(mutlipagetifffile);
                             return gdpicturestatus;
                         }
 
@@ -640,6 +641,7 @@ namespace Welsavex.GdPicture
                         if (gdpicturestatus != GdPictureStatus.OK)
                         {
                             logger?.LogError(string.Format(@"Problem found rendering current page '{0}' to GdPicture image. Status is '{1}'.", page, gdpicturestatus));
+                            if (mutlipagetifffile != 0) img.ReleaseGdPictureImage(mutlipagetifffile);
                             return gdpicturestatus;
                         }
 
@@ -659,6 +661,8 @@ namespace Welsavex.GdPicture
                         if (gdpicturestatus != GdPictureStatus.OK)
                         {
                             logger?.LogError(string.Format(@"Problem found creating multi-page tiff page '{0}'. Status is '{1}'.", page, gdpicturestatus));
+                            img.ReleaseGdPictureImage(imageID);
+                            if (mutlipagetifffile != 0) img.ReleaseGdPictureImage(mutlipagetifffile);
                             return gdpicturestatus;
                         }
 
@@ -796,10 +800,11 @@ namespace Welsavex.GdPicture
                         else
                         {
                             logger?.LogError(string.Format(@"Problem found saving output PDF document {0} to disk. Status is '{1}'.", currenttarget, gdpicturestatus));
+                            break;
                         }
                     }
 
-                } // All pages processed
+                } // All pages processed, or stopped at the first that failed
 
                 document.CloseDocument();
             }
@@ -1319,6 +1324,7 @@ namespace Welsavex.GdPicture
             else if (wrapper.NewPDF() != GdPictureStatus.OK || wrapper.NewPage(PdfPageSizes.PdfPageSizeA4) != GdPictureStatus.OK)
             {
                 logger?.LogError(@"Could not instantiate pdf document for portfolio creation");
+                status = wrapper.GetStat();
             }
             else
             {
@@ -1386,7 +1392,7 @@ namespace Welsavex.GdPicture
                 }
 
                 //Replace comma delimiter with + delimiter and strip leading/trailing + delimiters.
-                settings.Dictionary = settings.Dictionary.Replace(',', '+').Replace("(^[ \\t]*\\+)|(\\+[ \\t]*$)", string.Empty);
+                settings.Dictionary = System.Text.RegularExpressions.Regex.Replace(settings.Dictionary.Replace(',', '+'), "(^[ \\t]*\\+)|(\\+[ \\t]*$)", string.Empty);
 
                 logger?.LogInformation(@"Attempting smart replacement in output target for file: " + filepath);  
 

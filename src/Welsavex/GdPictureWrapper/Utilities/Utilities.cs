@@ -366,7 +366,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     documents[i].LoadFromFile(attachments[i - 1], false);
                 }
 
-                GdPicturePDF mergedDocument = new GdPicturePDF();
+                GdPicturePDF mergedDocument;
                 mergedDocument = documents[0].MergeDocuments(documents);
                 ret = mergedDocument.SaveToFile(target);
 
