@@ -59,7 +59,7 @@ namespace Tordatia.GDPictureLibraryWrapper
                 servicename = servicename.Replace(decrypt.decryptString(1478436130), string.Empty).Replace(decrypt.decryptString(1478432925), string.Empty).Replace(decrypt.decryptString(1478430276), string.Empty).Replace(decrypt.decryptString(1478474065), string.Empty);
                 query = new ManagementObjectSearcher(decrypt.decryptString(1478474073) + servicename + decrypt.decryptString(1478432925));
 
-                ManagementObjectCollection queryCollection = query.Get();
+                using ManagementObjectCollection queryCollection = query.Get();
                 // When several services match, the path from the last one is kept. With no match
                 // the result stays null and no message is recorded.
                 foreach (ManagementObject mo in queryCollection)
@@ -78,6 +78,10 @@ namespace Tordatia.GDPictureLibraryWrapper
                 this.message = this.message + ex.Message + System.Environment.NewLine; 
                 this.valid = false;
                 pathServiceName = null;
+            }
+            finally
+            {
+                query?.Dispose();
             }
 
             return pathServiceName;
