@@ -52,8 +52,9 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
             Assert.Contains("No barcode was found.", jobs.Log);
         }
 
-        /// <summary>A Code 128 search in the top left 10 pixels, where there is none.</summary>
-        private const string Region = "{\"Left\":0,\"Top\":0,\"Width\":10,\"Height\":10,\"Pattern\":\".*\",\"BarcodeType1DBitwise\":512,\"BarcodeType2DBitwise\":0}";
+        /// <summary>A Code 128 search in the top left 10 pixels, where there is none, then one with no region.</summary>
+        private const string RegionThenWholePage = "[{\"Left\":0,\"Top\":0,\"Width\":10,\"Height\":10,\"Pattern\":\".*\",\"BarcodeType1DBitwise\":512,\"BarcodeType2DBitwise\":0},"
+            + "{\"Left\":-1,\"Top\":-1,\"Width\":-1,\"Height\":-1,\"Pattern\":\".*\",\"BarcodeType1DBitwise\":512,\"BarcodeType2DBitwise\":0}]";
 
         private const string Searches = "[{\"Left\":0,\"Top\":0,\"Width\":0,\"Height\":0,\"Pattern\":\".*\",\"BarcodeType1DBitwise\":512,\"BarcodeType2DBitwise\":1}]";
 
@@ -83,7 +84,7 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
             Assert.Equal(new[] { "p3" }, Jobs.PageTexts(jobs.Path("Part_B.pdf")));
 
             // A search after a region search looks at the whole page again.
-            settings.BarcodeSearchSettingsJson = "[" + Region + "," + Region.Replace(":0,", ":-1,").Replace(":10,", ":-1,") + "]";
+            settings.BarcodeSearchSettingsJson = RegionThenWholePage;
             Assert.Equal(GdPicture14.GdPictureStatus.OK, new GdPictureLibrary("").ExtractByMultiBarcode(source, jobs.Path("roi_<Barcode>"), settings, jobs));
             Assert.Equal(new[] { "p1" }, Jobs.PageTexts(jobs.Path("roi_INV_001.pdf")));
 
@@ -93,7 +94,8 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
                 graphics.DrawImage(Barcode(BarcodeFormat.QR_CODE, "A1"), 72, 300, 100, 100);
                 graphics.DrawImage(Barcode(BarcodeFormat.QR_CODE, "B2"), 300, 300, 100, 100);
             }, "two");
-            settings.BarcodeSearchSettingsJson = Searches.Replace(".*", "^A").Replace("512", "0").TrimEnd(']') + "," + Searches.Replace(".*", "^B").Replace("512", "0").TrimStart('[');
+            settings.BarcodeSearchSettingsJson = "[{\"Left\":0,\"Top\":0,\"Width\":0,\"Height\":0,\"Pattern\":\"^A\",\"BarcodeType1DBitwise\":0,\"BarcodeType2DBitwise\":1},"
+                + "{\"Left\":0,\"Top\":0,\"Width\":0,\"Height\":0,\"Pattern\":\"^B\",\"BarcodeType1DBitwise\":0,\"BarcodeType2DBitwise\":1}]";
             settings.Range = "1";
             Assert.Equal(GdPicture14.GdPictureStatus.OK, new GdPictureLibrary("").ExtractByMultiBarcode(twoCodes, jobs.Path("two_<Barcode>"), settings, jobs));
             Assert.True(File.Exists(jobs.Path("two_A1.pdf")));
@@ -113,7 +115,7 @@ namespace Tordatia.GDPictureLibraryWrapper.Tests
             Assert.Contains("\"3\":[\"Part_B\"]", json.Replace(" ", "").Replace("\r", "").Replace("\n", ""));
 
             // A search after a region search looks at the whole page again.
-            settings.BarcodeSearchSettingsJson = "[" + Region + "," + Region.Replace(":0,", ":-1,").Replace(":10,", ":-1,") + "]";
+            settings.BarcodeSearchSettingsJson = RegionThenWholePage;
             Assert.Equal(GdPicture14.GdPictureStatus.OK, new GdPictureLibrary("").ExtractMultiBarcodeValues(source, jobs.Path("roi.pdf"), settings, jobs));
             Assert.Contains("\"1\":[\"INV-001\"]", File.ReadAllText(jobs.Path("roi.json")).Replace(" ", "").Replace("\r", "").Replace("\n", ""));
         }
