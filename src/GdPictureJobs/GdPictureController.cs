@@ -118,13 +118,13 @@ namespace GdPictureJobs
             var sourceFile = GetSourceFile();
             GdPictureLibrary gdPictureLibrary = GetGdPictureLibraryInstance();
 
-            var PdfToPdfaSettings = new PdfToPdfaSettings
+            var pdfToPdfaSettings = new PdfToPdfaSettings
             {
                 Version = (PdfConversionConformance)jobArgs.Version,
                 AllowRasterization = jobArgs.AllowRasterization,
                 AllowVectorization = jobArgs.AllowVectorization
             };
-            var res = gdPictureLibrary.ConvertPdfToPdfa(sourceFile, jobArgs.Target, PdfToPdfaSettings, logger);
+            var res = gdPictureLibrary.ConvertPdfToPdfa(sourceFile, jobArgs.Target, pdfToPdfaSettings, logger);
             var success = res == GdPictureStatus.OK;
 
             int retVal = (success == true) ? 0 : 1;

@@ -1020,8 +1020,7 @@ namespace GdPictureJobs
             // Any non-blank text that matches no case becomes SplitIntoSinglePages.
             if (!string.IsNullOrWhiteSpace(p))
             {
-                string u = p.ToLowerInvariant();
-                switch (u)
+                switch (p.ToLowerInvariant())
                 {
                     default:
                         SplitType = SplitTypes.SplitIntoSinglePages;
@@ -1162,8 +1161,7 @@ namespace GdPictureJobs
             // unrecognised text becomes DOCX.
             if (!string.IsNullOrWhiteSpace(p))
             {
-                string u = p.ToLowerInvariant();
-                switch (u)
+                switch (p.ToLowerInvariant())
                 {
                     default:
                         OfficeFormat = OfficeTypes.DOCX;
@@ -1284,8 +1282,7 @@ namespace GdPictureJobs
             // text becomes TopLevelZip.
             if (!string.IsNullOrWhiteSpace(p))
             {
-                string u = p.ToLowerInvariant();
-                switch (u)
+                switch (p.ToLowerInvariant())
                 {
                     default:
                         ZipOption = ZipOption.TopLevelZip;
@@ -1331,8 +1328,7 @@ namespace GdPictureJobs
             p = GetStringParameter("Operation");
             if (!string.IsNullOrEmpty(p))
             {
-                string product = p.ToLowerInvariant();
-                switch (product)
+                switch (p.ToLowerInvariant())
                 {
                     // These keys are the external operation names and do not always match the enum
                     // names. "optimizeweb" maps to LinearizePDF, "parsedocument" to
@@ -1746,7 +1742,6 @@ namespace GdPictureJobs
             // Looks up one setting by name. The application configuration is read first and the
             // command line second, so a command-line value replaces a configured one. Returns null
             // when neither source has the key.
-            bool exists = false;
             string p = null;
 
             // The key is lower-cased before both lookups. Callers can pass names in any case, but
@@ -1754,15 +1749,13 @@ namespace GdPictureJobs
             parameterName = parameterName.ToLower();
             try
             {
-                exists = System.Configuration.ConfigurationManager.AppSettings[parameterName] != null;
-                if (exists)
+                if (System.Configuration.ConfigurationManager.AppSettings[parameterName] != null)
                 {
                     p = System.Configuration.ConfigurationManager.AppSettings[parameterName];
                 }
                 // This runs after the configuration read on purpose. Swapping the two blocks would
                 // make configuration win over the command line.
-                var commandLinexists = commandLine[parameterName] != null;
-                if (commandLinexists)
+                if (commandLine[parameterName] != null)
                 {
                     p = commandLine[parameterName];
                 }
@@ -1780,14 +1773,13 @@ namespace GdPictureJobs
         /// <summary>
         /// Gets the version number for argument passed
         /// </summary>
-        /// <param name="parameterName">Input string</param>
+        /// <param name="versionName">Input string</param>
         /// <returns>Version number if passed, defaults to -1</returns>
-        private int GetPdfaVersionNumber(string parameterName)
+        private int GetPdfaVersionNumber(string versionName)
         {
             // The match is exact and case-sensitive. "PDFA_2B" gives 3, while "pdfa_2b" or any
             // unlisted text gives -1.
-            var input = parameterName;
-            switch (input)
+            switch (versionName)
             {
                 case "PDFA_1A":
                     return 0;
