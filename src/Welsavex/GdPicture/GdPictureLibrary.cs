@@ -47,22 +47,22 @@ namespace Welsavex.GdPicture
 
                         // ConvertToPDFA writes the target file directly, so the source document is
                         // never saved.
-                        status = pdf.ConvertToPDFA((string)target, settings.Version, settings.AllowVectorization, settings.AllowRasterization);
+                        status = pdf.ConvertToPDFA(target, settings.Version, settings.AllowVectorization, settings.AllowRasterization);
 
                         if (status == GdPictureStatus.OK)
                         {
                             logger?.LogInformation(@"PDF input document converted to PDF/A and successfully saved on disk.");
 
                             // done in second doc otherwise temporary doc folders remain.
-                            using (var pdff = new GdPicturePDF())
+                            using (var convertedPdf = new GdPicturePDF())
                             {
-                                status = pdff.LoadFromFile(target, false);
+                                status = convertedPdf.LoadFromFile(target, false);
                                 if (status == GdPictureStatus.OK)
                                 {
-                                    var cfrm = pdff.GetPDFAConformance();
-                                    logger?.LogInformation(string.Format(@"PDFA Conformance:{0}.", cfrm));
+                                    var conformance = convertedPdf.GetPDFAConformance();
+                                    logger?.LogInformation(string.Format(@"PDFA Conformance:{0}.", conformance));
                                 }
-                                pdff.CloseDocument();
+                                convertedPdf.CloseDocument();
                             }
                         }
                         else
@@ -614,7 +614,7 @@ namespace Welsavex.GdPicture
                 //Create image wrapper.
                 using (GdPictureImaging img = new GdPictureImaging())
                 {
-                    int mutlipagetifffile = 0;
+                    int multipageTiffId = 0;
 
                     // For each input page...
                     for (int page = 1; page <= pageCount; page++)
@@ -631,7 +631,7 @@ namespace Welsavex.GdPicture
                         if (gdpicturestatus != GdPictureStatus.OK)
                         {
                             logger?.LogError(string.Format(@"Problem found selecting current page '{0}' on input document. Status is '{1}'.", page, gdpicturestatus));
-                            if (mutlipagetifffile != 0) img.ReleaseGdPictureImage(mutlipagetifffile);
+                            if (multipageTiffId != 0) img.ReleaseGdPictureImage(multipageTiffId);
                             return gdpicturestatus;
                         }
 
@@ -641,28 +641,28 @@ namespace Welsavex.GdPicture
                         if (gdpicturestatus != GdPictureStatus.OK)
                         {
                             logger?.LogError(string.Format(@"Problem found rendering current page '{0}' to GdPicture image. Status is '{1}'.", page, gdpicturestatus));
-                            if (mutlipagetifffile != 0) img.ReleaseGdPictureImage(mutlipagetifffile);
+                            if (multipageTiffId != 0) img.ReleaseGdPictureImage(multipageTiffId);
                             return gdpicturestatus;
                         }
 
                         Utilities.Utilities.SetGdPictureImagingSettings(settings, img, imageID);
 
                         // Output the rendered currentpage image file in TIF format and save to disk.
-                        if (mutlipagetifffile == 0)  // first page for muti tiff
+                        if (multipageTiffId == 0)  // first page for multi tiff
                         {
-                            mutlipagetifffile = img.TiffCreateMultiPageFromGdPictureImage(imageID);
+                            multipageTiffId = img.TiffCreateMultiPageFromGdPictureImage(imageID);
                             gdpicturestatus = img.GetStat();
                         }
                         else
                         {
-                            gdpicturestatus = img.TiffAppendPageFromGdPictureImage(mutlipagetifffile, imageID, true);
+                            gdpicturestatus = img.TiffAppendPageFromGdPictureImage(multipageTiffId, imageID, true);
                         }
 
                         if (gdpicturestatus != GdPictureStatus.OK)
                         {
                             logger?.LogError(string.Format(@"Problem found creating multi-page tiff page '{0}'. Status is '{1}'.", page, gdpicturestatus));
                             img.ReleaseGdPictureImage(imageID);
-                            if (mutlipagetifffile != 0) img.ReleaseGdPictureImage(mutlipagetifffile);
+                            if (multipageTiffId != 0) img.ReleaseGdPictureImage(multipageTiffId);
                             return gdpicturestatus;
                         }
 
@@ -671,7 +671,7 @@ namespace Welsavex.GdPicture
 
                     } // All pages processed
 
-                    gdpicturestatus = img.TiffSaveMultiPageToFile(mutlipagetifffile, target, compression);
+                    gdpicturestatus = img.TiffSaveMultiPageToFile(multipageTiffId, target, compression);
                     if (gdpicturestatus != GdPictureStatus.OK)
                     {
                         logger?.LogError(@"Problem found saving multi-page tiff to disk.");
@@ -682,7 +682,7 @@ namespace Welsavex.GdPicture
                     }
 
                     // Releases the multipagetiff from memory.
-                    img.ReleaseGdPictureImage(mutlipagetifffile);
+                    img.ReleaseGdPictureImage(multipageTiffId);
                 }
             }
 
@@ -1311,7 +1311,7 @@ namespace Welsavex.GdPicture
         {
             GdPictureStatus status = GdPictureStatus.OK;
 
-            GdPicturePDF wrapper = new GdPicturePDF();
+            GdPicturePDF portfolio = new GdPicturePDF();
 
             logger?.LogInformation(@"Attempting to create output portfolio:" + target);
 
@@ -1321,10 +1321,10 @@ namespace Welsavex.GdPicture
                 logger?.LogError(@"No files sent for portfolio creation");
                 status = GdPictureStatus.InvalidParameter;
             }
-            else if (wrapper.NewPDF() != GdPictureStatus.OK || wrapper.NewPage(PdfPageSizes.PdfPageSizeA4) != GdPictureStatus.OK)
+            else if (portfolio.NewPDF() != GdPictureStatus.OK || portfolio.NewPage(PdfPageSizes.PdfPageSizeA4) != GdPictureStatus.OK)
             {
                 logger?.LogError(@"Could not instantiate pdf document for portfolio creation");
-                status = wrapper.GetStat();
+                status = portfolio.GetStat();
             }
             else
             {
@@ -1334,7 +1334,7 @@ namespace Welsavex.GdPicture
                 for (int i = 0; i < sourceFiles.Length; i++)
                 {
                     // Attempt to Embed into the PDF file
-                    status = wrapper.EmbedFile(sourceFiles[i], System.IO.Path.GetFileName(sourceFiles[i]));
+                    status = portfolio.EmbedFile(sourceFiles[i], System.IO.Path.GetFileName(sourceFiles[i]));
 
                     if (status != GdPictureStatus.OK)
                     {
@@ -1350,12 +1350,12 @@ namespace Welsavex.GdPicture
                 {
                     logger?.LogInformation(@"Files embeded; saving portfolio to disk");
                     // The first source file's name is passed as the portfolio's initial entry.
-                    status = wrapper.PortFolioCreate(System.IO.Path.GetFileName(sourceFiles[0]), pdfPortfolioType);
+                    status = portfolio.PortFolioCreate(System.IO.Path.GetFileName(sourceFiles[0]), pdfPortfolioType);
 
                     if (status == GdPictureStatus.OK)
                     {
                         //save output file
-                        status = wrapper.SaveToFile(target);
+                        status = portfolio.SaveToFile(target);
 
                         if (status == GdPictureStatus.OK)
                         {
@@ -1368,9 +1368,9 @@ namespace Welsavex.GdPicture
                     }
                 }
             }
-            // The wrapper is disposed on every path, including the empty-input and failed-creation
-            // branches.
-            wrapper.Dispose();
+            // The portfolio document is disposed on every path, including the empty-input and
+            // failed-creation branches.
+            portfolio.Dispose();
             return status;
         }
 
@@ -1655,9 +1655,9 @@ namespace Welsavex.GdPicture
                 }
 
 
-                int cnt = 0;
+                int matchCount = 0;
                 logger?.LogInformation(@"Attempting regex redaction of input document: " + source);
-                status = pdf.SearchAndAddRedactionRegions(path, settings.CaseSensitive, settings.Red, settings.Green, settings.Blue, settings.Alpha, ref cnt);
+                status = pdf.SearchAndAddRedactionRegions(path, settings.CaseSensitive, settings.Red, settings.Green, settings.Blue, settings.Alpha, ref matchCount);
                 if (status != GdPictureStatus.OK)
                 {
                     logger?.LogError(string.Format(@"Problem found performing search and redact on document. Status is '{0}'.", status));
@@ -1667,14 +1667,14 @@ namespace Welsavex.GdPicture
 
                 // With no matches, the unchanged input is copied to the target and no redaction is
                 // applied.
-                if (cnt == 0)
+                if (matchCount == 0)
                 {
                     logger?.LogInformation(@"Input document contains no user configured patterns match. Copying input to output for TD/CF.Net to Finalise .");
                     pdf.CloseDocument();
                     return Utilities.Utilities.CopyFile(source, target, true, logger);
                 }
 
-                logger?.LogDebug(String.Format("Input document has {0} matching region(s). Applying redaction to output.", cnt));
+                logger?.LogDebug(String.Format("Input document has {0} matching region(s). Applying redaction to output.", matchCount));
 
                 // Apply Redaction To Matching Region(s)
                 status = pdf.ApplyRedaction();
@@ -1741,9 +1741,9 @@ namespace Welsavex.GdPicture
                     return status;
                 }
 
-                int cnt = 0;
+                int matchCount = 0;
                 logger?.LogInformation(@"Attempting regex highlighting of input document: " + source);
-                status = pdf.SearchAndHighlight(path, settings.CaseSensitive, settings.Red, settings.Green, settings.Blue, settings.Alpha, ref cnt);
+                status = pdf.SearchAndHighlight(path, settings.CaseSensitive, settings.Red, settings.Green, settings.Blue, settings.Alpha, ref matchCount);
                 if (status != GdPictureStatus.OK)
                 {
                     logger?.LogError(string.Format(@"Problem found performing search and highlight on document. Status is '{0}'.", status));
@@ -1753,7 +1753,7 @@ namespace Welsavex.GdPicture
 
                 // With no matches, the input is copied to the target instead of saving the
                 // unchanged document.
-                if (cnt == 0)
+                if (matchCount == 0)
                 {
                     logger?.LogInformation(@"Input document contains no user configured pattern matches. Copying input to output for TD/CF.Net to Finalise .");
                     pdf.CloseDocument();
@@ -1827,10 +1827,10 @@ namespace Welsavex.GdPicture
                 // Search all term(s) in current document; unless a match already for the pattern.
                 if (!string.IsNullOrWhiteSpace(settings.Pattern))
                 {
-                    int num = 0;
+                    int matchCount = 0;
                     logger?.LogDebug("Highlighting Pattern for count purposes:" + settings.Pattern);
                     // Colour and alpha are all 0 because only the match count is wanted here.
-                    status = pdf.SearchAndHighlight(settings.Pattern, settings.CaseSensitive , 0 , 0 , 0 , 0 , ref num);
+                    status = pdf.SearchAndHighlight(settings.Pattern, settings.CaseSensitive , 0 , 0 , 0 , 0 , ref matchCount);
 
                     if (status != GdPictureStatus.OK)
                     {
@@ -1840,16 +1840,16 @@ namespace Welsavex.GdPicture
                     }
                     // The pattern's count replaces whatever ListRegex stored. The pattern is then
                     // removed from the term list so that it is not searched a second time.
-                    enumeratingTermResults[settings.Pattern] = num; // overwrite the pattern count
+                    enumeratingTermResults[settings.Pattern] = matchCount; // overwrite the pattern count
                     terms.Remove(settings.Pattern);  // scrub extra searching of pattern.
                 }
                   
 
                 foreach (string term in terms)
                 {
-                    int num = 0;
+                    int matchCount = 0;
                     logger?.LogDebug("Highlighting Term:" + term);
-                    status = pdf.SearchAndHighlight(term, settings.CaseSensitive, 0, 0, 0, 0, ref num);
+                    status = pdf.SearchAndHighlight(term, settings.CaseSensitive, 0, 0, 0, 0, ref matchCount);
 
                     if (status != GdPictureStatus.OK)
                     {
@@ -1857,7 +1857,7 @@ namespace Welsavex.GdPicture
                         pdf.CloseDocument();
                         return status;
                     }  
-                    enumeratingTermResults[term] = num;
+                    enumeratingTermResults[term] = matchCount;
                 }
 
 

@@ -12,27 +12,27 @@ public class  ZipFolderSettings
     {
 
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string _ZipOutputTemplatePrivateField;
+        private string zipOutputTemplate;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private ZipOption _ZipOptionPrivateField;
+        private ZipOption zipOption;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string _ReportDirectoryPrivateField;
+        private string reportDirectory;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string _ReportNamePrivateField;
+        private string reportName;
 
         /// <summary>
         /// Defaults to one level of subfolders; any int is accepted, including zero or negative
         /// values.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int _SubfolderDepthPrivateField = 1;
+        private int subfolderDepth = 1;
 
         /// <summary>
         /// Report output is off unless set, so ReportDirectory and ReportName may stay null when no
         /// report is wanted.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private bool _CreateReportPrivateField = false;
+        private bool createReport = false;
 
         /// <summary>
         /// Stays null until assigned; no pattern syntax is checked here.
@@ -41,11 +41,11 @@ public class  ZipFolderSettings
         {
             get
             {
-                return _ZipOutputTemplatePrivateField;
+                return zipOutputTemplate;
             }
             set
             {
-                _ZipOutputTemplatePrivateField = value;
+                zipOutputTemplate = value;
             }
         }
         /// <summary>
@@ -55,55 +55,55 @@ public class  ZipFolderSettings
         {
             get
             {
-                return _ZipOptionPrivateField;
+                return zipOption;
             }
             set
             {
-                _ZipOptionPrivateField = value;
+                zipOption = value;
             }
         }
         public int SubfolderDepth
         {
             get
             {
-                return _SubfolderDepthPrivateField;
+                return subfolderDepth;
             }
             set
             {
-                _SubfolderDepthPrivateField = value;
+                subfolderDepth = value;
             }
         }
         public bool CreateReport
         {
             get
             {
-                return _CreateReportPrivateField;
+                return createReport;
             }
             set
             {
-                _CreateReportPrivateField = value;
+                createReport = value;
             }
         }
         public string ReportDirectory
         {
             get
             {
-                return _ReportDirectoryPrivateField;
+                return reportDirectory;
             }
             set
             {
-                _ReportDirectoryPrivateField = value;
+                reportDirectory = value;
             }
         }
         public string ReportName
         {
             get
             {
-                return _ReportNamePrivateField;
+                return reportName;
             }
             set
             {
-                _ReportNamePrivateField = value;
+                reportName = value;
             }
         }
 

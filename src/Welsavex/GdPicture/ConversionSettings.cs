@@ -135,7 +135,7 @@ namespace Welsavex.GdPicture
 		/// Default of -1 is kept as is; no positive limit is applied unless a caller sets
 		/// TimeoutMilliseconds.
 		/// </summary>
-		int timeoutMilisenconds = -1;
+		int timeoutMilliseconds = -1;
 		#endregion
 
 		#region Constuctors
@@ -606,11 +606,11 @@ namespace Welsavex.GdPicture
 		/// </summary>
 		public int TimeoutMilliseconds {
 			get {
-				return timeoutMilisenconds;
+				return timeoutMilliseconds;
 			}
 
 			set {
-				timeoutMilisenconds = value;
+				timeoutMilliseconds = value;
 			}
 		}
 
