@@ -19,34 +19,34 @@ namespace Welsavex.GdPictureWrapper.Utilities
         /// -1 marks a barcode not yet tied to a page; setting it does not check the range.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private int _PagePrivateField = -1;
+        private int page = -1;
 
         /// <summary>
         /// Starts empty rather than null, though the setter still accepts null.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        private string _ValuePrivateField = string.Empty;
+        private string barcodeValue = string.Empty;
 
         public int Page
         {
             get
             {
-                return _PagePrivateField;
+                return page;
             }
             set
             {
-                _PagePrivateField = value;
+                page = value;
             }
         }
         public string Value
         {
             get
             {
-                return _ValuePrivateField;
+                return barcodeValue;
             }
             set
             {
-                _ValuePrivateField = value;
+                barcodeValue = value;
             }
         }
 

@@ -115,8 +115,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
             {
                 // A string that fails the pattern leaves the current area unchanged and returns
                 // false, so callers can tell a rejected area from an accepted one.
-                bool flag = !Regex.IsMatch(areaString, i.S.A.ai(1478432419));
-                if (flag)
+                if (!Regex.IsMatch(areaString, i.S.A.ai(1478432419)))
                 {
                     result = false;
                 }

@@ -20,8 +20,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
         public ExpectedKey(string key, bool ignoreCase)
         {
             this.Key = key;
-            bool flag = ignoreCase;
-            if (flag)
+            if (ignoreCase)
             {
                 this.stringComparer = StringComparer.OrdinalIgnoreCase;
             }
@@ -69,8 +68,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
         {
             // A synonym equal to the key under the same comparer is dropped. For example, with
             // ignoreCase "Total" is not added for the key "TOTAL".
-            bool flag = this.stringComparer.Equals(this.Key, synonym);
-            if (!flag)
+            if (!this.stringComparer.Equals(this.Key, synonym))
             {
                 this.Synonyms.Add(synonym);
             }

@@ -59,10 +59,8 @@ namespace Welsavex.GdPictureWrapper.Utilities
             GdPictureStatus result;
             try
             {
-                GdPictureStatus gdPictureStatus2 = gdPicturePDF.LoadFromFile(source, false);
-                gdPictureStatus = gdPictureStatus2;
-                bool flag = gdPictureStatus != GdPictureStatus.OK;
-                if (flag)
+                gdPictureStatus = gdPicturePDF.LoadFromFile(source, false);
+                if (gdPictureStatus != GdPictureStatus.OK)
                 {
                     logger?.LogError(string.Format(i.S.A.ai(1478439348), source, gdPictureStatus));
                     result = gdPictureStatus;
@@ -81,17 +79,16 @@ namespace Welsavex.GdPictureWrapper.Utilities
         }
         public static string ReplaceInvalidCharacter(string text, string ReplaceInvalidCharactersWith, IWelsavexLogger logger)
         {
-            string text2 = i.S.A.ai(1478432477);
+            string invalidCharacterPattern = i.S.A.ai(1478432477);
             // When the pattern does not match, the text is returned as it is and nothing is
             // logged.
-            bool flag = Regex.IsMatch(text, text2);
             string result;
-            if (flag)
+            if (Regex.IsMatch(text, invalidCharacterPattern))
             {
                 logger?.LogInformation(i.S.A.ai(1478432256) + text);
                 // Every match is replaced with the given string. Passing an empty string removes
                 // the matched characters.
-                result = Regex.Replace(text, text2, ReplaceInvalidCharactersWith);
+                result = Regex.Replace(text, invalidCharacterPattern, ReplaceInvalidCharactersWith);
             }
             else
             {

@@ -491,20 +491,18 @@ namespace Welsavex.GdPictureWrapper.Utilities
       List<KVPData> matches = list.Where(
          (KVPData x) =>
          {
-           bool flag;
            // Matching is by the whole key, ignoring case, against the key or any synonym. Partial
            // text such as "Total:" does not match "Total".
            if (string.Compare(expectedKey.Key, x.Key, true) != 0)
            {
              // Synonyms must be non-null whenever the key itself does not match; a JSON entry
              // without a synonyms array throws here.
-             flag = expectedKey.Synonyms.Contains<string>(x.Key, StringComparer.OrdinalIgnoreCase);
+             return expectedKey.Synonyms.Contains<string>(x.Key, StringComparer.OrdinalIgnoreCase);
            }
            else
            {
-             flag = true;
+             return true;
            }
-           return flag;
          })
          .ToList<KVPData>();
       // Without confidence data every Confidence value is null, so ordering is skipped and the

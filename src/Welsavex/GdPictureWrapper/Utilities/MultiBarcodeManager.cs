@@ -251,7 +251,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
         {
             // One imaging instance serves all settings. A setting with no region resets the ROI
             // that an earlier setting set.
-            using (var ImageProcessing = new GdPictureImaging())
+            using (var imaging = new GdPictureImaging())
             {
                 for (int searchSettingsCount = 0; searchSettingsCount < validBarcodeValues.Length; searchSettingsCount++)
                 {
@@ -266,25 +266,25 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     {
                         logger?.LogInformation($"Setting search region to Left: {barcodeSearchSetting.Left}, Top: {barcodeSearchSetting.Top}" +
                             $", Width: {barcodeSearchSetting.Width}, Height: {barcodeSearchSetting.Height}");
-                        ImageProcessing.SetROI(barcodeSearchSetting.Left, barcodeSearchSetting.Top, barcodeSearchSetting.Width, barcodeSearchSetting.Height);
+                        imaging.SetROI(barcodeSearchSetting.Left, barcodeSearchSetting.Top, barcodeSearchSetting.Width, barcodeSearchSetting.Height);
                     }
                     else
-                        ImageProcessing.ResetROI();
+                        imaging.ResetROI();
 
                     logger?.LogInformation("Searching for Barcodes");
                     // BarcodeType1DBitwise is cast directly to the library's reader type flags.
                     // Its bits must match Barcode1DReaderType.
-                    ImageProcessing.Barcode1DReaderDoScan(imageId, Barcode1DReaderScanMode.BestSpeed, (Barcode1DReaderType)barcodeSearchSetting.BarcodeType1DBitwise);
+                    imaging.Barcode1DReaderDoScan(imageId, Barcode1DReaderScanMode.BestSpeed, (Barcode1DReaderType)barcodeSearchSetting.BarcodeType1DBitwise);
 
-                    int numberOfFoundBarcodes = ImageProcessing.Barcode1DReaderGetBarcodeCount();
+                    int numberOfFoundBarcodes = imaging.Barcode1DReaderGetBarcodeCount();
                     logger?.LogDebug($"{numberOfFoundBarcodes} Barcodes found");
 
                     // Barcode indexes are 1-based. Each matching barcode overwrites the last, so
                     // the final match on the page wins for this setting.
                     for (int foundBarcodeCount = 1; foundBarcodeCount <= numberOfFoundBarcodes; foundBarcodeCount++)
                     {
-                        string barcodeValue = ImageProcessing.Barcode1DReaderGetBarcodeValue(foundBarcodeCount);
-                        var barcodeType = ImageProcessing.Barcode1DReaderGetBarcodeType(foundBarcodeCount);
+                        string barcodeValue = imaging.Barcode1DReaderGetBarcodeValue(foundBarcodeCount);
+                        var barcodeType = imaging.Barcode1DReaderGetBarcodeType(foundBarcodeCount);
 
                         if (string.IsNullOrWhiteSpace(barcodeValue))
                             continue;
@@ -302,8 +302,8 @@ namespace Welsavex.GdPictureWrapper.Utilities
                             catch
                             {
                                 logger?.LogError($"Barcode search pattern is invalid.");
-                                ImageProcessing.Barcode1DReaderClear();
-                                ImageProcessing.ReleaseGdPictureImage(imageId);
+                                imaging.Barcode1DReaderClear();
+                                imaging.ReleaseGdPictureImage(imageId);
                                 return GdPictureStatus.InvalidParameter;
                             }
                         }
@@ -313,12 +313,12 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                     // Results are cleared before the next setting's scan, so counts do not
                     // accumulate.
-                    ImageProcessing.Barcode1DReaderClear();
+                    imaging.Barcode1DReaderClear();
                 }
 
                 // The image is released here, so the caller must render again before the next
                 // scanner.
-                ImageProcessing.ReleaseGdPictureImage(imageId);
+                imaging.ReleaseGdPictureImage(imageId);
             }
 
             return GdPictureStatus.OK;
@@ -344,7 +344,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                 // A fresh imaging instance for each setting means no ROI carries over from one
                 // setting to the next.
-                using (var ImageProcessing = new GdPictureImaging())
+                using (var imaging = new GdPictureImaging())
                 {
                     bool isSearchRegion = barcodeSearchSetting.Left >= 0 &&
                                         barcodeSearchSetting.Top >= 0 && barcodeSearchSetting.Width >= 0 && barcodeSearchSetting.Height >= 0;
@@ -353,17 +353,17 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     {
                         logger?.LogInformation($"Setting search region to Left: {barcodeSearchSetting.Left}, Top: {barcodeSearchSetting.Top}" +
                             $", Width: {barcodeSearchSetting.Width}, Height: {barcodeSearchSetting.Height}");
-                        ImageProcessing.SetROI(barcodeSearchSetting.Left, barcodeSearchSetting.Top, barcodeSearchSetting.Width, barcodeSearchSetting.Height);
+                        imaging.SetROI(barcodeSearchSetting.Left, barcodeSearchSetting.Top, barcodeSearchSetting.Width, barcodeSearchSetting.Height);
                     }
 
                     logger?.LogInformation("Searching for QR Barcodes");
-                    ImageProcessing.BarcodeQRReaderDoScan(imageId, BarcodeQRReaderScanMode.BestQuality);
+                    imaging.BarcodeQRReaderDoScan(imageId, BarcodeQRReaderScanMode.BestQuality);
 
-                    int numberOfFoundBarcodes = ImageProcessing.BarcodeQRReaderGetBarcodeCount();
+                    int numberOfFoundBarcodes = imaging.BarcodeQRReaderGetBarcodeCount();
 
                     for (int foundBarcodeCount = 1; foundBarcodeCount <= numberOfFoundBarcodes; foundBarcodeCount++)
                     {
-                        string barcodeValue = ImageProcessing.BarcodeQRReaderGetBarcodeValue(foundBarcodeCount);
+                        string barcodeValue = imaging.BarcodeQRReaderGetBarcodeValue(foundBarcodeCount);
 
                         if (string.IsNullOrWhiteSpace(barcodeValue))
                             continue;
@@ -379,8 +379,8 @@ namespace Welsavex.GdPictureWrapper.Utilities
                             catch
                             {
                                 logger?.LogError($"Barcode search pattern is invalid.");
-                                ImageProcessing.BarcodeQRReaderClear();
-                                ImageProcessing.ReleaseGdPictureImage(imageId);
+                                imaging.BarcodeQRReaderClear();
+                                imaging.ReleaseGdPictureImage(imageId);
                                 return GdPictureStatus.InvalidParameter;
                             }
                         }
@@ -391,7 +391,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         break;
                     }
 
-                    ImageProcessing.BarcodeQRReaderClear();
+                    imaging.BarcodeQRReaderClear();
                 }
             }
             // The image is released once every setting has been scanned with it.
@@ -418,7 +418,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 if ((barcodeSearchSetting.BarcodeType2DBitwise & (int)Enums.Barcode2DReaderTypes.MicroQR) != (int)Enums.Barcode2DReaderTypes.MicroQR)
                     continue;
 
-                using (var ImageProcessing = new GdPictureImaging())
+                using (var imaging = new GdPictureImaging())
                 {
                     bool isSearchRegion = barcodeSearchSetting.Left >= 0 &&
                                         barcodeSearchSetting.Top >= 0 && barcodeSearchSetting.Width >= 0 && barcodeSearchSetting.Height >= 0;
@@ -427,17 +427,17 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     {
                         logger?.LogInformation($"Setting search region to Left: {barcodeSearchSetting.Left}, Top: {barcodeSearchSetting.Top}" +
                             $", Width: {barcodeSearchSetting.Width}, Height: {barcodeSearchSetting.Height}");
-                        ImageProcessing.SetROI(barcodeSearchSetting.Left, barcodeSearchSetting.Top, barcodeSearchSetting.Width, barcodeSearchSetting.Height);
+                        imaging.SetROI(barcodeSearchSetting.Left, barcodeSearchSetting.Top, barcodeSearchSetting.Width, barcodeSearchSetting.Height);
                     }
 
                     logger?.LogInformation("Searching for MicroQR Barcodes");
-                    ImageProcessing.BarcodeMicroQRReaderDoScan(imageId, BarcodeQRReaderScanMode.BestQuality);
+                    imaging.BarcodeMicroQRReaderDoScan(imageId, BarcodeQRReaderScanMode.BestQuality);
 
-                    int numberOfFoundBarcodes = ImageProcessing.BarcodeMicroQRReaderGetBarcodeCount();
+                    int numberOfFoundBarcodes = imaging.BarcodeMicroQRReaderGetBarcodeCount();
 
                     for (int foundBarcodeCount = 1; foundBarcodeCount <= numberOfFoundBarcodes; foundBarcodeCount++)
                     {
-                        string barcodeValue = ImageProcessing.BarcodeMicroQRReaderGetBarcodeValue(foundBarcodeCount);
+                        string barcodeValue = imaging.BarcodeMicroQRReaderGetBarcodeValue(foundBarcodeCount);
 
                         if (string.IsNullOrWhiteSpace(barcodeValue))
                             continue;
@@ -453,8 +453,8 @@ namespace Welsavex.GdPictureWrapper.Utilities
                             catch
                             {
                                 logger?.LogError($"Barcode search pattern is invalid.");
-                                ImageProcessing.BarcodeMicroQRReaderClear();
-                                ImageProcessing.ReleaseGdPictureImage(imageId);
+                                imaging.BarcodeMicroQRReaderClear();
+                                imaging.ReleaseGdPictureImage(imageId);
                                 return GdPictureStatus.InvalidParameter;
                             }
                         }
@@ -463,7 +463,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         break;
                     }
 
-                    ImageProcessing.BarcodeMicroQRReaderClear();
+                    imaging.BarcodeMicroQRReaderClear();
                 }
             }
             // The image is released once every setting has been scanned with it.
@@ -490,7 +490,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 if ((barcodeSearchSetting.BarcodeType2DBitwise & (int)Enums.Barcode2DReaderTypes.DataMatrix) != (int)Enums.Barcode2DReaderTypes.DataMatrix)
                     continue;
 
-                using (var ImageProcessing = new GdPictureImaging())
+                using (var imaging = new GdPictureImaging())
                 {
                     bool isSearchRegion = barcodeSearchSetting.Left >= 0 &&
                         barcodeSearchSetting.Top >= 0 && barcodeSearchSetting.Width >= 0 && barcodeSearchSetting.Height >= 0;
@@ -499,17 +499,17 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     {
                         logger?.LogInformation($"Setting search region to Left: {barcodeSearchSetting.Left}, Top: {barcodeSearchSetting.Top}" +
                             $", Width: {barcodeSearchSetting.Width}, Height: {barcodeSearchSetting.Height}");
-                        ImageProcessing.SetROI(barcodeSearchSetting.Left, barcodeSearchSetting.Top, barcodeSearchSetting.Width, barcodeSearchSetting.Height);
+                        imaging.SetROI(barcodeSearchSetting.Left, barcodeSearchSetting.Top, barcodeSearchSetting.Width, barcodeSearchSetting.Height);
                     }
 
                     logger?.LogInformation("Searching for DataMatrix Barcodes");
-                    ImageProcessing.BarcodeDataMatrixReaderDoScan(imageId, BarcodeDataMatrixReaderScanMode.BestQuality);
+                    imaging.BarcodeDataMatrixReaderDoScan(imageId, BarcodeDataMatrixReaderScanMode.BestQuality);
 
-                    int numberOfFoundBarcodes = ImageProcessing.BarcodeDataMatrixReaderGetBarcodeCount();
+                    int numberOfFoundBarcodes = imaging.BarcodeDataMatrixReaderGetBarcodeCount();
 
                     for (int foundBarcodeCount = 1; foundBarcodeCount <= numberOfFoundBarcodes; foundBarcodeCount++)
                     {
-                        string barcodeValue = ImageProcessing.BarcodeDataMatrixReaderGetBarcodeValue(foundBarcodeCount);
+                        string barcodeValue = imaging.BarcodeDataMatrixReaderGetBarcodeValue(foundBarcodeCount);
 
                         if (string.IsNullOrWhiteSpace(barcodeValue))
                             continue;
@@ -525,8 +525,8 @@ namespace Welsavex.GdPictureWrapper.Utilities
                             catch
                             {
                                 logger?.LogError($"Barcode search pattern is invalid.");
-                                ImageProcessing.BarcodeDataMatrixReaderClear();
-                                ImageProcessing.ReleaseGdPictureImage(imageId);
+                                imaging.BarcodeDataMatrixReaderClear();
+                                imaging.ReleaseGdPictureImage(imageId);
                                 return GdPictureStatus.InvalidParameter;
                             }
                         }
@@ -535,7 +535,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         break;
                     }
 
-                    ImageProcessing.BarcodeDataMatrixReaderClear();
+                    imaging.BarcodeDataMatrixReaderClear();
                 }
             }
             // The image is released once every setting has been scanned with it.
@@ -562,7 +562,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 if ((barcodeSearchSetting.BarcodeType2DBitwise & (int)Enums.Barcode2DReaderTypes.MaxiCode) != (int)Enums.Barcode2DReaderTypes.MaxiCode)
                     continue;
 
-                using (var ImageProcessing = new GdPictureImaging())
+                using (var imaging = new GdPictureImaging())
                 {
                     bool isSearchRegion = barcodeSearchSetting.Left >= 0 &&
                         barcodeSearchSetting.Top >= 0 && barcodeSearchSetting.Width >= 0 && barcodeSearchSetting.Height >= 0;
@@ -571,17 +571,17 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     {
                         logger?.LogInformation($"Setting search region to Left: {barcodeSearchSetting.Left}, Top: {barcodeSearchSetting.Top}" +
                             $", Width: {barcodeSearchSetting.Width}, Height: {barcodeSearchSetting.Height}");
-                        ImageProcessing.SetROI(barcodeSearchSetting.Left, barcodeSearchSetting.Top, barcodeSearchSetting.Width, barcodeSearchSetting.Height);
+                        imaging.SetROI(barcodeSearchSetting.Left, barcodeSearchSetting.Top, barcodeSearchSetting.Width, barcodeSearchSetting.Height);
                     }
 
                     logger?.LogInformation("Searching for MaxiCode Barcodes");
-                    ImageProcessing.BarcodeMaxiCodeReaderDoScan(imageId, BarcodeMaxiCodeReaderScanMode.BestQuality);
+                    imaging.BarcodeMaxiCodeReaderDoScan(imageId, BarcodeMaxiCodeReaderScanMode.BestQuality);
 
-                    int numberOfFoundBarcodes = ImageProcessing.BarcodeMaxiCodeReaderGetBarcodeCount();
+                    int numberOfFoundBarcodes = imaging.BarcodeMaxiCodeReaderGetBarcodeCount();
 
                     for (int foundBarcodeCount = 1; foundBarcodeCount <= numberOfFoundBarcodes; foundBarcodeCount++)
                     {
-                        string barcodeValue = ImageProcessing.BarcodeMaxiCodeReaderGetBarcodeValue(foundBarcodeCount);
+                        string barcodeValue = imaging.BarcodeMaxiCodeReaderGetBarcodeValue(foundBarcodeCount);
 
                         if (string.IsNullOrWhiteSpace(barcodeValue))
                             continue;
@@ -597,8 +597,8 @@ namespace Welsavex.GdPictureWrapper.Utilities
                             catch
                             {
                                 logger?.LogError($"Barcode search pattern is invalid.");
-                                ImageProcessing.BarcodeMaxiCodeReaderClear();
-                                ImageProcessing.ReleaseGdPictureImage(imageId);
+                                imaging.BarcodeMaxiCodeReaderClear();
+                                imaging.ReleaseGdPictureImage(imageId);
                                 return GdPictureStatus.InvalidParameter;
                             }
                         }
@@ -607,7 +607,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         break;
                     }
 
-                    ImageProcessing.BarcodeMaxiCodeReaderClear();
+                    imaging.BarcodeMaxiCodeReaderClear();
                 }
             }
             // The image is released once every setting has been scanned with it.
@@ -634,7 +634,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 if ((barcodeSearchSetting.BarcodeType2DBitwise & (int)Enums.Barcode2DReaderTypes.Aztec) != (int)Enums.Barcode2DReaderTypes.Aztec)
                     continue;
 
-                using (var ImageProcessing = new GdPictureImaging())
+                using (var imaging = new GdPictureImaging())
                 {
                     bool isSearchRegion = barcodeSearchSetting.Left >= 0 &&
                         barcodeSearchSetting.Top >= 0 && barcodeSearchSetting.Width >= 0 && barcodeSearchSetting.Height >= 0;
@@ -643,17 +643,17 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     {
                         logger?.LogInformation($"Setting search region to Left: {barcodeSearchSetting.Left}, Top: {barcodeSearchSetting.Top}" +
                             $", Width: {barcodeSearchSetting.Width}, Height: {barcodeSearchSetting.Height}");
-                        ImageProcessing.SetROI(barcodeSearchSetting.Left, barcodeSearchSetting.Top, barcodeSearchSetting.Width, barcodeSearchSetting.Height);
+                        imaging.SetROI(barcodeSearchSetting.Left, barcodeSearchSetting.Top, barcodeSearchSetting.Width, barcodeSearchSetting.Height);
                     }
 
                     logger?.LogInformation("Searching for Aztec Barcodes");
-                    ImageProcessing.BarcodeAztecReaderDoScan(imageId, BarcodeAztecReaderScanMode.BestQuality);
+                    imaging.BarcodeAztecReaderDoScan(imageId, BarcodeAztecReaderScanMode.BestQuality);
 
-                    int numberOfFoundBarcodes = ImageProcessing.BarcodeAztecReaderGetBarcodeCount();
+                    int numberOfFoundBarcodes = imaging.BarcodeAztecReaderGetBarcodeCount();
 
                     for (int foundBarcodeCount = 1; foundBarcodeCount <= numberOfFoundBarcodes; foundBarcodeCount++)
                     {
-                        string barcodeValue = ImageProcessing.BarcodeAztecReaderGetBarcodeValue(foundBarcodeCount);
+                        string barcodeValue = imaging.BarcodeAztecReaderGetBarcodeValue(foundBarcodeCount);
 
                         if (string.IsNullOrWhiteSpace(barcodeValue))
                             continue;
@@ -669,8 +669,8 @@ namespace Welsavex.GdPictureWrapper.Utilities
                             catch
                             {
                                 logger?.LogError($"Barcode search pattern is invalid.");
-                                ImageProcessing.BarcodeAztecReaderClear();
-                                ImageProcessing.ReleaseGdPictureImage(imageId);
+                                imaging.BarcodeAztecReaderClear();
+                                imaging.ReleaseGdPictureImage(imageId);
                                 return GdPictureStatus.InvalidParameter;
                             }
                         }
@@ -679,7 +679,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         break;
                     }
 
-                    ImageProcessing.BarcodeAztecReaderClear();
+                    imaging.BarcodeAztecReaderClear();
                 }
             }
             // The image is released once every setting has been scanned with it.
@@ -706,7 +706,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 if ((barcodeSearchSetting.BarcodeType2DBitwise & (int)Enums.Barcode2DReaderTypes.PDF417) != (int)Enums.Barcode2DReaderTypes.PDF417)
                     continue;
 
-                using (var ImageProcessing = new GdPictureImaging())
+                using (var imaging = new GdPictureImaging())
                 {
                     bool isSearchRegion = barcodeSearchSetting.Left >= 0 &&
                         barcodeSearchSetting.Top >= 0 && barcodeSearchSetting.Width >= 0 && barcodeSearchSetting.Height >= 0;
@@ -715,17 +715,17 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     {
                         logger?.LogInformation($"Setting search region to Left: {barcodeSearchSetting.Left}, Top: {barcodeSearchSetting.Top}" +
                             $", Width: {barcodeSearchSetting.Width}, Height: {barcodeSearchSetting.Height}");
-                        ImageProcessing.SetROI(barcodeSearchSetting.Left, barcodeSearchSetting.Top, barcodeSearchSetting.Width, barcodeSearchSetting.Height);
+                        imaging.SetROI(barcodeSearchSetting.Left, barcodeSearchSetting.Top, barcodeSearchSetting.Width, barcodeSearchSetting.Height);
                     }
 
                     logger?.LogInformation("Searching for PDF417 Barcodes");
-                    ImageProcessing.BarcodePDF417ReaderDoScan(imageId, BarcodePDF417ReaderScanMode.BestQuality);
+                    imaging.BarcodePDF417ReaderDoScan(imageId, BarcodePDF417ReaderScanMode.BestQuality);
 
-                    int numberOfFoundBarcodes = ImageProcessing.BarcodePDF417ReaderGetBarcodeCount();
+                    int numberOfFoundBarcodes = imaging.BarcodePDF417ReaderGetBarcodeCount();
 
                     for (int foundBarcodeCount = 1; foundBarcodeCount <= numberOfFoundBarcodes; foundBarcodeCount++)
                     {
-                        string barcodeValue = ImageProcessing.BarcodePDF417ReaderGetBarcodeValue(foundBarcodeCount);
+                        string barcodeValue = imaging.BarcodePDF417ReaderGetBarcodeValue(foundBarcodeCount);
 
                         if (string.IsNullOrWhiteSpace(barcodeValue))
                             continue;
@@ -741,8 +741,8 @@ namespace Welsavex.GdPictureWrapper.Utilities
                             catch
                             {
                                 logger?.LogError($"Barcode search pattern is invalid.");
-                                ImageProcessing.BarcodePDF417ReaderClear();
-                                ImageProcessing.ReleaseGdPictureImage(imageId);
+                                imaging.BarcodePDF417ReaderClear();
+                                imaging.ReleaseGdPictureImage(imageId);
                                 return GdPictureStatus.InvalidParameter;
                             }
                         }
@@ -751,7 +751,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                         break;
                     }
 
-                    ImageProcessing.BarcodePDF417ReaderClear();
+                    imaging.BarcodePDF417ReaderClear();
                 }
             }
             // The image is released once every setting has been scanned with it.
@@ -1002,14 +1002,14 @@ namespace Welsavex.GdPictureWrapper.Utilities
         {
             // Each run of non-alphanumeric characters is replaced as a whole. "AB--12" with "_"
             // becomes "AB_12", not "AB__12".
-            var searchBarcodemRegexPattern = "[^0-9a-zA-Z]+";
-            var isSearchValid = Regex.IsMatch(barcode, searchBarcodemRegexPattern);
+            var searchBarcodeRegexPattern = "[^0-9a-zA-Z]+";
+            var isSearchValid = Regex.IsMatch(barcode, searchBarcodeRegexPattern);
             // A match here means invalid characters are present. Values with none are returned
             // unchanged.
             if (isSearchValid)
             {
                 logger?.LogInformation("Barcode value contains invalid characters - " + barcode);
-                return Regex.Replace(barcode, searchBarcodemRegexPattern, ReplaceInvalidCharactersWith);
+                return Regex.Replace(barcode, searchBarcodeRegexPattern, ReplaceInvalidCharactersWith);
             }
 
             return barcode;

@@ -33,7 +33,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
 
 
-            for (int JJ = 1; JJ <= pageCount; JJ++)
+            for (int page = 1; page <= pageCount; page++)
             {
             
 
@@ -45,7 +45,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     // The range check comes before any selection or rendering, so pages outside
                     // the range cost nothing. The using block still creates and disposes an
                     // imaging object for each skipped page.
-                    if (!Utilities.IsPageInPageRange(JJ, settings.Range))
+                    if (!Utilities.IsPageInPageRange(page, settings.Range))
                     {
                         // Skip pages not in page range
                         continue;
@@ -53,10 +53,10 @@ namespace Welsavex.GdPictureWrapper.Utilities
 
                     // A failed selection stops the whole document and returns at once; the
                     // dictionary keeps the entries of the pages read before it.
-                    status = gdPicturePDF.SelectPage(JJ);
+                    status = gdPicturePDF.SelectPage(page);
                     if (status != GdPictureStatus.OK)
                     {
-                        logger?.LogError(string.Format("Error while select page {0} in BarcodeProcessor", JJ));
+                        logger?.LogError(string.Format("Error while select page {0} in BarcodeProcessor", page));
                         return status;
                     }
 
@@ -69,25 +69,25 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     status = gdPicturePDF.GetStat();
                     if (status != GdPictureStatus.OK)
                     {
-                        logger?.LogError(string.Format("Error while rendering the PDF to image on page {0} in BarcodeProcessor", JJ));
+                        logger?.LogError(string.Format("Error while rendering the PDF to image on page {0} in BarcodeProcessor", page));
                         return status;
                     }
 
-                    logger?.LogInformation(string.Format("Process barcode in Page {0}", JJ));
+                    logger?.LogInformation(string.Format("Process barcode in Page {0}", page));
                     // The passes run in a fixed order, 1D, QR, Micro QR, Data Matrix, MaxiCode,
                     // Aztec, PDF417, and values are appended in that order, which is the order
                     // they keep in the page's list.
                     status = GetMulti1DBarcodeOnPage(imageId, gdpictureImaging, barcodeSearchSettings, logger, ref pageBarcodeValues);
                     if (status != GdPictureStatus.OK)
                     {
-                        logger?.LogError(string.Format("Error while reading get multi1DBarcodeOnPage {0} in BarcodeProcessor", JJ));
+                        logger?.LogError(string.Format("Error while reading get multi1DBarcodeOnPage {0} in BarcodeProcessor", page));
                         return status;
                     }
 
                     status = GetQRBarcodeOnPage(imageId, gdpictureImaging, barcodeSearchSettings, logger, ref pageBarcodeValues);
                     if (status != GdPictureStatus.OK)
                     {
-                        logger?.LogError(string.Format("Error while getQRBarcodeOnPage {0} in BarcodeProcessor", JJ));
+                        logger?.LogError(string.Format("Error while getQRBarcodeOnPage {0} in BarcodeProcessor", page));
                         return status;
                     }
 
@@ -95,35 +95,35 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     status = GetMicroQRBarcodeOnPage(imageId, gdpictureImaging, barcodeSearchSettings, logger, ref pageBarcodeValues);
                     if (status != GdPictureStatus.OK)
                     {
-                        logger?.LogError(string.Format("Error while getMicroQRBarcodeOnPage {0} in BarcodeProcessor", JJ));
+                        logger?.LogError(string.Format("Error while getMicroQRBarcodeOnPage {0} in BarcodeProcessor", page));
                         return status;
                     }
 
                     status = GetDataMatrixBarcodeOnPage(imageId, gdpictureImaging, barcodeSearchSettings, logger, ref pageBarcodeValues);
                     if (status != GdPictureStatus.OK)
                     {
-                        logger?.LogError(string.Format("Error while getDataMatrixBarcodeOnPage {0} in BarcodeProcessor", JJ));
+                        logger?.LogError(string.Format("Error while getDataMatrixBarcodeOnPage {0} in BarcodeProcessor", page));
                         return status;
                     }
 
                     status = GetMaxiCodeBarcodeOnPage(imageId, gdpictureImaging, barcodeSearchSettings, logger, ref pageBarcodeValues);
                     if (status != GdPictureStatus.OK)
                     {
-                        logger?.LogError(string.Format("Error while getMaxiCodeBarcodeOnPage {0} in BarcodeProcessor", JJ));
+                        logger?.LogError(string.Format("Error while getMaxiCodeBarcodeOnPage {0} in BarcodeProcessor", page));
                         return status;
                     }
 
                     status = GetAztecBarcodeOnPage(imageId, gdpictureImaging, barcodeSearchSettings, logger, ref pageBarcodeValues);
                     if (status != GdPictureStatus.OK)
                     {
-                        logger?.LogError(string.Format("Error while getAztecBarcodeOnPage {0} in BarcodeProcessor", JJ));
+                        logger?.LogError(string.Format("Error while getAztecBarcodeOnPage {0} in BarcodeProcessor", page));
                         return status;
                     }
 
                     status = GetPDF417BarcodeOnPage(imageId, gdpictureImaging, barcodeSearchSettings, logger, ref pageBarcodeValues);
                     if (status != GdPictureStatus.OK)
                     {
-                        logger?.LogError(string.Format("Error while getAztecBarcodeOnPage {0} in BarcodeProcessor", JJ));
+                        logger?.LogError(string.Format("Error while getAztecBarcodeOnPage {0} in BarcodeProcessor", page));
                         return status;
 
                     }
@@ -134,12 +134,12 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     bool isBarCodeEmpty = pageBarcodeValues.All(x => x == null);
                     if (isBarCodeEmpty)
                     {
-                        logger?.LogDebug(string.Format("Skip Dictionary for page {0}:The list contains only empty values.", JJ));
+                        logger?.LogDebug(string.Format("Skip Dictionary for page {0}:The list contains only empty values.", page));
                         gdpictureImaging.ReleaseGdPictureImage(imageId);
                         continue;
                     }
 
-                    AddBarcodeValuesToDictionary(JJ, pageBarcodeValues, ref barcodeDictionaries, settings.ReplaceInvalidCharactersWith, logger);
+                    AddBarcodeValuesToDictionary(page, pageBarcodeValues, ref barcodeDictionaries, settings.ReplaceInvalidCharactersWith, logger);
                     gdpictureImaging.ReleaseGdPictureImage(imageId);
 
 

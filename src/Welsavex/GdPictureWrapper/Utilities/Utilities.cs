@@ -826,39 +826,34 @@ namespace Welsavex.GdPictureWrapper.Utilities
         /// <returns>A bool.</returns>
         public static bool IsPageRangeValid(string pageRange)
         {
-            bool flag;
             if (pageRange == "*")
             {
-                flag = true;
-                return flag;
+                return true;
             }
 
-            bool flag2 = false;
+            bool isValid = false;
             // Only digits, "-" and "," pass this check. Every two-part segment must ascend
             // strictly, so "1-3,7" is valid while "4-2" and "5-5" are not. The empty string
             // matches the pattern, and with no two-part segments it yields true.
-            bool flag3 = Regex.IsMatch(pageRange, "^[0-9-,]*$");
-
-            if (flag3)
+            if (Regex.IsMatch(pageRange, "^[0-9-,]*$"))
             {
-                flag2 = true;
-                string[] array = pageRange.Split(",".ToCharArray());
+                isValid = true;
+                string[] segments = pageRange.Split(",".ToCharArray());
 
-                string[] array2;
-                for (int i = 0; i < array.Length; i++)
+                string[] bounds;
+                for (int i = 0; i < segments.Length; i++)
                 {
-                    string pageToParse = array[i];
-                    array2 = pageToParse.Split("-".ToCharArray());
+                    string pageToParse = segments[i];
+                    bounds = pageToParse.Split("-".ToCharArray());
 
-                    if (array2.Length == 2 && (array2[0] == "" || array2[1] == "" || int.Parse(array2[0]) >= int.Parse(array2[1])))
+                    if (bounds.Length == 2 && (bounds[0] == "" || bounds[1] == "" || int.Parse(bounds[0]) >= int.Parse(bounds[1])))
                     {
-                        flag2 = false;
+                        isValid = false;
                     }
                 }
             }
 
-            flag = flag2;
-            return flag;
+            return isValid;
         }
 
         /// <summary>
@@ -879,10 +874,10 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 string[] pageArray = pageRange.Split(",".ToCharArray());
                 foreach (string pageToParse in pageArray)
                 {
-                    string[] array2 = pageToParse.Split("-".ToCharArray());
+                    string[] bounds = pageToParse.Split("-".ToCharArray());
 
                     // if x contains one input - eg (3)
-                    if (array2.Length == 1)
+                    if (bounds.Length == 1)
                     {
                         // A single page counts only if it lies in 1..totalPages. One qualifying
                         // segment is enough to return true.
@@ -893,12 +888,12 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     }
 
                     // if x contains two inputs - eg (3-6)
-                    if (array2.Length == 2)
+                    if (bounds.Length == 2)
                     {
                         // A range counts when it overlaps 1..totalPages, that is when its start is
                         // at most totalPages and its end is at least 1. With 5 pages, "4-9" counts
                         // and "6-9" does not.
-                        if (int.Parse(array2[0]) <= totalPages && int.Parse(array2[1]) >= 1)
+                        if (int.Parse(bounds[0]) <= totalPages && int.Parse(bounds[1]) >= 1)
                         {
                             docInPageRange = true;
                         }
@@ -927,19 +922,19 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 string[] pageArray = pageRange.Split(",".ToCharArray());
                 foreach (string pageToParse in pageArray)
                 {
-                    string[] array2 = pageToParse.Split("-".ToCharArray());
+                    string[] bounds = pageToParse.Split("-".ToCharArray());
 
                     // if x contains one input - eg (3)
-                    if (array2.Length == 1)
+                    if (bounds.Length == 1)
                     {
                         if (int.Parse(pageToParse) == page) pageInPageRange = true;
                     }
 
                     // if x contains two inputs - eg (3-6)
-                    if (array2.Length == 2)
+                    if (bounds.Length == 2)
                     {
                         // Range bounds are inclusive at both ends: page 3 is inside "3-6".
-                        if (int.Parse(array2[0]) <= page && int.Parse(array2[1]) >= page) pageInPageRange = true;
+                        if (int.Parse(bounds[0]) <= page && int.Parse(bounds[1]) >= page) pageInPageRange = true;
                     }
                 }
             }
@@ -960,13 +955,13 @@ namespace Welsavex.GdPictureWrapper.Utilities
             foreach (string pageToParse in pageArray)
             {
                 if (newPageRange != string.Empty) newPageRange += ",";
-                string[] array2 = pageToParse.Split("-".ToCharArray());
+                string[] bounds = pageToParse.Split("-".ToCharArray());
                 // Every bound is shifted by factor, and the segment order is kept. "1-3,7" with
                 // factor 2 becomes "3-5,9".
-                newPageRange += (factor + int.Parse(array2[0])).ToString();
-                if (array2.Length == 2)
+                newPageRange += (factor + int.Parse(bounds[0])).ToString();
+                if (bounds.Length == 2)
                 {
-                    newPageRange += "-" + (factor + int.Parse(array2[1])).ToString();
+                    newPageRange += "-" + (factor + int.Parse(bounds[1])).ToString();
                 }
             }
 
@@ -994,22 +989,22 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 string[] pageArray = pageRange.Split(",".ToCharArray());
                 foreach (string pageToParse in pageArray)
                 {
-                    string[] array2 = pageToParse.Split("-".ToCharArray()); // format: int-int
+                    string[] bounds = pageToParse.Split("-".ToCharArray()); // format: int-int
 
-                    int i2 = int.Parse(array2[0]);
+                    int pageFrom = int.Parse(bounds[0]);
 
-                    if (array2.Length == 1)
+                    if (bounds.Length == 1)
                     {
-                        pageList.Add(i2);
+                        pageList.Add(pageFrom);
                     }
 
-                    if (array2.Length == 2)
+                    if (bounds.Length == 2)
                     {
                         // get the value of the second number as an integer
-                        int i3 = int.Parse(array2[1]);
+                        int pageTo = int.Parse(bounds[1]);
 
                         // add all numbers between the two numbers (inclusive).
-                        pageList.AddRange(Enumerable.Range(i2, (i3 - i2) + 1));
+                        pageList.AddRange(Enumerable.Range(pageFrom, (pageTo - pageFrom) + 1));
                     }
                 }
 
@@ -1460,21 +1455,21 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 // caller starts enumerating. In OutputCsv the file has already been created at
                 // that point.
                 var sample = objectlist.First();
-                var stringarray1 = fields.Select(f => f.Name);
+                var fieldCells = fields.Select(f => f.Name);
                 // Rows then leave out the same properties as the header.
                 properties = properties.Where(f => f.GetValue(sample) != null).ToArray();
-                var stringarray2 = properties.Select(p => p.Name);
-                yield return string.Join(separator, stringarray1.Concat(stringarray2).ToArray());
+                var propertyCells = properties.Select(p => p.Name);
+                yield return string.Join(separator, fieldCells.Concat(propertyCells).ToArray());
             }
 
             foreach (var o in objectlist)
             {
-                var stringarray1 = fields.Select(f =>
+                var fieldCells = fields.Select(f =>
                 {
                     var val = f.GetValue(o) ?? "";
                     return val.ToString();
                 });
-                var stringarray2 = properties.Select(p =>
+                var propertyCells = properties.Select(p =>
                 {
                     var val = p.GetValue(o, null) ?? "";
                     return val.ToString();
@@ -1484,8 +1479,8 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 // Excel also parses . and - and + and / and : and " as potentially being dates.
                 // The following will look for a single returned cell's result to see if it should be reformatted to make no data parsing in excel.
 
-                var stringarray = stringarray1.Concat(stringarray2).ToArray();
-                for (var i = 0; i < stringarray.Length; i++)
+                var cells = fieldCells.Concat(propertyCells).ToArray();
+                for (var i = 0; i < cells.Length; i++)
                 {
                     // Only the first two columns go through the spreadsheet-safety rewrite. The
                     // remaining columns are written as they are.
@@ -1493,39 +1488,39 @@ namespace Welsavex.GdPictureWrapper.Utilities
                     {
                         // A "%" in these columns becomes ":", which the checks below then treat as
                         // time-like.
-                        if (stringarray[i].Contains("%")) stringarray[i] = stringarray[i].Replace("%", ":");
-                        if (stringarray[i].StartsWith("=")
-                            || stringarray[i].StartsWith("-")
-                            || stringarray[i].StartsWith("+")
-                            || stringarray[i].StartsWith("/")
-                            || Regex.IsMatch(stringarray[i], @"^([0-9]+:)")
-                            || Regex.IsMatch(stringarray[i], @"^([01]?[0-9]|2[0-3]):[0-5][0-9]$")
-                            || Regex.IsMatch(stringarray[i], @"^[+(\d)]")
+                        if (cells[i].Contains("%")) cells[i] = cells[i].Replace("%", ":");
+                        if (cells[i].StartsWith("=")
+                            || cells[i].StartsWith("-")
+                            || cells[i].StartsWith("+")
+                            || cells[i].StartsWith("/")
+                            || Regex.IsMatch(cells[i], @"^([0-9]+:)")
+                            || Regex.IsMatch(cells[i], @"^([01]?[0-9]|2[0-3]):[0-5][0-9]$")
+                            || Regex.IsMatch(cells[i], @"^[+(\d)]")
                         )
                         {
                             // Values that start with =, -, + or /, or that start with a digit or
                             // "(", or that look like a time, are wrapped in double quotes.
                             // "=SUM(A1)" is written as "\"=SUM(A1)\"".
-                            stringarray[i] = $"\"{stringarray[i]}\"";
+                            cells[i] = $"\"{cells[i]}\"";
                         }
                         else
                         {
                             // Values that are not caught above are still quoted when they contain
                             // a separator, a date or time character, or a sign. "1.5" and "a,b"
                             // come out quoted.
-                            if (stringarray[i].Contains(",")
-                                || stringarray[i].Contains("/")
-                                || stringarray[i].Contains(":")
-                                || stringarray[i].Contains("+")
-                                || stringarray[i].Contains("-")
-                                || stringarray[i].Contains("=")
-                                || stringarray[i].Contains("."))
-                                stringarray[i] = $"\"{stringarray[i]}\"";
+                            if (cells[i].Contains(",")
+                                || cells[i].Contains("/")
+                                || cells[i].Contains(":")
+                                || cells[i].Contains("+")
+                                || cells[i].Contains("-")
+                                || cells[i].Contains("=")
+                                || cells[i].Contains("."))
+                                cells[i] = $"\"{cells[i]}\"";
                         }
                     }
                 }
 
-                yield return string.Join(separator, stringarray);
+                yield return string.Join(separator, cells);
             }
         }
         #endregion

@@ -224,11 +224,11 @@ namespace Welsavex.GdPictureWrapper.Utilities
             if (!Directory.Exists(directoryPath))
             {
                 logger?.LogDebug("Reports directory " + directoryPath + " does not exist. It will be created.");
-                GdPictureStatus btest = Utilities.CreateDirectory(directoryPath, null);
-                if (btest != GdPictureStatus.OK)
+                GdPictureStatus createStatus = Utilities.CreateDirectory(directoryPath, null);
+                if (createStatus != GdPictureStatus.OK)
                 {
                     logger?.LogError("A problem occurred while creating the Zip Report directory.");
-                    return btest;
+                    return createStatus;
                 }
             }
 
