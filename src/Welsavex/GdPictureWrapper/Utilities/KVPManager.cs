@@ -156,11 +156,11 @@ namespace Welsavex.GdPictureWrapper.Utilities
                 }
 
                 if (settings.IncludePageNumber)
-                  kvpData.PageNumber = new int?(pageNumber);
+                  kvpData.PageNumber = pageNumber;
                 if (settings.IncludeConfidence)
-                  kvpData.Confidence = new float?(confidence);
+                  kvpData.Confidence = confidence;
                 if (settings.IncludeType)
-                  kvpData.Type = new GdPicture14.DataType?(ocrCore.GetKeyValuePairDataType(ocrResultId, index));
+                  kvpData.Type = ocrCore.GetKeyValuePairDataType(ocrResultId, index);
                 kvpDataList.Add(kvpData);
               }
 
@@ -306,11 +306,11 @@ namespace Welsavex.GdPictureWrapper.Utilities
               }
 
               if (settings.IncludePageNumber)
-                kvpData.PageNumber = new int?(pageNumber);
+                kvpData.PageNumber = pageNumber;
               if (settings.IncludeConfidence)
-                kvpData.Confidence = new float?(ocrCore.GetKeyValuePairConfidence(ocrResultId, index));
+                kvpData.Confidence = ocrCore.GetKeyValuePairConfidence(ocrResultId, index);
               if (settings.IncludeType)
-                kvpData.Type = new GdPicture14.DataType?(ocrCore.GetKeyValuePairDataType(ocrResultId, index));
+                kvpData.Type = ocrCore.GetKeyValuePairDataType(ocrResultId, index);
               kvpDataList.Add(kvpData);
             }
           }
@@ -471,7 +471,7 @@ namespace Welsavex.GdPictureWrapper.Utilities
         {
           // The best match is copied under the expected key, so the OCR list keeps its own keys
           // and two expected keys that match the same pair each get their own entry.
-          KVPData first = matches.First<KVPData>();
+          KVPData first = matches.First();
           resultList.Add(new KVPData(expectedKey.Key, first.Value) { KeyBoundingBox = first.KeyBoundingBox, ValueBoundingBox = first.ValueBoundingBox, PageNumber = first.PageNumber, Confidence = first.Confidence, Type = first.Type });
         }
       }
@@ -497,19 +497,19 @@ namespace Welsavex.GdPictureWrapper.Utilities
            {
              // Synonyms must be non-null whenever the key itself does not match; a JSON entry
              // without a synonyms array throws here.
-             return expectedKey.Synonyms.Contains<string>(x.Key, StringComparer.OrdinalIgnoreCase);
+             return expectedKey.Synonyms.Contains(x.Key, StringComparer.OrdinalIgnoreCase);
            }
            else
            {
              return true;
            }
          })
-         .ToList<KVPData>();
+         .ToList();
       // Without confidence data every Confidence value is null, so ordering is skipped and the
       // first match in document order wins. OrderByDescending is stable, so equal confidences also
       // keep document order.
       if (includeConfidence)
-        matches = matches.OrderByDescending<KVPData, float?>(x => x.Confidence).ToList<KVPData>();
+        matches = matches.OrderByDescending(x => x.Confidence).ToList();
       return matches;
     }
 
